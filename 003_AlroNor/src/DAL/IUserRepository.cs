@@ -1,0 +1,10 @@
+namespace AlroNor.DAL
+{
+    /// <summary>
+    /// Source of the current machine and workstation settings.
+    /// </summary>
+    public interface IUserRepository
+    {
+        User GetUserInfo();
+    }
+}

@@ -1,0 +1,8 @@
+using ValbetorObjectModel;
+
+namespace NormeNia
+{
+    public partial class BottleRepository : IBottleRepository
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using ValbetorObjectModel;
+
+namespace NormeNia
+{
+    public interface IUserRepository
+    {
+        /// <summary>
+        /// Settings for the local workstation, or null when none are stored.
+        /// </summary>
+        User GetUserInfo();
+    }
+}

@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+
+namespace CydeRen
+{
+    /// <summary>
+    /// 配方資料(Json)
+    /// </summary>
+    internal class JsonRecipeHead
+    {
+        /// <summary>
+        /// 配方代碼
+        /// </summary>
+        public string strCode { get; set; }
+
+        /// <summary>
+        /// 版本
+        /// </summary>
+        public int lVersion { get; set; }
+
+        /// <summary>
+        /// 配方名稱
+        /// </summary>
+        public string strName { get; set; }
+
+        /// <summary>
+        /// Substrate代碼
+        /// </summary>
+        public string strSubstateCode { get; set; }
+
+        /// <summary>
+        /// 操作者
+        /// </summary>
+        public string strOperator { get; set; }
+
+        /// <summary>
+        /// 客戶
+        /// </summary>
+        public string strCustomer { get; set; }
+
+        /// <summary>
+        /// 檢體重量
+        /// </summary>
+        public double dwSampleWt { get; set; }
+
+        /// <summary>
+        /// 液比
+        /// </summary>
+        public double dwLiquidRatio { get; set; }
+
+        /// <summary>
+        /// 總重
+        /// </summary>
+        public double dwTotalWt { get; set; }
+
+        /// <summary>
+        /// 修改日期時間
+        /// </summary>
+        public DateTime dtModifyDate { get; set; }
+
+        /// <summary>
+        /// 每公斤成本
+        /// </summary>
+        public float dwCostPerKg { get; set; }
+
+        /// <summary>
+        /// User1
+        /// </summary>
+        public string strUser1 { get; set; }
+
+        /// <summary>
+        /// TRUE：補水
+        /// </summary>
+        public bool bAddWater { get; set; }
+
+        /// <summary>
+        /// 配方狀態
+        /// </summary>
+        public int lDispFlag { get; set; }
+
+        /// <summary>
+        /// 配方明細
+        /// </summary>
+        public List<JsonRecipeDet> RecipeDetails { get; set; }
+    }
+}
