@@ -1,0 +1,4 @@
+-- Paramete.mdb: used by 005
+CREATE TABLE Parameter (
+    dwRecpMinDispWt DOUBLE
+);
