@@ -66,9 +66,5 @@ namespace AxPVMarqueeLib
             parent.RaiseOnClickEvent(parent, e);
         }
     }
-    
-    public delegate void _DPVMarqueeEvents_MouseDownEventHandler(object sender, _DPVMarqueeEvents_MouseDownEvent e);
-    public delegate void _DPVMarqueeEvents_MouseMoveEventHandler(object sender, _DPVMarqueeEvents_MouseMoveEvent e);
-    public delegate void _DPVMarqueeEvents_MouseUpEventHandler(object sender, _DPVMarqueeEvents_MouseUpEvent e);
 }
 #pragma warning restore 1591

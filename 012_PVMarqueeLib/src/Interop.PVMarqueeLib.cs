@@ -74,6 +74,258 @@ namespace PVMarqueeLib {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(500)]
         public virtual extern void PropWindow();
+        
+        [System.Runtime.InteropServices.DispIdAttribute(-501)]
+        public virtual extern uint BackColor {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(-513)]
+        public virtual extern uint ForeColor {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(-517)]
+        public virtual extern string Text {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(-512)]
+        public virtual extern stdole.StdFont Font {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        public virtual extern enumMarqueeScrollDirection Direction {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
+        public virtual extern short TickIncrement {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
+        public virtual extern enumMarqueeFrame Frame {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        public virtual extern short TickTime {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
+        public virtual extern string NextDisplayString {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(8)]
+        public virtual extern stdole.StdPicture Picture1 {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(9)]
+        public virtual extern stdole.StdPicture Picture2 {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(10)]
+        public virtual extern stdole.StdPicture Picture3 {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(6)]
+        public virtual extern enumMarqueeTextJustification Justification {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(11)]
+        public virtual extern stdole.StdFont Heading1 {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(12)]
+        public virtual extern stdole.StdFont Heading2 {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(13)]
+        public virtual extern stdole.StdFont Heading3 {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(14)]
+        public virtual extern stdole.StdPicture Picture4 {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(15)]
+        public virtual extern stdole.StdPicture Picture5 {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(16)]
+        public virtual extern stdole.StdPicture Picture6 {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(17)]
+        public virtual extern stdole.StdPicture Picture7 {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(18)]
+        public virtual extern stdole.StdPicture Picture8 {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(19)]
+        public virtual extern stdole.StdPicture Picture9 {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(-515)]
+        public virtual extern int hWnd {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(7)]
+        public virtual extern bool Redraw {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(20)]
+        public virtual extern stdole.StdFont Heading4 {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(21)]
+        public virtual extern stdole.StdFont Heading5 {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(22)]
+        public virtual extern bool FreezeMarquee {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_FinishedDisplay(_DPVMarqueeEvents_FinishedDisplayEventHandler eventSink);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_FinishedDisplay(_DPVMarqueeEvents_FinishedDisplayEventHandler eventSink);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_MouseUp(_DPVMarqueeEvents_MouseUpEventHandler eventSink);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_MouseUp(_DPVMarqueeEvents_MouseUpEventHandler eventSink);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_MouseMove(_DPVMarqueeEvents_MouseMoveEventHandler eventSink);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_MouseMove(_DPVMarqueeEvents_MouseMoveEventHandler eventSink);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_MouseDown(_DPVMarqueeEvents_MouseDownEventHandler eventSink);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_MouseDown(_DPVMarqueeEvents_MouseDownEventHandler eventSink);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_DblClick(_DPVMarqueeEvents_DblClickEventHandler eventSink);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DblClick(_DPVMarqueeEvents_DblClickEventHandler eventSink);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Click(_DPVMarqueeEvents_ClickEventHandler eventSink);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Click(_DPVMarqueeEvents_ClickEventHandler eventSink);
     }
     
     /// <summary>
@@ -92,6 +344,87 @@ namespace PVMarqueeLib {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(500)]
         void PropWindow();
+        
+        [System.Runtime.InteropServices.DispIdAttribute(-501)]
+        uint BackColor { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(-513)]
+        uint ForeColor { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(-517)]
+        string Text { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(-512)]
+        stdole.StdFont Font { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        enumMarqueeScrollDirection Direction { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
+        short TickIncrement { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
+        enumMarqueeFrame Frame { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        short TickTime { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
+        string NextDisplayString { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(8)]
+        stdole.StdPicture Picture1 { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(9)]
+        stdole.StdPicture Picture2 { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(10)]
+        stdole.StdPicture Picture3 { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(6)]
+        enumMarqueeTextJustification Justification { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(11)]
+        stdole.StdFont Heading1 { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(12)]
+        stdole.StdFont Heading2 { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(13)]
+        stdole.StdFont Heading3 { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(14)]
+        stdole.StdPicture Picture4 { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(15)]
+        stdole.StdPicture Picture5 { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(16)]
+        stdole.StdPicture Picture6 { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(17)]
+        stdole.StdPicture Picture7 { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(18)]
+        stdole.StdPicture Picture8 { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(19)]
+        stdole.StdPicture Picture9 { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(-515)]
+        int hWnd { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(7)]
+        bool Redraw { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(20)]
+        stdole.StdFont Heading4 { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(21)]
+        stdole.StdFont Heading5 { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(22)]
+        bool FreezeMarquee { get; set; }
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
@@ -130,6 +463,39 @@ namespace PVMarqueeLib {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(1)]
         void FinishedDisplay();
+    }
+    
+    /// <summary>
+    /// The event side of the control for callers of PVMarqueeClass: each add_/remove_ call is routed
+    /// to _DPVMarqueeEvents_EventProvider, which advises one sink helper per handler.
+    /// </summary>
+    [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(_DPVMarqueeEvents), typeof(_DPVMarqueeEvents_EventProvider))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public interface _DPVMarqueeEvents_Event {
+        void add_FinishedDisplay(_DPVMarqueeEvents_FinishedDisplayEventHandler eventSink);
+        
+        void remove_FinishedDisplay(_DPVMarqueeEvents_FinishedDisplayEventHandler eventSink);
+        
+        void add_MouseUp(_DPVMarqueeEvents_MouseUpEventHandler eventSink);
+        
+        void remove_MouseUp(_DPVMarqueeEvents_MouseUpEventHandler eventSink);
+        
+        void add_MouseMove(_DPVMarqueeEvents_MouseMoveEventHandler eventSink);
+        
+        void remove_MouseMove(_DPVMarqueeEvents_MouseMoveEventHandler eventSink);
+        
+        void add_MouseDown(_DPVMarqueeEvents_MouseDownEventHandler eventSink);
+        
+        void remove_MouseDown(_DPVMarqueeEvents_MouseDownEventHandler eventSink);
+        
+        void add_DblClick(_DPVMarqueeEvents_DblClickEventHandler eventSink);
+        
+        void remove_DblClick(_DPVMarqueeEvents_DblClickEventHandler eventSink);
+        
+        void add_Click(_DPVMarqueeEvents_ClickEventHandler eventSink);
+        
+        void remove_Click(_DPVMarqueeEvents_ClickEventHandler eventSink);
     }
     
     /// <summary>
