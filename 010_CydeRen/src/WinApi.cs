@@ -1,10 +1,12 @@
+using System;
 using System.Runtime.InteropServices;
 using System.Text;
 
 namespace CydeRen
 {
     /// <summary>
-    /// Reads and writes INI file settings through the kernel32 profile functions.
+    /// Reads and writes INI file settings through the kernel32 profile functions, and finds and
+    /// posts to another program's window through user32.
     /// </summary>
     public class WinApi
     {
@@ -34,6 +36,12 @@ namespace CydeRen
             int iRet = GetPrivateProfileString(Section, Key, "", temp, 255, iniFileName);
             return temp.ToString();
         }
+
+        [DllImport("user32", EntryPoint = "FindWindow", CharSet = CharSet.Unicode)]
+        public static extern IntPtr FindWindow(string className, string windowName);
+
+        [DllImport("user32", EntryPoint = "PostMessage", CharSet = CharSet.Unicode)]
+        public static extern bool PostMessage(IntPtr hWnd, int msg, int wParam, int lParam);
 
     }
 }

@@ -1,13 +1,15 @@
+using System.Windows;
+
 namespace MSSQLSet
 {
 	/// <summary>
-	/// This holds only a settable server name string, and its constructor sets nothing.
+	/// The settings window of MSSQLSetUI.xaml; its view model is set in the XAML.
 	/// </summary>
-	public class MSSQLSetUI
+	public partial class MSSQLSetUI : Window
 	{
-		public string ServerNameTextBox { get; set; }
 		public MSSQLSetUI()
 		{
+			InitializeComponent();
 		}
 	}
 }

@@ -7,6 +7,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using CptSecuLib;
+using CydeRen;
 
 namespace MSSQLSet.ViewModel
 {
