@@ -1,3 +1,5 @@
+using DalleTor.ObjectModel;
+
 namespace AlroNor.DAL
 {
     /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Text;
+using DalleTor.ObjectModel;
 
 namespace AlroNor.DAL
 {

@@ -1,6 +1,7 @@
 using System.Data;
 using System.Data.OleDb;
 using System.Text;
+using DalleTor.ObjectModel;
 
 namespace AlroNor.DAL
 {

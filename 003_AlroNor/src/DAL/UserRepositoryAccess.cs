@@ -1,5 +1,6 @@
 using System.Data.OleDb;
 using System.Text;
+using DalleTor.ObjectModel;
 
 namespace AlroNor.DAL
 {

@@ -15,6 +15,8 @@ using Dapper;
 using AlroNor.View;
 using System.Data.SqlClient;
 using AlroNor.DAL;
+using CydeRen;
+using DalleTor.ObjectModel;
 
 using System.Security.Principal;
 using System.Windows.Controls;
@@ -29,7 +31,7 @@ namespace AlroNor.ViewModel
     /// </summary>
     public class AlroNorViewModel : INotifyPropertyChanged
     {
-        private const int WM_USER = 0x0400;
+        public const int WM_USER = 0x0400;
         private const int WM_COMMAND = 0x0111;
         /// <summary>
         /// Command ids posted as the wParam of WM_COMMAND, with lParam 0, to the dispenser window.
@@ -189,7 +191,7 @@ namespace AlroNor.ViewModel
         public ICommand SomeCommand => someCommand ?? (someCommand = new ActionCommand(() =>
         {
             var view = new ConfigViewModel();
-            ConfigView conifgView = new ConfigView();
+            ConfigView conifgView = new ConfigView(view);
             conifgView.ShowDialog();
         }));
 
@@ -1246,7 +1248,7 @@ namespace AlroNor.ViewModel
                 // cups of the same recipe are not marked.
                 if (item.QueueId == code && item.RecipeCode == recipeCode && item.RecipeVersion == recipeVer)
                 {
-                    item.RecipeState = item.RecipeState == 3 ? 3 : 2;
+                    item.RecipeState = status == 3 ? 3 : 2;
                 }
                 else
                 {
@@ -1261,7 +1263,7 @@ namespace AlroNor.ViewModel
 
                 if (item.QueueId == code && item.RecipeCode == recipeCode && item.RecipeVersion == recipeVer)
                 {
-                    item.RecipeState = item.RecipeState == 3 ? 3 : 2;
+                    item.RecipeState = status == 3 ? 3 : 2;
                 }
                 else
                 {
@@ -1276,7 +1278,7 @@ namespace AlroNor.ViewModel
 
                 if (item.QueueId == code && item.RecipeCode == recipeCode && item.RecipeVersion == recipeVer)
                 {
-                    item.RecipeState = item.RecipeState == 3 ? 3 : 2;
+                    item.RecipeState = status == 3 ? 3 : 2;
                 }
                 else
                 {
@@ -1291,7 +1293,7 @@ namespace AlroNor.ViewModel
 
                 if (item.QueueId == code && item.RecipeCode == recipeCode && item.RecipeVersion == recipeVer)
                 {
-                    item.RecipeState = item.RecipeState == 3 ? 3 : 2;
+                    item.RecipeState = status == 3 ? 3 : 2;
                 }
                 else
                 {

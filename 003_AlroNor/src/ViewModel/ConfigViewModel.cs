@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Input;
+using CydeRen;
 
 namespace AlroNor.ViewModel
 {
