@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace VelroDor
 {
-    class Class_PLC
+    public class Class_PLC
     {
         //------------------------------------------
         // User Change

@@ -9,7 +9,7 @@ namespace VelroDor
     /// Applies port settings and opens the port. Every failure is reported to the user and returned
     /// as false; none are thrown.
     /// </summary>
-    class Class_SerialPort
+    public class Class_SerialPort
     {
         public const string strSetComportError = "Set Comport error!";
 

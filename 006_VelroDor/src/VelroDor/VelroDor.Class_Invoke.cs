@@ -10,7 +10,7 @@ namespace VelroDor
     /// itself back through Invoke when it is off the owning thread, and sets the property directly
     /// once it is on it.
     /// </summary>
-    class Class_Invoke
+    public class Class_Invoke
     {
         /// <summary>
         /// Scratch copy of combo box items, used only by cb_InvokeSelectIndexPos.
