@@ -67,6 +67,15 @@ public class CURSOR_TYPE
 
 
 /// <summary>
+/// Comport list - strComport[1..10] hold "COMn", index 0 is unused
+/// </summary>
+public struct Comport_Ary_Stru
+{
+    public string[] strComport;
+}
+
+
+/// <summary>
 /// PLC Type - DVP12SA / DVP12SA2
 /// </summary>
 public class PLC_Type

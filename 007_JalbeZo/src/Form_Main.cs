@@ -4,6 +4,7 @@ using System.IO;
 using System.Drawing;
 using System.IO.Ports;
 using System.Data;
+using VelroDor;
 
 namespace JalbeZo
 {
@@ -133,9 +134,9 @@ namespace JalbeZo
             {
                 struMain.csmmcRFID[i] = new UserCtrl_Comport();
             }
-            bool bAll = false;
             for (int i = 1; i <= struMain.iRFIDTotalComport; i++)
             {
+                bool bAll = false;
                 struMain.csmmcRFID[i].OnRFID_GetValue += new UserCtrl_Comport.RFID_GetValueEventHandler(mcRFID_GetValue);
 
                 string strComportName = struMain.struCellRFID.struRFID[i].lblComport.Text;
@@ -252,7 +253,7 @@ namespace JalbeZo
                             // and the row starts flashing until a role is chosen.
                             case 0:
                                 Init_cbTarget(i);
-                                cls_Invoke.lbl_InvokeSetText(this, struMain.struCellRFID.struRFID[i].lblScanValue, e.Info.strRFID);
+                                cls_Invoke.lbl_InvokeMsg(this, struMain.struCellRFID.struRFID[i].lblScanValue, e.Info.strRFID);
                                 struMain.struCellRFID.struRFID[i].struFlash.bShow = true;
                                 break;
 

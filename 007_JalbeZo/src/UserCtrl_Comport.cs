@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using System.IO.Ports;
+using VelroDor;
 
 namespace JalbeZo
 {
@@ -19,6 +20,7 @@ namespace JalbeZo
         private System.ComponentModel.IContainer components = null;
         private System.IO.Ports.SerialPort serialPort_RFID;
         private System.Windows.Forms.Timer timer1;
+        private System.Windows.Forms.Timer timer_Poll;
 
         /// <summary>
         /// Empty after a successful Comport assignment and holding the error text after a failed
@@ -142,7 +144,8 @@ namespace JalbeZo
 
         private void serialPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            if (e.EventType == SerialData.Chars)
+            // e is null when timer_Poll runs this.
+            if (e == null || e.EventType == SerialData.Chars)
             {
                 int iReceive;
                 int ialueaz;
@@ -201,7 +204,21 @@ namespace JalbeZo
                     catch
                     {
                     }
+                    // A complete frame leaves the buffer even when it did not parse.
+                    struUserCtrl.strReceive = "";
                 }
+            }
+        }
+
+        /// <summary>
+        /// Mono never raises DataReceived, so there the receive code runs from here when bytes are
+        /// waiting.
+        /// </summary>
+        private void timer_Poll_Tick(object sender, EventArgs e)
+        {
+            if (serialPort_RFID.IsOpen && serialPort_RFID.BytesToRead > 0)
+            {
+                serialPort_DataReceived(serialPort_RFID, null);
             }
         }
 
@@ -219,6 +236,7 @@ namespace JalbeZo
             this.components = new System.ComponentModel.Container();
             this.serialPort_RFID = new System.IO.Ports.SerialPort(this.components);
             this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.timer_Poll = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
             // serialPort_RFID
@@ -230,6 +248,12 @@ namespace JalbeZo
             // 
             this.timer1.Interval = 500;
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            // 
+            // timer_Poll
+            // 
+            this.timer_Poll.Enabled = Type.GetType("Mono.Runtime") != null;
+            this.timer_Poll.Interval = 50;
+            this.timer_Poll.Tick += new System.EventHandler(this.timer_Poll_Tick);
             // 
             // UserCtrl_Comport
             // 

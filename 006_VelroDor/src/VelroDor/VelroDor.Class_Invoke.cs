@@ -424,6 +424,57 @@ namespace VelroDor
 
 
         //==========================
+        //清除 Combobox Items
+        //==========================
+        delegate void cb_InvokeResetCallback(Form f, ComboBox tbObject);
+        public void cb_InvokeReset(Form f, ComboBox cbObject)
+        {
+            if (cbObject.InvokeRequired)
+            {
+                cb_InvokeResetCallback d = new cb_InvokeResetCallback(cb_InvokeReset);
+                f.Invoke(d, new object[] { f, cbObject });
+            }
+            else
+            {
+                cbObject.Items.Clear();
+            }
+        }
+        //==========================
+        //加入 Combobox Item
+        //==========================
+        delegate void cb_InvokeItemAddCallback(Form f, ComboBox tbObject, string strItem);
+        public void cb_InvokeItemAdd(Form f, ComboBox cbObject, string strItem)
+        {
+            if (cbObject.InvokeRequired)
+            {
+                cb_InvokeItemAddCallback d = new cb_InvokeItemAddCallback(cb_InvokeItemAdd);
+                f.Invoke(d, new object[] { f, cbObject, strItem });
+            }
+            else
+            {
+                cbObject.Items.Add(strItem);
+            }
+        }
+        //==========================
+        //設定 Combobox Enable
+        //==========================
+        delegate void cb_InvokeEnableCallback(Form f, ComboBox tbObject, bool bEnabled);
+        public void cb_InvokeEnable(Form f, ComboBox cbObject, bool bEnabled)
+        {
+            if (cbObject.InvokeRequired)
+            {
+                cb_InvokeEnableCallback d = new cb_InvokeEnableCallback(cb_InvokeEnable);
+                f.Invoke(d, new object[] { f, cbObject, bEnabled });
+            }
+            else
+            {
+                cbObject.Enabled = bEnabled;
+            }
+        }
+
+
+
+        //==========================
         //設定 TextBox Visible
         //==========================
         delegate void tb_InvokeVisibleCallback(Form f, TextBox tbObject, bool bVisible);
