@@ -165,6 +165,11 @@ namespace DalleTor.DataAccess
                         connection.Open();
                     }
                     command.ExecuteNonQuery();
+
+                    // Writes the generated code back, as the list overload does, so that
+                    // FindQueueFlag can match the row.
+                    command.CommandText = @"SELECT MAX([lCode]) FROM [QUEUE]";
+                    dispQueue.Code = Convert.ToInt32(command.ExecuteScalar());
                 }
             }
         }

@@ -69,6 +69,17 @@ namespace DalleTor.DataAccess
         /// other versions in place.
         /// </summary>
         private readonly string _DeleteSQL = @"DELETE FROM [RecipeHead] WHERE [strCode] = @strCode AND [lVersion] = @lVersion";
+
+        /// <summary>
+        /// The parameters are added in the order of the SET list and then the key, because they
+        /// bind by position.
+        /// </summary>
+        private readonly string _UpdateSQL = @"UPDATE [RecipeHead] SET [strName] = @strName, [strSubstateCode] = @strSubstateCode,
+                                    [strOperator] = @strOperator, [strCustomer] = @strCustomer, [dwSampleWt] = @dwSampleWt,
+                                    [dwLiquidRatio] = @dwLiquidRatio, [dwTotalWt] = @dwTotalWt, [dtModifyDate] = @dtModifyDate,
+                                    [dwCostPerKg] = @dwCostPerKg, [strUser1] = @strUser1, [strUser2] = @strUser2, [strUser3] = @strUser3,
+                                    [bAddWater] = @bAddWater, [strPotCode] = @strPotCode, [dwStdDispWt] = @dwStdDispWt,
+                                    [lDispFlag] = @lDispFlag WHERE [strCode] = @strCode AND [lVersion] = @lVersion";
         #endregion
         #region Find Methods
                
@@ -161,6 +172,17 @@ namespace DalleTor.DataAccess
             // transaction as any queued additions.
             _unitOfWork.RegisterRemoved(recipe, this);
         }
+
+        /// <summary>
+        /// Saves the specified recipe.
+        /// Register a recipe to the UnitOfWork with UnitOfWorkRepository class.
+        /// </summary>
+        /// <param name="recipe">The recipe.</param>
+        public void Save(Recipe recipe)
+        {
+            // Only queues the recipe; the update runs later in PersistUpdateOf.
+            _unitOfWork.RegisterAmended(recipe, this);
+        }
         #endregion
 
         #region Unit of Work
@@ -205,6 +227,44 @@ namespace DalleTor.DataAccess
 
                 // Guards the case where the transaction's connection is closed; with an open
                 // transaction it is normally already open.
+                if (connection.State == System.Data.ConnectionState.Closed)
+                { connection.Open(); }
+
+                command.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// Called back by the unit of work; updates the header of the same code and version on the
+        /// transaction's connection.
+        /// </summary>
+        public void PersistUpdateOf(IAggregateRoot entity, System.Data.OleDb.OleDbTransaction transaction)
+        {
+            Recipe recipe = entity as Recipe;
+
+            OleDbConnection connection = transaction.Connection;
+            using (OleDbCommand command = new OleDbCommand(_UpdateSQL, connection))
+            {
+                command.Transaction = transaction;
+                command.Parameters.Add("@strName", OleDbType.VarChar).Value = recipe.Name;
+                command.Parameters.Add("@strSubstateCode", OleDbType.VarChar).Value = recipe.SubstateCode;
+                command.Parameters.Add("@strOperator", OleDbType.VarChar).Value = recipe.Operator;
+                command.Parameters.Add("@strCustomer", OleDbType.VarChar).Value = recipe.Customer;
+                command.Parameters.Add("@dwSampleWt", OleDbType.Double).Value = recipe.SampleWt;
+                command.Parameters.Add("@dwLiquidRatio", OleDbType.Double).Value = recipe.LiquidRatio;
+                command.Parameters.Add("@dwTotalWt", OleDbType.Double).Value = recipe.TotalWt;
+                command.Parameters.Add("@dtModifyDate", OleDbType.Date).Value = DateTime.Now;
+                command.Parameters.Add("@dwCostPerKg", OleDbType.Double).Value = recipe.CostPerKg;
+                command.Parameters.Add("@strUser1", OleDbType.VarChar).Value = recipe.User1;
+                command.Parameters.Add("@strUser2", OleDbType.VarChar).Value = recipe.User2;
+                command.Parameters.Add("@strUser3", OleDbType.VarChar).Value = recipe.User3;
+                command.Parameters.Add("@bAddWater", OleDbType.Boolean).Value = recipe.AddWater;
+                command.Parameters.Add("@strPotCode", OleDbType.VarChar).Value = recipe.PotCode;
+                command.Parameters.Add("@dwStdDispWt", OleDbType.Double).Value = recipe.StdDispWt;
+                command.Parameters.Add("@lDispFlag", OleDbType.Integer).Value = recipe.DispFlag;
+                command.Parameters.Add("@strCode", OleDbType.VarChar).Value = recipe.Code;
+                command.Parameters.Add("@lVersion", OleDbType.Integer).Value = recipe.Version;
+
                 if (connection.State == System.Data.ConnectionState.Closed)
                 { connection.Open(); }
 

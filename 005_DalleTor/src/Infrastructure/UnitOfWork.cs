@@ -88,6 +88,11 @@ namespace DalleTor.Infrastructure
                 }
 
                 transaction.Commit();
+
+                // Written once: the next Commit starts from empty lists.
+                addedEntities.Clear();
+                changedEntities.Clear();
+                deletedEntities.Clear();
             }
         }
     }
