@@ -93,6 +93,37 @@ namespace NormeNia
             };
             transaction.Connection.Execute(sql, p, transaction);
         }
+
+        /// <summary>
+        /// A row is keyed by machine and bottle; its position and area are rewritten.
+        /// </summary>
+        public void PersistUpdateOf(ValbetorObject entity, IDbTransaction transaction)
+        {
+            var item = entity as DiluteAreaState;
+            const string sql =
+                "UPDATE [DiluteAreaState] SET Position = @Position, Area = @Area WHERE MachineNo = @MachineNo AND BottleNo = @BottleNo";
+            var p = new
+            {
+                item.MachineNo,
+                item.BottleNo,
+                item.Position,
+                item.Area,
+            };
+            transaction.Connection.Execute(sql, p, transaction);
+        }
+
+        public void PersistDeletionOf(ValbetorObject entity, IDbTransaction transaction)
+        {
+            var item = entity as DiluteAreaState;
+            const string sql =
+                "DELETE FROM [DiluteAreaState] WHERE MachineNo = @MachineNo AND BottleNo = @BottleNo";
+            var p = new
+            {
+                item.MachineNo,
+                item.BottleNo,
+            };
+            transaction.Connection.Execute(sql, p, transaction);
+        }
         #endregion
     }
 }

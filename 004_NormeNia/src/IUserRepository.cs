@@ -1,4 +1,5 @@
 using ValbetorObjectModel;
+using User = DalleTor.ObjectModel.User;
 
 namespace NormeNia
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ValbetorObjectModel;
+using User = DalleTor.ObjectModel.User;
 using System.Data.OleDb;
 using System.Text;
 
@@ -17,6 +18,14 @@ namespace NormeNia
         public MDBProcessDetailsRepository(User user)
         {
             _connectionString = string.Format(@"Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0}:\MelroRia\Data\Process.mdb;Persist Security Info=true;User ID=Admin;", user.DataDrive);
+        }
+
+        /// <summary>
+        /// Process.mdb keys its steps by code only, so lookup by numeric key throws here.
+        /// </summary>
+        public IEnumerable<MakeProcessDetail> GetDetail(int Id)
+        {
+            throw new NotImplementedException();
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using ValbetorObjectModel;
+using User = DalleTor.ObjectModel.User;
 
 namespace NormeNia
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using ValbetorObjectModel;
+using User = DalleTor.ObjectModel.User;
 
 namespace NormeNia
 {
@@ -14,12 +15,14 @@ namespace NormeNia
     {
         private readonly string _connectionString;
         private readonly int machineNumber;
+        private readonly IProductRepository productRepository;
         
         public MDBSolutionRepository(User user)
         {
             // Example: data drive "D" and machine 3 give D:\MelroRia\Data\M3\Solution.mdb.
             _connectionString = string.Format(@"Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0}:\MelroRia\Data\M{1}\Solution.mdb;Persist Security Info=true;User ID=Admin;", user.DataDrive, user.MachineNo);
             machineNumber = user.MachineNo;
+            productRepository = new MDBProductRepository(user);
         }
 
         /// <summary>
@@ -214,6 +217,7 @@ namespace NormeNia
         {
             string stockClause = string.Empty;
             string lifeTimeClause = string.Empty;
+            List<Product> products = new List<Product>();
 
             if (stockOut)
             {
@@ -223,10 +227,16 @@ namespace NormeNia
             }
             if (lifeTime)
             {
-                lifeTimeClause = "OR [dwCurrStockWt] < 200 ";
+                // With lifeTime set, bottles made longer ago than their product's life hours
+                // (Product.mdb) are returned: one clause per product.
+                products.AddRange(productRepository.GetAllProducts());
+                foreach (Product product in products)
+                {
+                    lifeTimeClause += "OR ([strProdCode] = @strProdCode AND [dtMakeDate] < @dtMakeDate) ";
+                }
             }
-            // Only fixed clause text is formatted into the SQL; no caller value reaches the
-            // command string. 1<0 is always false, which lets every added clause start with OR.
+            // Only fixed clause text is formatted into the SQL; the product codes and dates go in
+            // as parameters. 1<0 is always false, which lets every added clause start with OR.
             string commandText = string.Format(@"SELECT [lBottNo], [lPosition], [strProdCode], [dwConc], [nConcUnitBase], [dwCurrStockWt],
                                 [dtMakeDate], [dtLastDispDateTime], [dwMaxMakeWt], [strMakeProcess], [dwSpecificGravity],
                                 [lRefreshSec], [lRefreshInterval], [strDiluteProcess], [strDyePot],
@@ -240,6 +250,11 @@ namespace NormeNia
                 }
                 using (OleDbCommand command = new OleDbCommand(commandText, connection))
                 {
+                    foreach (Product product in products)
+                    {
+                        command.Parameters.Add("@strProdCode", OleDbType.Char).Value = product.Code;
+                        command.Parameters.Add("@dtMakeDate", OleDbType.Date).Value = DateTime.Now.AddHours(-product.LifeHours);
+                    }
 
                     using (OleDbDataReader reader = command.ExecuteReader())
                     {

@@ -56,7 +56,7 @@ namespace NormeNia
         /// <summary>
         /// All three groups share one connection and one transaction. If any persist call throws,
         /// the transaction is disposed without Commit and every change is rolled back. The maps are
-        /// not cleared afterwards.
+        /// cleared only after a successful commit.
         /// </summary>
         public void Commit()
         {
@@ -104,6 +104,9 @@ namespace NormeNia
                 }
             }
 
+            this.deletedEntities.Clear();
+            this.addedEntities.Clear();
+            this.changedEntities.Clear();
         }
     }
 }

@@ -2,6 +2,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.Text;
 using ValbetorObjectModel;
+using User = DalleTor.ObjectModel.User;
 
 namespace NormeNia
 {
