@@ -7,6 +7,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 
+using CydeRen;
 using JRO;
 
 namespace RepairMelroRiaDB
@@ -115,10 +116,10 @@ namespace RepairMelroRiaDB
             TableNames = IDB.GetAllTableName();
 
             /* 備份檔名 */
-            BackupFileName = strSelectPath + OpenDBFile + "-" + System.DateTime.Now.ToString("yyyyMMddHmmss") + ".bak";
+            BackupFileName = strSelectPath + OpenDBFile + "-" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".bak";
 
             /* 建立LOG檔 */
-            logFileName = strSelectPath + OpenDBFile + "-" + System.DateTime.Now.ToString("yyyyMMddHmmss") + ".log";
+            logFileName = strSelectPath + OpenDBFile + "-" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".log";
 
 
 
@@ -400,8 +401,6 @@ namespace RepairMelroRiaDB
                         }
                         sqlDT1.Clear();
 
-                        sqlDT2.Clear();
-
                         /* 重建資料庫 */
 
                         tsslProcessMsg.Text = string.Format("重整 {0} ", myname);
@@ -605,7 +604,7 @@ namespace RepairMelroRiaDB
 
                     // These statements run outside any transaction. A failing statement shows its
                     // message and the rest still run.
-                    foreach (string singstr in OtherSQL)
+                    foreach (string singstr in OtherSQL ?? new List<string>())
                     {
                         using (OleDbCommand sqlcmd = new OleDbCommand(singstr, sqlcon2))
                         {
