@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace VelroDor
 {
-    class Class_PLC
+    public class Class_PLC
     {
         //------------------------------------------
         // User Change
@@ -241,11 +241,10 @@ namespace VelroDor
             // Data Set
             string strSend;
             byte bLRC;
-            // bStatus false sends FF00 and bStatus true sends 0000.
-            string strData = "0000";   // bOff == true
+            string strData = "0000";   // bStatus == false
 
             // Set ON
-            if (bStatus == false)
+            if (bStatus == true)
                 strData = "FF00";
 
             strSend = string.Format("{0:X2}", iID) + "05" + strStartPos + strData;
@@ -279,21 +278,21 @@ namespace VelroDor
             string strSend, strTemp;
             byte bLRC;
 
-            // The byte count is iMax * 2, two bytes per value. For example, iMax 3 gives "06".
+            // The byte count is one byte per eight coils. For example, iMax 10 gives "02".
             // strValue must hold at least iMax entries, or the loop throws.
-            strSend = string.Format("{0:X2}", iID) + "0F" + strStartPos + string.Format("{0:X4}", iMax) + string.Format("{0:X2}", (iMax * 2));
+            strSend = string.Format("{0:X2}", iID) + "0F" + strStartPos + string.Format("{0:X4}", iMax) + string.Format("{0:X2}", (iMax + 7) / 8);
 
 
-            // 기록할 데이터 
+            // 기록할 데이터 : strValue[i] (hex) not 0 sets coil i, packed from the low bit of each byte
+            byte[] bytCoils = new byte[(iMax + 7) / 8];
             for (int i = 0; i < iMax; i++)
             {
-                strTemp = strValue[i].ToUpper();
-                // Pads to four characters from the left, counting from the original length. A
-                // value longer than four characters is appended whole. For example, "1a" becomes
-                // "001A".
-                for (int j = 0; j < 4 - strValue[i].Length; j++)
-                    strTemp = "0" + strTemp;
-
+                if (System.Convert.ToInt32(strValue[i], 16) != 0)
+                    bytCoils[i / 8] |= (byte)(1 << (i % 8));
+            }
+            for (int i = 0; i < bytCoils.Length; i++)
+            {
+                strTemp = string.Format("{0:X2}", bytCoils[i]);
                 strSend += strTemp;
 
             }
@@ -331,7 +330,7 @@ namespace VelroDor
             strReceiveBufCheck = ":" + strReceiveBufCheck + string.Format("{0:X2}", bLRC);
 
 
-            // The byte count is two bytes per register, the same as in F15.
+            // The byte count is two bytes per register.
             strSend = string.Format("{0:X2}", iID) + "10" + strStartPos + string.Format("{0:X4}", iMax) + string.Format("{0:X2}", (iMax * 2));
 
 
@@ -363,8 +362,8 @@ namespace VelroDor
         //--------------------------------
         public int Receive_CheckFormat(string strRS232)
         {
-            // Returns 0 only when the line starts with ':' and ends with Environment.NewLine,
-            // which is CRLF on Windows. Otherwise it returns -1.
+            // Returns 0 only when the line starts with ':' and ends with CRLF, as the frames do.
+            // Otherwise it returns -1.
             if (strRS232.Length < 2)
             {
                 return -1;
@@ -375,9 +374,7 @@ namespace VelroDor
                 return -1;
             }
 
-            // Compared as a two-character string, so this relies on NewLine being exactly two
-            // characters.
-            if ((strRS232.Substring(strRS232.Length - 2, 2) != System.Environment.NewLine) == true)
+            if ((strRS232.Substring(strRS232.Length - 2, 2) != "\r\n") == true)
             {
                 return -1;
             }
