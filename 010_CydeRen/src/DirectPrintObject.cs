@@ -71,7 +71,7 @@ namespace CydeRen
             //Render the report
             Warning[] warnings;
             report.Render("Image", deviceInfo, CreateStream, out warnings);
-            // Rewind each stream so Metafile reads its page from the start.
+            // Rewind each stream so the page image is read from the start.
             foreach (Stream stream in m_streams)
                 stream.Position = 0;
         }
@@ -84,7 +84,7 @@ namespace CydeRen
         /// <param name="ev"></param>
         private void PrintPage(object sender, PrintPageEventArgs ev)
         {
-            Metafile pageImage = new Metafile(m_streams[m_currentPageIndex]);
+            Image pageImage = Image.FromStream(m_streams[m_currentPageIndex]);
 
             // Shifting back by the hard margins lets the image cover the whole sheet instead of
             // starting at the printable area.
