@@ -49,10 +49,7 @@ namespace CydeRen
             {
                 cboPaperSize.Items.Add(paperSize.PaperName);
             }
-            if (cboPaperSize.Items.Count > 0)
-            {
-                cboPaperSize.SelectedIndex = 0;
-            }
+            cboPaperSize.SelectedItem = printerSettings.DefaultPageSettings.PaperSize.PaperName;
         }
 
         private void btnPrint_Click(object sender, EventArgs e)
@@ -108,7 +105,7 @@ namespace CydeRen
 
         private static void SetReport(LocalReport report, List<RecipeReport> rows)
         {
-            report.ReportPath = Path.Combine(Application.StartupPath, "RecipeReport.rdlc");
+            report.ReportPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RecipeReport.rdlc");
             report.DataSources.Clear();
             report.DataSources.Add(new ReportDataSource("RecipeReport", rows));
         }
