@@ -15,6 +15,13 @@ namespace Enterprise.Tests
     public class JalbeZoFormMainTests : IDisposable
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        // Mono keeps the registry root it first used, so all tests share one (the peers find it the same way).
+        static JalbeZoFormMainTests()
+        {
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), "jalbezo-registry-" + Guid.NewGuid().ToString("N")));
+        }
+
         readonly System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
 
         /// <summary>A working folder with 007's data: machine 1 on drive D, dispenser on COM(n+1), iCAMS1000 on COMcams.</summary>
@@ -24,7 +31,7 @@ namespace Enterprise.Tests
             work.Sql(work.NewMdb("User", @"C:\MelroRia\User\User.mdb"), "INSERT INTO [User] (nMachineNo, strDataDrive) VALUES (1, 'D')");
             work.Sql(work.NewMdb("CPTSDUTL", @"D:\MelroRia\Data\M1\CptSDUtl.mdb"), "INSERT INTO CPTSD96PARA (nWksNo, nDyeComPortNo) VALUES (1, " + dyeComPortNo + ")");
             File.WriteAllText(@"C:\MelroRia\Profile\Cyverio.ini", "[MELRORIA_CAMS]\r\nCOMPORT=" + cams + "\r\n");
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(work.Path, "registry"));
+            Registry.LocalMachine.DeleteSubKeyTree(@"HARDWARE\DEVICEMAP\SERIALCOMM", false);
             return work;
         }
 
@@ -55,23 +62,114 @@ namespace Enterprise.Tests
             closer.Dispose();
         }
 
+        /// <summary>Starts the scanner peer of stubs/serial on a port in the working folder; Send scans a tag.</summary>
+        sealed class Scanner : IDisposable
+        {
+            readonly Process peer;
+
+            public Scanner(string port)
+            {
+                var start = new ProcessStartInfo("python3", Path.Combine(Repo.Root, "stubs", "serial", "scanner.py") + " " + port)
+                { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true };
+                peer = Process.Start(start);
+                peer.StandardOutput.ReadLine();
+            }
+
+            public void Send(string tag)
+            {
+                peer.StandardInput.WriteLine(tag);
+                peer.StandardInput.Flush();
+            }
+
+            public void Dispose()
+            {
+                peer.StandardInput.Close();
+                peer.WaitForExit();
+            }
+        }
+
         static RFID_ITEM_Stru Row(Form_Main form, string port)
         {
             var main = (FROM_MAIN_Stru)typeof(Form_Main).GetField("struMain", Any).GetValue(form);
             return Array.Find(main.struCellRFID.struRFID, row => row.strComport == port);
         }
 
-        static bool Pump(Func<bool> done)
+        static bool Pump(Func<bool> done, int ms = 5000)
         {
             var clock = Stopwatch.StartNew();
-            while (!done() && clock.ElapsedMilliseconds < 5000) { Application.DoEvents(); Thread.Sleep(20); }
+            while (!done() && clock.ElapsedMilliseconds < ms) { Application.DoEvents(); Thread.Sleep(20); }
             return done();
+        }
+
+        /// <summary>Clicks a menu item, or runs an event handler as the control would.</summary>
+        static void Click(Form_Main form, string member)
+        {
+            object item = typeof(Form_Main).GetField(member, Any)?.GetValue(form);
+            if (item != null) ((ToolStripMenuItem)item).PerformClick();
+            else typeof(Form_Main).GetMethod(member, Any).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        static int Ini(string section, string key)
+        {
+            return new VelroDor.Class_Ini().GetInt(@"C:\MelroRia\Profile\iCAMS.ini", section, key, -1);
+        }
+
+        [Fact]
+        public void ScanShowsTheTagOnItsRow()
+        {
+            using (Machine(5, 4))
+            using (var scanner = new Scanner("COM3"))
+            {
+                Form_Main form = Start();
+                scanner.Send("1A2F00112233");
+                Assert.True(Pump(() => Row(form, "COM3").lblScanValue.Text == "6703"));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void SaveWritesTheRolesAndClearResetsThem()
+        {
+            using (Machine(5, 4))
+            using (var scanner = new Scanner("COM3"))
+            {
+                foreach (bool clear in new[] { false, true })
+                {
+                    Form_Main form = Start();
+                    scanner.Send("00FF");
+                    Assert.True(Pump(() => Row(form, "COM3").lblScanValue.Text == "255"));
+                    Row(form, "COM3").cbTarget.SelectedIndex = 1; // Color Cans
+                    Click(form, "cb_Target1_DropDownClosed");
+                    if (clear) Click(form, "clearToolStripMenuItem");
+                    Click(form, "saveToolStripMenuItem");
+                    Assert.Equal(clear ? 0 : 3, Ini("RFID", "PRODUCT_CODE"));
+                }
+            }
+        }
+
+        [Fact]
+        public void FrameThatFailsToParseDoesNotJamThePort()
+        {
+            using (new WorkFolder())
+            using (var scanner = new Scanner("COM3"))
+            {
+                var port = new UserCtrl_Comport();
+                string value = null;
+                port.OnRFID_GetValue += (s, e) => value = e.Info.strRFID;
+                port.Comport = "COM3";
+                scanner.Send("1G");
+                Pump(() => false, 500);
+                scanner.Send("1A2F");
+                Assert.True(Pump(() => value == "6703"));
+                port.CloseComport();
+            }
         }
 
         [Fact]
         public void PortsInUseAreFlagged()
         {
-            // COM7 is both the dispenser's and the iCAMS1000's port and is listed before COM5, which cannot be opened.
+            // COM7 is both the dispenser's and the iCAMS1000's port; Mono's registry lists it before COM5, which
+            // cannot be opened (no ./COM5).
             using (Machine(6, 7))
             {
                 ListPorts("COM5", "COM7");
