@@ -35,10 +35,9 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class UltraGrid : Control, ISupportInitialize
     {
-        internal readonly DataGridView View = new DataGridView();
+        internal readonly GridView View = new GridView();
         private readonly UltraGridLayout layout;
         private readonly Dictionary<Tuple<DataRow, int>, Appearance> cellAppearances = new Dictionary<Tuple<DataRow, int>, Appearance>();
-        private readonly List<Control> keyControls = new List<Control>();
         private object dataSource;
         private bool initializing;
         private bool adding;
@@ -52,23 +51,14 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGrid()
         {
             layout = new UltraGridLayout(this);
+            View.Grid = this;
             View.Dock = DockStyle.Fill;
             View.AutoGenerateColumns = false;
             View.AllowUserToAddRows = false;
             View.CurrentCellChanged += View_CurrentCellChanged;
             View.CellFormatting += View_CellFormatting;
             View.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0 && DoubleClickRow != null) DoubleClickRow(this, new DoubleClickRowEventArgs(ActiveRow)); };
-            View.KeyDown += (s, e) => OnKeyDown(e);
             View.MouseClick += (s, e) => OnMouseClick(e);
-            View.EditingControlShowing += (s, e) =>
-            {
-                // Keys typed while a cell is being edited reach the grid's KeyDown too.
-                if (!keyControls.Contains(e.Control))
-                {
-                    keyControls.Add(e.Control);
-                    e.Control.KeyDown += (s2, e2) => OnKeyDown(e2);
-                }
-            };
             Controls.Add(View);
         }
 
@@ -200,6 +190,28 @@ namespace Infragistics.Win.UltraWinGrid
                         g.DrawString(text, use, Brushes.Black, x + offset, y);
                         x += column.Width;
                     }
+            }
+        }
+
+        internal class GridView : DataGridView
+        {
+            internal UltraGrid Grid;
+
+            /// <summary>
+            /// Every key, in a cell's editor too, goes to the grid's KeyDown first; a key the handler marks
+            /// handled goes no further. Enter only ends the edit: the grid does not move on Enter.
+            /// </summary>
+            protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+            {
+                KeyEventArgs e = new KeyEventArgs(keyData);
+                Grid.OnKeyDown(e);
+                if (e.Handled) return true;
+                if ((keyData & Keys.KeyCode) == Keys.Enter)
+                {
+                    EndEdit();
+                    return true;
+                }
+                return base.ProcessCmdKey(ref msg, keyData);
             }
         }
 
