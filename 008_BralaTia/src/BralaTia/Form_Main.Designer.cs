@@ -180,6 +180,7 @@ namespace BralaTia
             this.ugrd_CalibrationTime.Name = "ugrd_CalibrationTime";
             this.ugrd_CalibrationTime.Size = new System.Drawing.Size(682, 429);
             this.ugrd_CalibrationTime.TabIndex = 30;
+            this.ugrd_CalibrationTime.BeforeRowActivate += new System.EventHandler(this.ugrd_CalibrationTime_BeforeRowActivate);
             this.ugrd_CalibrationTime.AfterRowActivate += new System.EventHandler(this.ugrd_CalibrationTime_AfterRowActivate);
             this.ugrd_CalibrationTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ugrd_CalibrationTime_KeyDown);
             this.ugrd_CalibrationTime.AfterCellActivate += new System.EventHandler(this.ugrd_CalibrationTime_AfterCellActivate);

@@ -6,6 +6,7 @@ using Microsoft.Win32;
 using Infragistics.Win.UltraWinGrid;
 using System.Data;
 using System.Drawing;
+using VelroDor;
 
 #endregion
 
