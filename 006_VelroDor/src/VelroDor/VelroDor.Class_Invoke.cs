@@ -10,7 +10,7 @@ namespace VelroDor
     /// itself back through Invoke when it is off the owning thread, and sets the property directly
     /// once it is on it.
     /// </summary>
-    class Class_Invoke
+    public class Class_Invoke
     {
         /// <summary>
         /// Scratch copy of combo box items, used only by cb_InvokeSelectIndexPos.
@@ -418,6 +418,57 @@ namespace VelroDor
             else
             {
                 cbObject.SelectedIndex = iSelectIdx;
+            }
+        }
+
+
+
+        //==========================
+        //清除 Combobox Items
+        //==========================
+        delegate void cb_InvokeResetCallback(Form f, ComboBox tbObject);
+        public void cb_InvokeReset(Form f, ComboBox cbObject)
+        {
+            if (cbObject.InvokeRequired)
+            {
+                cb_InvokeResetCallback d = new cb_InvokeResetCallback(cb_InvokeReset);
+                f.Invoke(d, new object[] { f, cbObject });
+            }
+            else
+            {
+                cbObject.Items.Clear();
+            }
+        }
+        //==========================
+        //加入 Combobox Item
+        //==========================
+        delegate void cb_InvokeItemAddCallback(Form f, ComboBox tbObject, string strItem);
+        public void cb_InvokeItemAdd(Form f, ComboBox cbObject, string strItem)
+        {
+            if (cbObject.InvokeRequired)
+            {
+                cb_InvokeItemAddCallback d = new cb_InvokeItemAddCallback(cb_InvokeItemAdd);
+                f.Invoke(d, new object[] { f, cbObject, strItem });
+            }
+            else
+            {
+                cbObject.Items.Add(strItem);
+            }
+        }
+        //==========================
+        //設定 Combobox Enable
+        //==========================
+        delegate void cb_InvokeEnableCallback(Form f, ComboBox tbObject, bool bEnabled);
+        public void cb_InvokeEnable(Form f, ComboBox cbObject, bool bEnabled)
+        {
+            if (cbObject.InvokeRequired)
+            {
+                cb_InvokeEnableCallback d = new cb_InvokeEnableCallback(cb_InvokeEnable);
+                f.Invoke(d, new object[] { f, cbObject, bEnabled });
+            }
+            else
+            {
+                cbObject.Enabled = bEnabled;
             }
         }
 
