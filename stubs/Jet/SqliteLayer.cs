@@ -103,6 +103,13 @@ namespace StandIn.Data
         public override IsolationLevel IsolationLevel { get { return Inner.IsolationLevel; } }
         public override void Commit() { Inner.Commit(); }
         public override void Rollback() { Inner.Rollback(); }
+
+        /// <summary>A transaction disposed without Commit is rolled back.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) Inner.Dispose();
+            base.Dispose(disposing);
+        }
     }
 
     public abstract class LayerParameter : DbParameter

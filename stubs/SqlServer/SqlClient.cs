@@ -37,13 +37,6 @@ namespace System.Data.SqlClient
     public sealed class SqlTransaction : LayerTransaction
     {
         internal SqlTransaction(SqlConnection connection, SqliteTransaction inner) : base(connection, inner) { }
-
-        /// <summary>A transaction disposed without Commit is rolled back.</summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing) Inner.Dispose();
-            base.Dispose(disposing);
-        }
     }
 
     public sealed class SqlParameter : LayerParameter
