@@ -2,6 +2,7 @@ namespace AlreRex {
     using System;
     using System.Windows.Forms;
     using AlreRex;
+    using VelroDor;
 
 
     public partial class Form_DiluteFrom : Form {
@@ -26,7 +27,8 @@ namespace AlreRex {
         }
 
         /// <summary>
-        /// Read after the dialog closes. It holds zeros when the stock row or no row was chosen.
+        /// Read after the dialog closes. It holds zeros when the stock row was chosen, and the
+        /// previous source when no row was clicked.
         /// </summary>
         public SelectDiluteInfo_Stru SelectDiluteBottleInfo {
             get {
@@ -65,9 +67,9 @@ namespace AlreRex {
             cCom.PathFolder = struFormDiluteFrom.strPath;
             struFormDiluteFrom.bMachineFolder = cCom.Set_SolutionFolder;
 
-            // Resets the selection so the caller reads zeros if no row is clicked.
-            struFormDiluteFrom.struSelectDiluteInfo.iMachineFrom = 0;
-            struFormDiluteFrom.struSelectDiluteInfo.iBottleNo = 0;
+            // Starts from the previous source, so the caller reads it back if no row is clicked.
+            struFormDiluteFrom.struSelectDiluteInfo.iMachineFrom = struFormDiluteFrom.struSourceDiluteInfo.iDiluteFromMachine;
+            struFormDiluteFrom.struSelectDiluteInfo.iBottleNo = struFormDiluteFrom.struSourceDiluteInfo.iDiluteFromBottle;
             struFormDiluteFrom.struSelectDiluteInfo.fConc = 0;
 
             lbl_BottleNo.Text = Convert.ToString(struFormDiluteFrom.struSourceDiluteInfo.iBottle);
@@ -89,9 +91,9 @@ namespace AlreRex {
 
             int iMachine;
             int iDataMachine;
-            for (iMachine = 2; iMachine <= 1; iMachine++) {
+            for (iMachine = 1; iMachine <= 5; iMachine++) {
                 if (struFormDiluteFrom.bMachineFolder[iMachine] == true && struFormDiluteFrom.bMachoine[iMachine] == true) {
-                    if (struFormDiluteFrom.struSourceDiluteInfo.iMachineNo != iMachine) {
+                    if (struFormDiluteFrom.struSourceDiluteInfo.iMachineNo != (iMachine == 1 ? 64 : iMachine - 1)) {
                         {
                             iDataMachine = 1;
                             switch (iMachine) {
@@ -295,7 +297,8 @@ namespace AlreRex {
 
                         ugrd_DiluteFrom.Rows[i + 2].Cells[5].Value = strTemp;
                     }
-                    iReturnRow = i;
+                    // The index of the last row, after which an append continues.
+                    iReturnRow = i + 1;
                 } else {
                     // In append mode, new rows go after index iRow and their numbering continues
                     // from that row's "No." value.
@@ -326,6 +329,7 @@ namespace AlreRex {
                 for (i = 1; i < ugrd_DiluteFrom.Rows.Count; i++) {
                     if ((Convert.ToInt32(ugrd_DiluteFrom.Rows[i].Cells[1].Value) == struFormDiluteFrom.struSourceDiluteInfo.iDiluteFromMachine) && (Convert.ToInt32(ugrd_DiluteFrom.Rows[i].Cells[2].Value) == struFormDiluteFrom.struSourceDiluteInfo.iDiluteFromBottle)) {
                         ugrd_DiluteFrom.Rows[i].Selected = true;
+                        struFormDiluteFrom.struSelectDiluteInfo.fDispWt = Convert.ToDouble(ugrd_DiluteFrom.Rows[i].Cells[5].Value);
                     }
                 }
             } catch {

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinProgressBar;
+using VelroDor;
 
 namespace AlreRex
 {
@@ -83,7 +84,7 @@ namespace AlreRex
             Init_SolutionUgrd();
             struFormMain.strDriver = My_User.Get_Driver;
             struFormMain.strMachine = "M1";
-            My_Com.PathFolder = struFormMain.strDriver + ":\\MelroRia\\Data\\";
+            My_Com.PathFolder = struFormMain.strFolder = struFormMain.strDriver + ":\\MelroRia\\Data\\";
             Load_Solution();
 
             My_ProgramInfo.Show_ProgramInfo(statusStrip1);
@@ -395,9 +396,8 @@ namespace AlreRex
             }
 
             strMachineNo = struFormMain.strMachine;
-            // Unlike the other handlers, this reads just one digit after the first character, so
-            // strMachine is expected to be "M1" to "M9".
-            iMachineNo = Convert.ToInt32(strMachineNo.Substring(1, 1));
+            // The machine number is everything after the first character, so "M64" gives 64.
+            iMachineNo = Convert.ToInt32(strMachineNo.Substring(1, strMachineNo.Length - 1));
 
             SourceBottleInfo.iMachineNo = iMachineNo;
             SourceBottleInfo.iBottle = iBottleNo;
@@ -495,7 +495,7 @@ namespace AlreRex
             {
                 struFormMain.strDriver = My_Form.Driver;
                 struFormMain.strMachine = My_Form.Machine;
-                My_Com.PathFolder = struFormMain.strDriver + ":\\MelroRia\\Data\\";
+                My_Com.PathFolder = struFormMain.strFolder = struFormMain.strDriver + ":\\MelroRia\\Data\\";
                 Load_Solution();
             }
         }
@@ -532,7 +532,7 @@ namespace AlreRex
             {
                 struFormMain.strDriver = My_Form.Driver;
                 struFormMain.strMachine = My_Form.Machine;
-                My_Com.PathFolder = struFormMain.strDriver + ":\\MelroRia\\Data\\";
+                My_Com.PathFolder = struFormMain.strFolder = struFormMain.strDriver + ":\\MelroRia\\Data\\";
                 Load_Solution();
             }
         }
@@ -634,7 +634,7 @@ namespace AlreRex
                 this.Set_Screen = false;
                 struFormMain.strDriver = My_Form.Driver;
                 struFormMain.strMachine = My_Form.Machine;
-                My_Com.PathFolder = struFormMain.strDriver + ":\\MelroRia\\Data\\";
+                My_Com.PathFolder = struFormMain.strFolder = struFormMain.strDriver + ":\\MelroRia\\Data\\";
                 Load_Solution();
                 this.Set_Screen = true;
             }

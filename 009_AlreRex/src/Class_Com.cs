@@ -1,0 +1,42 @@
+using System.IO;
+
+namespace AlreRex
+{
+    /// <summary>
+    /// Tells which machine folders under the data folder (for example "C:\MelroRia\Data\") hold a
+    /// Solution.mdb.
+    /// </summary>
+    internal class Class_Com
+    {
+        /// <summary>
+        /// Shared by every instance, so the folder set on one Class_Com is the one all of them read.
+        /// </summary>
+        private static string strPathFolder = "";
+
+        public string PathFolder
+        {
+            set
+            {
+                strPathFolder = value;
+            }
+        }
+
+        /// <summary>
+        /// Six slots: [1] is Machine 6x (M64), [2] to [5] are M1 to M4, slot 0 is unused. A slot is
+        /// true when PathFolder + "M&lt;n&gt;\Solution.mdb" exists.
+        /// </summary>
+        public bool[] Set_SolutionFolder
+        {
+            get
+            {
+                int[] iMachine = { 0, 64, 1, 2, 3, 4 };
+                bool[] bFolder = new bool[6];
+                for (int i = 1; i < 6; i++)
+                {
+                    bFolder[i] = File.Exists(strPathFolder + "M" + iMachine[i] + "\\Solution.mdb");
+                }
+                return bFolder;
+            }
+        }
+    }
+}
