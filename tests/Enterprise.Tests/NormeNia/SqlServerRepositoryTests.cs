@@ -6,13 +6,12 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    /// <summary>icamsdb through the SQL Server stand-in: the file icamsdb.mdf in the folder SQLSERVER_DATA_DIR names.</summary>
+    /// <summary>icamsdb through the SQL Server stand-in: the file icamsdb.mdf in the current (work) folder.</summary>
     [Collection("cwd")]
     public class NormeNiaSqlServerTests
     {
         private static void Icamsdb(WorkFolder work, string sql)
         {
-            Environment.SetEnvironmentVariable("SQLSERVER_DATA_DIR", work.Path);
             string file = work.NewMdb("icamsdb", "icamsdb.mdf");
             if (sql != null) work.Sql(file, sql);
         }
