@@ -19,7 +19,7 @@ namespace MSSQLSet
 
 		public bool CanExecute(object parameter)
 		{
-			return _canExecute == null || _canExecute(parameter);
+			return _canExecute(parameter);
 		}
 
 		public void Execute(object parameter)
