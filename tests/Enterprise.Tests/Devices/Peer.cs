@@ -14,11 +14,8 @@ namespace Enterprise.Tests
 
         public Peer(string script, string arguments)
         {
-            string stubs = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(stubs, "stubs", "serial")))
-                stubs = Path.GetDirectoryName(stubs.TrimEnd('/'));
             Directory.CreateDirectory(folder);
-            var start = new ProcessStartInfo("python3", Path.Combine(stubs, "stubs", "serial", script) + " " + arguments)
+            var start = new ProcessStartInfo("python3", Path.Combine(Repo.Root, "stubs", "serial", script) + " " + arguments)
             {
                 WorkingDirectory = folder,
                 UseShellExecute = false,
