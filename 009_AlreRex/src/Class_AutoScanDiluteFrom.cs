@@ -45,7 +45,7 @@ namespace AlreRex
         /// </summary>
         public int[] OptimizeSeq(int iMachineNo)
         {
-            int[] iMachine = { 0, 64, 1, 2, 3, 4 };
+            int[] iMachine = Class_Com.iSlotMachine;
             int[] iSequ = new int[6];
             for (int i = 1; i < 6; i++)
             {

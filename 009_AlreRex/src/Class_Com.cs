@@ -9,6 +9,12 @@ namespace AlreRex
     internal class Class_Com
     {
         /// <summary>
+        /// The machine number of each of the six slots: [1] is Machine 6x (M64), [2] to [5] are M1
+        /// to M4, slot 0 is unused.
+        /// </summary>
+        public static readonly int[] iSlotMachine = { 0, 64, 1, 2, 3, 4 };
+
+        /// <summary>
         /// Shared by every instance, so the folder set on one Class_Com is the one all of them read.
         /// </summary>
         private static string strPathFolder = "";
@@ -22,18 +28,16 @@ namespace AlreRex
         }
 
         /// <summary>
-        /// Six slots: [1] is Machine 6x (M64), [2] to [5] are M1 to M4, slot 0 is unused. A slot is
-        /// true when PathFolder + "M&lt;n&gt;\Solution.mdb" exists.
+        /// One flag per slot of iSlotMachine: true when PathFolder + "M&lt;n&gt;\Solution.mdb" exists.
         /// </summary>
         public bool[] Set_SolutionFolder
         {
             get
             {
-                int[] iMachine = { 0, 64, 1, 2, 3, 4 };
                 bool[] bFolder = new bool[6];
                 for (int i = 1; i < 6; i++)
                 {
-                    bFolder[i] = File.Exists(strPathFolder + "M" + iMachine[i] + "\\Solution.mdb");
+                    bFolder[i] = File.Exists(strPathFolder + "M" + iSlotMachine[i] + "\\Solution.mdb");
                 }
                 return bFolder;
             }

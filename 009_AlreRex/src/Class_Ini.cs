@@ -8,10 +8,6 @@ namespace AlreRex
     {
         private const string strFileName = "C:\\MelroRia\\Profile\\Dilute.ini";
         private const string strSection = "DILUTE";
-        /// <summary>
-        /// Keys of the six machine slots: [1] Machine 6x, [2] to [5] Machines 1 to 4.
-        /// </summary>
-        private static readonly string[] strMachineKey = { "", "M64", "M1", "M2", "M3", "M4" };
         private VelroDor.Class_Ini cIni = new VelroDor.Class_Ini();
 
         public bool Paste
@@ -29,7 +25,8 @@ namespace AlreRex
         }
 
         /// <summary>
-        /// Six slots, as Class_Com.Set_SolutionFolder: the machines included in the optimise.
+        /// Six slots, as Class_Com.iSlotMachine, each kept under the key "M&lt;n&gt;": the machines
+        /// included in the optimise.
         /// </summary>
         public bool[] Machine
         {
@@ -38,7 +35,7 @@ namespace AlreRex
                 bool[] bMachine = new bool[6];
                 for (int i = 1; i < 6; i++)
                 {
-                    bMachine[i] = cIni.GetInt(strFileName, strSection, strMachineKey[i], 0) != 0;
+                    bMachine[i] = cIni.GetInt(strFileName, strSection, "M" + Class_Com.iSlotMachine[i], 0) != 0;
                 }
                 return bMachine;
             }
@@ -46,7 +43,7 @@ namespace AlreRex
             {
                 for (int i = 1; i < 6; i++)
                 {
-                    cIni.WriteInt(strFileName, strSection, strMachineKey[i], value[i] ? 1 : 0);
+                    cIni.WriteInt(strFileName, strSection, "M" + Class_Com.iSlotMachine[i], value[i] ? 1 : 0);
                 }
             }
         }

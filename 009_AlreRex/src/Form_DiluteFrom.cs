@@ -93,7 +93,7 @@ namespace AlreRex {
             int iDataMachine;
             for (iMachine = 1; iMachine <= 5; iMachine++) {
                 if (struFormDiluteFrom.bMachineFolder[iMachine] == true && struFormDiluteFrom.bMachoine[iMachine] == true) {
-                    if (struFormDiluteFrom.struSourceDiluteInfo.iMachineNo != (iMachine == 1 ? 64 : iMachine - 1)) {
+                    if (struFormDiluteFrom.struSourceDiluteInfo.iMachineNo != Class_Com.iSlotMachine[iMachine]) {
                         {
                             iDataMachine = 1;
                             switch (iMachine) {

@@ -85,7 +85,6 @@ namespace AlreRex
         private void cb_Driver_SelectedIndexChanged(object sender, EventArgs e)
         {
             Class_Com cCom = new Class_Com();
-            string[] strFolder = { "", "M64", "M1", "M2", "M3", "M4" };
             cCom.PathFolder = cb_Driver.Text + ":\\MelroRia\\Data\\";
             bool[] bFolder = cCom.Set_SolutionFolder;
             cb_Machine.Items.Clear();
@@ -93,7 +92,7 @@ namespace AlreRex
             {
                 if (bFolder[i] == true)
                 {
-                    cb_Machine.Items.Add(strFolder[i]);
+                    cb_Machine.Items.Add("M" + Class_Com.iSlotMachine[i]);
                 }
             }
             cb_Machine.SelectedItem = strMachine;
