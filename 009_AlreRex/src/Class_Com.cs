@@ -14,10 +14,7 @@ namespace AlreRex
         /// </summary>
         public static readonly int[] iSlotMachine = { 0, 64, 1, 2, 3, 4 };
 
-        /// <summary>
-        /// Shared by every instance, so the folder set on one Class_Com is the one all of them read.
-        /// </summary>
-        private static string strPathFolder = "";
+        private string strPathFolder = "";
 
         public string PathFolder
         {
