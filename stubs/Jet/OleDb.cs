@@ -26,7 +26,6 @@ namespace System.Data.OleDb
 
     public sealed class OleDbConnection : LayerConnection
     {
-        public OleDbConnection() { }
         public OleDbConnection(string connectionString) { ConnectionString = connectionString; }
 
         protected override string FileOf(string connectionString) { return Value(connectionString, "Data Source"); }
@@ -34,7 +33,6 @@ namespace System.Data.OleDb
         protected override LayerTransaction Wrap(SqliteTransaction inner) { return new OleDbTransaction(this, inner); }
         protected override DbCommand CreateDbCommand() { return new OleDbCommand(null, this); }
         public new OleDbTransaction BeginTransaction() { return (OleDbTransaction)base.BeginTransaction(); }
-        public new OleDbCommand CreateCommand() { return new OleDbCommand(null, this); }
     }
 
     public sealed class OleDbTransaction : LayerTransaction
@@ -52,7 +50,6 @@ namespace System.Data.OleDb
 
     public sealed class OleDbParameterCollection : LayerParameterCollection
     {
-        public new OleDbParameter this[int index] { get { return (OleDbParameter)base[index]; } set { base[index] = value; } }
         public OleDbParameter Add(string name, OleDbType type)
         {
             var parameter = new OleDbParameter { ParameterName = name, OleDbType = type };
@@ -71,13 +68,8 @@ namespace System.Data.OleDb
     {
         private readonly OleDbParameterCollection parameters = new OleDbParameterCollection();
 
-        public OleDbCommand() { }
-        public OleDbCommand(string commandText) { CommandText = commandText; }
-        public OleDbCommand(string commandText, OleDbConnection connection) { CommandText = commandText; Connection = connection; }
-        public OleDbCommand(string commandText, OleDbConnection connection, OleDbTransaction transaction) : this(commandText, connection) { Transaction = transaction; }
+        public OleDbCommand(string commandText, OleDbConnection connection) { CommandText = commandText; DbConnection = connection; }
 
-        public new OleDbConnection Connection { get { return (OleDbConnection)DbConnection; } set { DbConnection = value; } }
-        public new OleDbTransaction Transaction { get { return (OleDbTransaction)DbTransaction; } set { DbTransaction = value; } }
         public new OleDbParameterCollection Parameters { get { return parameters; } }
         protected override DbParameterCollection DbParameterCollection { get { return parameters; } }
         protected override DbParameter CreateDbParameter() { return new OleDbParameter(); }
@@ -85,7 +77,6 @@ namespace System.Data.OleDb
         protected override string Rewrite(string sql) { return SqlText.TopToLimit(SqlText.JetDates(sql)); }
         protected override LayerReader Wrap(SqliteDataReader reader) { return new OleDbDataReader(reader); }
         public new OleDbDataReader ExecuteReader() { return (OleDbDataReader)base.ExecuteReader(); }
-        public new OleDbDataReader ExecuteReader(CommandBehavior behavior) { return (OleDbDataReader)base.ExecuteReader(behavior); }
     }
 
     public sealed class OleDbDataReader : LayerReader
@@ -97,6 +88,5 @@ namespace System.Data.OleDb
     {
         public OleDbDataAdapter(OleDbCommand selectCommand) { SelectCommand = selectCommand; }
         public OleDbDataAdapter(string selectCommandText, OleDbConnection selectConnection) : this(new OleDbCommand(selectCommandText, selectConnection)) { }
-        public OleDbDataAdapter(string selectCommandText, string selectConnectionString) : this(selectCommandText, new OleDbConnection(selectConnectionString)) { }
     }
 }

@@ -19,7 +19,6 @@ namespace System.Data.SqlClient
 
     public sealed class SqlConnection : LayerConnection
     {
-        public SqlConnection() { }
         public SqlConnection(string connectionString) { ConnectionString = connectionString; }
 
         protected override string FileOf(string connectionString)
@@ -31,7 +30,6 @@ namespace System.Data.SqlClient
         internal override Exception Fail(string message, Exception inner) { return new SqlException(message, inner); }
         protected override LayerTransaction Wrap(SqliteTransaction inner) { return new SqlTransaction(this, inner); }
         protected override DbCommand CreateDbCommand() { return new SqlCommand(null, this); }
-        public new SqlTransaction BeginTransaction() { return (SqlTransaction)base.BeginTransaction(); }
     }
 
     public sealed class SqlTransaction : LayerTransaction
@@ -67,7 +65,6 @@ namespace System.Data.SqlClient
         protected override bool Positional { get { return false; } }
         protected override string Rewrite(string sql) { return SqlText.TopToLimit(GetDate.Replace(sql, "datetime('now', 'localtime')")); }
         protected override LayerReader Wrap(SqliteDataReader reader) { return new SqlDataReader(reader); }
-        public new SqlDataReader ExecuteReader() { return (SqlDataReader)base.ExecuteReader(); }
     }
 
     public sealed class SqlDataReader : LayerReader
