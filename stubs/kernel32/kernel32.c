@@ -122,6 +122,14 @@ static char *profile_get(const char *sec, const char *key, const char *file)
     return r;
 }
 
+/* The value of section/key, else the default (trimmed; "" for none). */
+static char *profile_get_or(const char *sec, const char *key, const char *def, const char *file)
+{
+    char *v = profile_get(sec, key, file);
+    if (!def) def = "";
+    return v ? v : dupn(def, trimlen(def, strlen(def)));
+}
+
 /* Sets section/key to val, adding what is missing and keeping every other line. */
 static int profile_write(const char *sec, const char *key, const char *val, const char *file)
 {
@@ -175,11 +183,9 @@ static int copy_out(char *dst, int size, const char *src)
 
 int GetPrivateProfileString(const char *sec, const char *key, const char *def, char *ret, int size, const char *file)
 {
-    char *v = profile_get(sec, key, file), *d = NULL;
-    int n;
-    if (!v) { d = dupn(def ? def : "", trimlen(def ? def : "", def ? strlen(def) : 0)); }
-    n = copy_out(ret, size, v ? v : d);
-    free(v); free(d);
+    char *v = profile_get_or(sec, key, def, file);
+    int n = copy_out(ret, size, v);
+    free(v);
     return n;
 }
 
@@ -221,10 +227,9 @@ static char *to8(const uint16_t *w)
 int GetPrivateProfileStringW(const uint16_t *sec, const uint16_t *key, const uint16_t *def, uint16_t *ret, int size, const uint16_t *file)
 {
     char *s = to8(sec), *k = to8(key), *d = to8(def), *f = to8(file);
-    char *v = profile_get(s, k, f);
+    char *v = profile_get_or(s, k, d, f);
     const unsigned char *p;
     int n = 0;
-    if (!v) v = dupn(d ? d : "", trimlen(d ? d : "", d ? strlen(d) : 0));
     if (ret && size > 0) {
         for (p = (const unsigned char *)v; *p && n < size - 1; ) {
             uint32_t c = *p++;
