@@ -271,8 +271,8 @@ namespace StandIn.Data
     /// <summary>Rewrites of the given SQL.</summary>
     public static class SqlText
     {
-        private static readonly Regex Top = new Regex(@"^(\s*SELECT\s+(?:DISTINCT\s+)?)TOP\s+(\d+)\s+", RegexOptions.IgnoreCase);
-        private static readonly Regex JetDate = new Regex(@"#(\d{1,2})/(\d{1,2})/(\d{4})(?:\s+(\d{1,2}):(\d{2})(?::(\d{2}))?)?#");
+        private static readonly Regex Top = new Regex(@"^(\s*SELECT\s+)TOP\s+(\d+)\s+", RegexOptions.IgnoreCase);
+        private static readonly Regex JetDate = new Regex(@"#(\d{1,2})/(\d{1,2})/(\d{4})#");
 
         /// <summary>SELECT TOP n ... becomes SELECT ... LIMIT n.</summary>
         public static string TopToLimit(string sql)
@@ -286,9 +286,8 @@ namespace StandIn.Data
         /// <summary>Access's #m/d/yyyy# literals become the text form in which dates are stored.</summary>
         public static string JetDates(string sql)
         {
-            return JetDate.Replace(sql, m => "'" + new DateTime(int.Parse(m.Groups[3].Value), int.Parse(m.Groups[1].Value), int.Parse(m.Groups[2].Value),
-                m.Groups[4].Success ? int.Parse(m.Groups[4].Value) : 0, m.Groups[5].Success ? int.Parse(m.Groups[5].Value) : 0,
-                m.Groups[6].Success ? int.Parse(m.Groups[6].Value) : 0).ToString("yyyy-MM-dd HH:mm:ss") + "'");
+            return JetDate.Replace(sql, m => "'" + new DateTime(int.Parse(m.Groups[3].Value), int.Parse(m.Groups[1].Value), int.Parse(m.Groups[2].Value))
+                .ToString("yyyy-MM-dd HH:mm:ss") + "'");
         }
 
         /// <summary>
