@@ -230,9 +230,9 @@ namespace NormeNia
                 // With lifeTime set, bottles made longer ago than their product's life hours
                 // (Product.mdb) are returned: one clause per product.
                 products.AddRange(productRepository.GetAllProducts());
-                foreach (Product product in products)
+                for (int i = 0; i < products.Count; i++)
                 {
-                    lifeTimeClause += "OR ([strProdCode] = @strProdCode AND [dtMakeDate] < @dtMakeDate) ";
+                    lifeTimeClause += string.Format("OR ([strProdCode] = @strProdCode{0} AND [dtMakeDate] < @dtMakeDate{0}) ", i);
                 }
             }
             // Only fixed clause text is formatted into the SQL; the product codes and dates go in
@@ -250,10 +250,10 @@ namespace NormeNia
                 }
                 using (OleDbCommand command = new OleDbCommand(commandText, connection))
                 {
-                    foreach (Product product in products)
+                    for (int i = 0; i < products.Count; i++)
                     {
-                        command.Parameters.Add("@strProdCode", OleDbType.Char).Value = product.Code;
-                        command.Parameters.Add("@dtMakeDate", OleDbType.Date).Value = DateTime.Now.AddHours(-product.LifeHours);
+                        command.Parameters.Add("@strProdCode" + i, OleDbType.Char).Value = products[i].Code;
+                        command.Parameters.Add("@dtMakeDate" + i, OleDbType.Date).Value = DateTime.Now.AddHours(-products[i].LifeHours);
                     }
 
                     using (OleDbDataReader reader = command.ExecuteReader())

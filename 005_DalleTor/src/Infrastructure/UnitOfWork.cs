@@ -65,6 +65,7 @@ namespace DalleTor.Infrastructure
             // If any repository call throws, Commit is never reached and disposing the connection
             // drops the uncommitted work.
             using (OleDbConnection connection = new OleDbConnection(_connectionString))
+            try
             {
                 connection.Open();
 
@@ -88,8 +89,10 @@ namespace DalleTor.Infrastructure
                 }
 
                 transaction.Commit();
-
-                // Written once: the next Commit starts from empty lists.
+            }
+            finally
+            {
+                // Written or dropped, whatever the outcome: the next Commit starts from empty lists.
                 addedEntities.Clear();
                 changedEntities.Clear();
                 deletedEntities.Clear();

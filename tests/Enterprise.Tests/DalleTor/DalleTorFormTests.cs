@@ -100,6 +100,23 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void RefusedSaveDoesNotBlockTheNextImport()
+        {
+            using (var work = new WorkFolder())
+            using (var form = Start(work))
+            {
+                File.WriteAllLines("twice.txt", new[] { Line("RC9", "100", "10", "R01=1"), Line("RC9", "100", "10", "R01=1") });
+                Assert.ThrowsAny<Exception>(() => form.SaveRecipes(form.ImportRecipes(new InitParameter { ImportFile = "twice.txt", PotCode = "P1" })));
+
+                var recipes = form.ImportRecipes(Parameter(false));
+                form.SaveRecipes(recipes);
+                form.QueueRecipes(recipes);
+                Assert.Equal("RC1\nRC2", work.Sql(@"D:\MelroRia\Data\M1\Recipe.mdb", "SELECT strCode FROM RecipeHead ORDER BY strCode"));
+                Assert.Equal(new[] { "RC1", "RC2" }, form.DispQueueList.Select(q => q.RecipeCode));
+            }
+        }
+
+        [Fact]
         public void QueuedRowsShowTheirFinishFlag()
         {
             using (var work = new WorkFolder())

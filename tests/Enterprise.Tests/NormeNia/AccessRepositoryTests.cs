@@ -69,8 +69,13 @@ namespace Enterprise.Tests
             using (var work = new WorkFolder())
             {
                 var repository = new MDBSolutionRepository(Machine(work));
+                // BLUE lives 48 hours: bottle 3 is past it, bottle 4 only past RED's 24.
+                work.Sql(@"D:\MelroRia\Data\Product.mdb", "INSERT INTO Product (strCode, strName, lLifeHours) VALUES ('BLUE', 'Blue 2R', 48)");
+                work.Sql(Solution, "INSERT INTO Solution (lBottNo, lPosition, strProdCode, dwCurrStockWt, dtMakeDate) VALUES " +
+                    "(3, 13, 'BLUE', 500, '" + DateTime.Now.AddHours(-72).ToString("yyyy-MM-dd HH:mm:ss") + "'), " +
+                    "(4, 14, 'BLUE', 500, '" + DateTime.Now.AddHours(-30).ToString("yyyy-MM-dd HH:mm:ss") + "')");
                 Assert.Equal(2, repository.GetSolutionsWhere(true, false).Single().BottleNo);
-                Assert.Equal(1, repository.GetSolutionsWhere(false, true).Single().BottleNo);
+                Assert.Equal(new[] { 1, 3 }, repository.GetSolutionsWhere(false, true).Select(s => s.BottleNo).OrderBy(b => b));
                 Assert.Empty(repository.GetSolutionsWhere(false, false));
             }
         }
