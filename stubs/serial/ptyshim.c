@@ -1,11 +1,14 @@
-/* Stands in for a serial port's modem lines (LD_PRELOAD shim). Mono's SerialPort reads and sets
-   DTR/RTS with TIOCMGET/TIOCMSET/TIOCMBIS/TIOCMBIC, which a pseudo-terminal rejects with ENOTTY.
-   On a terminal that rejects them, they succeed here and act on a line state kept per descriptor. */
+/* Stands in for a serial port's modem lines and character format (LD_PRELOAD shim). Mono's SerialPort
+   reads and sets DTR/RTS with TIOCMGET/TIOCMSET/TIOCMBIS/TIOCMBIC, which a pseudo-terminal rejects with ENOTTY.
+   On a terminal that rejects them, they succeed here and act on a line state kept per descriptor.
+   A pseudo-terminal keeps 8 data bits without parity, so tcsetattr with CS7 or PARENB fails with EINVAL once
+   nothing else changes (a re-open); it succeeds here when the terminal took all but those bits. */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <errno.h>
 #include <stdarg.h>
 #include <unistd.h>
+#include <termios.h>
 #include <sys/ioctl.h>
 
 static int lines[1024];
@@ -29,5 +32,18 @@ int ioctl(int fd, unsigned long req, ...)
         }
         errno = ENOTTY;
     }
+    return r;
+}
+
+int tcsetattr(int fd, int act, const struct termios *t)
+{
+    static int (*real)(int, int, const struct termios *);
+    struct termios now;
+    if (!real)
+        real = (int (*)(int, int, const struct termios *))dlsym(RTLD_NEXT, "tcsetattr");
+    int r = real(fd, act, t);
+    if (r == -1 && errno == EINVAL && tcgetattr(fd, &now) == 0
+        && ((now.c_cflag ^ t->c_cflag) & ~(tcflag_t)(CSIZE | PARENB | PARODD)) == 0)
+        return 0;
     return r;
 }
