@@ -644,9 +644,8 @@ namespace JalbeZo
         {
             for (int i = 1; i <= struMain.iRFIDTotalComport; i++)
             {
-                // Rows whose text equals strInusedMsg, the last in-use message set at load, are
-                // left untouched.
-                if (struMain.struCellRFID.struRFID[i].lblScanValue.Text != struMain.strInusedMsg)
+                // Rows whose text equals their own in-use message are left untouched.
+                if (struMain.struCellRFID.struRFID[i].lblScanValue.Text != struMain.struCellRFID.struRFID[i].strUsingMsg)
                 {
                     struMain.struCellRFID.struRFID[i].cbTarget.SelectedIndex = 0;
                     Claer_Flash(i);

@@ -130,9 +130,12 @@ namespace Enterprise.Tests
         [Fact]
         public void SaveWritesTheRolesAndClearResetsThem()
         {
+            // COM6 is the dispenser's port and COM4 the iCAMS1000's; Clear keeps each one's in-use message.
             using (Machine(5, 4))
             using (var scanner = new Scanner("COM3"))
             {
+                ListPorts("COM4", "COM6");
+                var language = new Class_Language();
                 foreach (bool clear in new[] { false, true })
                 {
                     Form_Main form = Start();
@@ -143,6 +146,8 @@ namespace Enterprise.Tests
                     if (clear) Click(form, "clearToolStripMenuItem");
                     Click(form, "saveToolStripMenuItem");
                     Assert.Equal(clear ? 0 : 3, Ini("RFID", "PRODUCT_CODE"));
+                    Assert.Equal(language.ComporInUsing("Was setted in Disp."), Row(form, "COM6").lblScanValue.Text);
+                    Assert.Equal(language.ComporInUsing("Was setted in Cams1000"), Row(form, "COM4").lblScanValue.Text);
                 }
             }
         }
