@@ -27,7 +27,27 @@ namespace AlroNor.DAL
 
         public string GetReipeName(string code, int version)
         {
-            return code;
+            string name = code;
+
+            string queryString = $@"SELECT strName FROM RecipeHead WHERE strCode = @strCode AND lVersion = @lVersion";
+
+            using (var connection = new OleDbConnection(_connectionString))
+            {
+                connection.Open();
+                using (var command = new OleDbCommand(queryString, connection))
+                {
+                    command.Parameters.Add("@strCode", OleDbType.VarChar).Value = code;
+                    command.Parameters.Add("@lVersion", OleDbType.Integer).Value = version;
+                    using (var reader = command.ExecuteReader())
+                    {
+                        while (reader.Read())
+                        {
+                            name = reader.IsDBNull(0) ? "" : reader.GetString(0);
+                        }
+                    }
+                }
+            }
+            return name;
         }
 
         /// <summary>

@@ -50,15 +50,16 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void GetPotSizeAndTransportFlagReadsStrOperatorOfTheRecipeVersion()
+        public void GetPotSizeAndTransportFlagAndGetReipeNameReadTheRecipeVersion()
         {
             using (var folder = new WorkFolder())
             {
                 string mdb = folder.NewMdb("Recipe", @"D:\MelroRia\Data\M2\Recipe.mdb");
-                folder.Sql(mdb, "INSERT INTO RecipeHead (strCode, lVersion, strName, strOperator) VALUES ('R1', 1, 'Red', 'SN'), ('R1', 2, 'Red', 'LY')");
+                folder.Sql(mdb, "INSERT INTO RecipeHead (strCode, lVersion, strName, strOperator) VALUES ('R1', 1, 'Red', 'SN'), ('R1', 2, 'Red A', 'LY')");
                 var recipes = new RecipeRepository(new User { DataDrive = "D", MachineNo = 2, WksNo = 3 });
 
-                Assert.Equal(new[] { "LY", "" }, new[] { recipes.GetPotSizeAndTransportFlag("R1", 2), recipes.GetPotSizeAndTransportFlag("R2", 1) });
+                Assert.Equal(new[] { "LY", "", "Red A", "R2" }, new[] { recipes.GetPotSizeAndTransportFlag("R1", 2), recipes.GetPotSizeAndTransportFlag("R2", 1),
+                    recipes.GetReipeName("R1", 2), recipes.GetReipeName("R2", 1) });
             }
         }
     }
