@@ -327,6 +327,8 @@ namespace AlroNor.ViewModel
                                             {
                                                 CupHolderList[index].TransportFlag = true;
                                                 CupHolderList[index].RecipeState = 3;
+                                                ConveyerDashBoardList[index].TransportFlag = true;
+                                                ConveyerDashBoardList[index].RecipeState = 3;
                                                 takeOutQueueId.Add(CupHolderList[index].QueueId);
                                             }
                                         }
@@ -345,6 +347,7 @@ namespace AlroNor.ViewModel
                                             if (!String.IsNullOrEmpty(CupHolderList[index].RecipeCode))
                                             {
                                                 CupHolderList[index].TransportFlag = false;
+                                                ConveyerDashBoardList[index].TransportFlag = false;
 
                                                 notTakeOutQueueId.Add(CupHolderList[index].QueueId);
                                             }
