@@ -1,8 +1,10 @@
 using System;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using AlreRex;
@@ -176,12 +178,19 @@ namespace Enterprise.Tests
                 Assert.Equal("M1 4 RED 0.02000 % 500 64 10", Row(bottles, 3, 0, 1, 2, 3, 4, 5, 6, 7));
             }
             string pdf = null;
+            byte[] bytes = null;
             for (int i = 0; i < 60 && (pdf == null || !pdf.Contains("%%EOF")); i++, Thread.Sleep(500))
             {
                 string file = Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf").Except(before).FirstOrDefault() : null;
-                pdf = file == null ? null : Encoding.ASCII.GetString(File.ReadAllBytes(file));
+                bytes = file == null ? null : File.ReadAllBytes(file);
+                pdf = bytes == null ? null : Encoding.ASCII.GetString(bytes);
             }
             Assert.Contains("%%EOF", pdf);
+            // The page's text is the strings of the first stream (deflated after a 2-byte header): the last bottle
+            // is printed up to its source machine and bottle.
+            int start = pdf.IndexOf("stream\n") + 9;
+            using (var page = new StreamReader(new DeflateStream(new MemoryStream(bytes, start, bytes.Length - start), CompressionMode.Decompress)))
+                Assert.Contains("M14RED0.02000%5006410", string.Concat(Regex.Matches(page.ReadToEnd(), @"\((.*?)\)").Cast<Match>().Select(m => m.Groups[1].Value)));
         }
     }
 }
