@@ -1,12 +1,14 @@
 // Stands in for Infragistics' UltraGrid as 008 and 009 call it: a DataGridView shows the first band of
 // the bound UltraDataSource; rows and cells read and write the data source's DataTables, so a hidden
-// grid or a child band works without the view. Print() prints every band's rows through a PrintDocument.
+// grid or a child band works without the view. Print() prints every band's rows through a PrintDocument,
+// a band wider than the margins shrunk to them.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinDataSource;
 
@@ -126,11 +128,15 @@ namespace Infragistics.Win.UltraWinGrid
                 document.DocumentName = Name;
                 document.PrintPage += (s, e) =>
                 {
-                    float y = e.MarginBounds.Top;
+                    // Mono places text in points whatever the page unit, so the page is drawn in points
+                    // (the margins are in hundredths of an inch).
+                    e.Graphics.PageUnit = GraphicsUnit.Point;
+                    RectangleF margin = new RectangleF(e.MarginBounds.X * 0.72f, e.MarginBounds.Y * 0.72f, e.MarginBounds.Width * 0.72f, e.MarginBounds.Height * 0.72f);
+                    float y = margin.Top;
                     float height = Font.GetHeight(e.Graphics);
-                    while (next < lines.Count && (y + height <= e.MarginBounds.Bottom || y == e.MarginBounds.Top))
+                    while (next < lines.Count && (y + height <= margin.Bottom || y == margin.Top))
                     {
-                        lines[next].Draw(e.Graphics, Font, e.MarginBounds.Left, y, height);
+                        lines[next].Draw(e.Graphics, Font, margin.Left, margin.Right, y, height);
                         y += height;
                         next++;
                     }
@@ -169,26 +175,27 @@ namespace Infragistics.Win.UltraWinGrid
                 this.indent = indent; this.columns = columns; this.row = row; this.header = header;
             }
 
-            public void Draw(Graphics g, Font font, float left, float y, float height)
+            public void Draw(Graphics g, Font font, float left, float right, float y, float height)
             {
-                float x = left + indent;
-                using (Font bold = new Font(font, FontStyle.Bold))
+                // A line wider than the margins is shrunk to them, its columns and text alike.
+                float x = left + indent, scale = Math.Min(1, (right - x) / columns.Sum(c => c.Width));
+                using (Font plain = new Font(font.FontFamily, font.Size * scale), bold = new Font(plain, FontStyle.Bold))
                     foreach (UltraGridColumn column in columns)
                     {
-                        Font use = header ? bold : font;
+                        Font use = header ? bold : plain;
                         string text = header ? column.Key : Convert.ToString(row[column.Key]);
                         // Text is placed by point (Mono's printing drops text drawn into a rectangle),
                         // cut to the column's width and aligned within it.
-                        float width = g.MeasureString(text, use).Width;
-                        while (text.Length > 0 && width > column.Width)
+                        float columnWidth = column.Width * scale, width = g.MeasureString(text, use).Width;
+                        while (text.Length > 0 && width > columnWidth)
                         {
                             text = text.Substring(0, text.Length - 1);
                             width = g.MeasureString(text, use).Width;
                         }
                         HAlign align = header ? HAlign.Left : column.CellAppearance.TextHAlign;
-                        float offset = align == HAlign.Right ? column.Width - width : align == HAlign.Center ? (column.Width - width) / 2 : 0;
+                        float offset = align == HAlign.Right ? columnWidth - width : align == HAlign.Center ? (columnWidth - width) / 2 : 0;
                         g.DrawString(text, use, Brushes.Black, x + offset, y);
-                        x += column.Width;
+                        x += columnWidth;
                     }
             }
         }
