@@ -179,7 +179,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 // A line wider than the margins is shrunk to them, its columns and text alike.
                 float x = left + indent, scale = Math.Min(1, (right - x) / columns.Sum(c => c.Width));
-                using (Font plain = new Font(font.FontFamily, font.Size * scale), bold = new Font(plain, FontStyle.Bold))
+                using (Font plain = new Font(font.FontFamily, font.Size * scale, font.Style, font.Unit), bold = new Font(plain, FontStyle.Bold))
                     foreach (UltraGridColumn column in columns)
                     {
                         Font use = header ? bold : plain;
