@@ -87,8 +87,7 @@ namespace AlroNor.DAL
         }
 
         /// <summary>
-        /// Returns the matching rows and then always a trailing null item, even when nothing
-        /// matches, so callers must expect and skip null.
+        /// Returns the matching rows; nothing when no row has that queue code.
         /// </summary>
         public IEnumerable<WaitDispRecipe> FindByKey(int queueCode)
         {
@@ -127,7 +126,6 @@ namespace AlroNor.DAL
                     }
                 }
             }
-            yield return null;
         }
 
         /// <summary>

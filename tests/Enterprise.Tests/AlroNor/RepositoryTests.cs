@@ -50,6 +50,20 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void FindByKeyGivesOnlyTheMatchingRows()
+        {
+            using (var folder = new WorkFolder())
+            {
+                string mdb = folder.NewMdb("Queue", @"D:\MelroRia\Data\M2\Queue3.mdb");
+                folder.Sql(mdb, "INSERT INTO Queue (strRecpCode, lVersion) VALUES ('R1', 4), ('R2', 1)");
+                var queues = new QueueRepositoryAccess(new User { DataDrive = "D", MachineNo = 2, WksNo = 3 });
+
+                Assert.Equal(new[] { "R2" }, queues.FindByKey(2).Select(q => q.RecipeCode));
+                Assert.Empty(queues.FindByKey(9));
+            }
+        }
+
+        [Fact]
         public void GetPotSizeAndTransportFlagAndGetReipeNameReadTheRecipeVersion()
         {
             using (var folder = new WorkFolder())
