@@ -15,7 +15,7 @@ namespace AlroNor.DAL
         {
             ObservableCollection<WaitDispRecipe> queueRcps = new ObservableCollection<WaitDispRecipe>();
             // Throws if the file is missing, because FileMode.Open never creates it.
-            using (FileStream reader = new FileStream(@"C:\MelroRia\Profile\Queue.xml", FileMode.Open))
+            using (FileStream reader = new FileStream(@"C:\MelroRia\Profile\Queue.xml", FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(ObservableCollection<WaitDispRecipe>));
                 // The whole file is read before the first item is yielded.
