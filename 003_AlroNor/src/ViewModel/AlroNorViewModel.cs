@@ -293,69 +293,76 @@ namespace AlroNor.ViewModel
 
                         string execString = "DELETE FROM Take_t WHERE TakeFlg <> 0";
 
-                        // A new connection per pass. An exception from Open or a query is not
-                        // caught here; it faults the task and polling stops.
+                        // A new connection per pass. An exception from Open or a query is only
+                        // written to the console, and polling goes on with the next pass.
                         using (SqlConnection conn = new SqlConnection(connString))
                         {
-                            conn.Open();
-
-                            var res = conn.Query<NotifyRecipe>(queryString);
-                            if (res.Any())
+                            try
                             {
-                                // Conveyor index 13 (Position 14), the same slot PostionACanTake
-                                // reports.
-                                int index = 13;
-                                switch (res.First().TakeFlg)
+                                conn.Open();
+
+                                var res = conn.Query<NotifyRecipe>(queryString);
+                                if (res.Any())
                                 {
-                                    // TakeFlg 1: post MOVE_COMMAND, delete the answers, and mark
-                                    // the cup at index 13 with RecipeState 3. The rows are deleted
-                                    // and the cup marked even when the dispenser window was not
-                                    // found.
-                                    case 1:
-                                        {
-                                            if (handle != IntPtr.Zero)
+                                    // Conveyor index 13 (Position 14), the same slot PostionACanTake
+                                    // reports.
+                                    int index = 13;
+                                    switch (res.First().TakeFlg)
+                                    {
+                                        // TakeFlg 1: post MOVE_COMMAND, delete the answers, and mark
+                                        // the cup at index 13 with RecipeState 3. The rows are deleted
+                                        // and the cup marked even when the dispenser window was not
+                                        // found.
+                                        case 1:
                                             {
-                                                var str = $@"TAKE 2530 - {DateTime.Now}{Environment.NewLine}";
-                                                // PostMessage queues the message and returns without
-                                                // waiting for the window to handle it.
-                                                WinApi.PostMessage(handle, WM_COMMAND, MOVE_COMMAND, 0);
+                                                if (handle != IntPtr.Zero)
+                                                {
+                                                    var str = $@"TAKE 2530 - {DateTime.Now}{Environment.NewLine}";
+                                                    // PostMessage queues the message and returns without
+                                                    // waiting for the window to handle it.
+                                                    WinApi.PostMessage(handle, WM_COMMAND, MOVE_COMMAND, 0);
+                                                }
+
+                                                conn.Execute(execString);
+
+                                                if (!String.IsNullOrEmpty(CupHolderList[index].RecipeCode))
+                                                {
+                                                    CupHolderList[index].TransportFlag = true;
+                                                    CupHolderList[index].RecipeState = 3;
+                                                    ConveyerDashBoardList[index].TransportFlag = true;
+                                                    ConveyerDashBoardList[index].RecipeState = 3;
+                                                    takeOutQueueId.Add(CupHolderList[index].QueueId);
+                                                }
                                             }
-
-                                            conn.Execute(execString);
-
-                                            if (!String.IsNullOrEmpty(CupHolderList[index].RecipeCode))
+                                            break;
+                                        // TakeFlg 2: post SKIP_MOVE_COMMAND and clear the cup's
+                                        // TransportFlag. That flag moves with the cup, so its later
+                                        // Take_c report at index 21 uses TakeFlg 2.
+                                        case 2:
                                             {
-                                                CupHolderList[index].TransportFlag = true;
-                                                CupHolderList[index].RecipeState = 3;
-                                                ConveyerDashBoardList[index].TransportFlag = true;
-                                                ConveyerDashBoardList[index].RecipeState = 3;
-                                                takeOutQueueId.Add(CupHolderList[index].QueueId);
-                                            }
-                                        }
-                                        break;
-                                    // TakeFlg 2: post SKIP_MOVE_COMMAND and clear the cup's
-                                    // TransportFlag. That flag moves with the cup, so its later
-                                    // Take_c report at index 21 uses TakeFlg 2.
-                                    case 2:
-                                        {
-                                            if (handle != IntPtr.Zero)
-                                            {
-                                                var str = $@"SKIP 2531 - {DateTime.Now}{Environment.NewLine}";
-                                                WinApi.PostMessage(handle, WM_COMMAND, SKIP_MOVE_COMMAND, 0);
-                                            }
+                                                if (handle != IntPtr.Zero)
+                                                {
+                                                    var str = $@"SKIP 2531 - {DateTime.Now}{Environment.NewLine}";
+                                                    WinApi.PostMessage(handle, WM_COMMAND, SKIP_MOVE_COMMAND, 0);
+                                                }
 
-                                            if (!String.IsNullOrEmpty(CupHolderList[index].RecipeCode))
-                                            {
-                                                CupHolderList[index].TransportFlag = false;
-                                                ConveyerDashBoardList[index].TransportFlag = false;
+                                                if (!String.IsNullOrEmpty(CupHolderList[index].RecipeCode))
+                                                {
+                                                    CupHolderList[index].TransportFlag = false;
+                                                    ConveyerDashBoardList[index].TransportFlag = false;
 
-                                                notTakeOutQueueId.Add(CupHolderList[index].QueueId);
+                                                    notTakeOutQueueId.Add(CupHolderList[index].QueueId);
+                                                }
+
+                                                conn.Execute(execString);
                                             }
-
-                                            conn.Execute(execString);
-                                        }
-                                        break;
+                                            break;
+                                    }
                                 }
+                            }
+                            catch (Exception ex)
+                            {
+                                Console.WriteLine(ex);
                             }
                         };
 
