@@ -325,14 +325,17 @@ namespace AlroNor.ViewModel
 
                                                 conn.Execute(execString);
 
-                                                if (!String.IsNullOrEmpty(CupHolderList[index].RecipeCode))
+                                                Application.Current.Dispatcher.Invoke(() =>
                                                 {
-                                                    CupHolderList[index].TransportFlag = true;
-                                                    CupHolderList[index].RecipeState = 3;
-                                                    ConveyerDashBoardList[index].TransportFlag = true;
-                                                    ConveyerDashBoardList[index].RecipeState = 3;
-                                                    takeOutQueueId.Add(CupHolderList[index].QueueId);
-                                                }
+                                                    if (!String.IsNullOrEmpty(CupHolderList[index].RecipeCode))
+                                                    {
+                                                        CupHolderList[index].TransportFlag = true;
+                                                        CupHolderList[index].RecipeState = 3;
+                                                        ConveyerDashBoardList[index].TransportFlag = true;
+                                                        ConveyerDashBoardList[index].RecipeState = 3;
+                                                        takeOutQueueId.Add(CupHolderList[index].QueueId);
+                                                    }
+                                                });
                                             }
                                             break;
                                         // TakeFlg 2: post SKIP_MOVE_COMMAND and clear the cup's
@@ -346,13 +349,16 @@ namespace AlroNor.ViewModel
                                                     WinApi.PostMessage(handle, WM_COMMAND, SKIP_MOVE_COMMAND, 0);
                                                 }
 
-                                                if (!String.IsNullOrEmpty(CupHolderList[index].RecipeCode))
+                                                Application.Current.Dispatcher.Invoke(() =>
                                                 {
-                                                    CupHolderList[index].TransportFlag = false;
-                                                    ConveyerDashBoardList[index].TransportFlag = false;
+                                                    if (!String.IsNullOrEmpty(CupHolderList[index].RecipeCode))
+                                                    {
+                                                        CupHolderList[index].TransportFlag = false;
+                                                        ConveyerDashBoardList[index].TransportFlag = false;
 
-                                                    notTakeOutQueueId.Add(CupHolderList[index].QueueId);
-                                                }
+                                                        notTakeOutQueueId.Add(CupHolderList[index].QueueId);
+                                                    }
+                                                });
 
                                                 conn.Execute(execString);
                                             }
