@@ -330,9 +330,11 @@ namespace StandIn.Data
             return text.ToString();
         }
 
+        /// <summary>A parameter whose Value is null is not supplied, for Jet and SQL Server alike; DBNull.Value is NULL.</summary>
         public static object Bindable(object value)
         {
-            return value ?? DBNull.Value;
+            if (value == null) throw new SqliteException("No value given for one or more required parameters.");
+            return value;
         }
     }
 }
