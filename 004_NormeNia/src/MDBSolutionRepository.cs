@@ -196,7 +196,7 @@ namespace NormeNia
                         // Parameters are bound by position and must follow the SET order and then
                         // the WHERE order: weight, date, bottle number.
                         command.Parameters.Add("@dwCurrStockWt", OleDbType.Double).Value = solution.CurrentStockWeight;
-                        command.Parameters.Add("@dtMakeDate", OleDbType.Date).Value = solution.MakeDate;
+                        command.Parameters.Add("@dtMakeDate", OleDbType.Date).Value = (object)solution.MakeDate ?? DBNull.Value;
                         command.Parameters.Add("@lBottNo", OleDbType.Integer).Value = solution.BottleNo;
                         command.ExecuteNonQuery();
                     }
@@ -205,6 +205,7 @@ namespace NormeNia
                 catch(Exception)
                 {
                     transaction.Rollback();
+                    throw;
                 }
             }
         }

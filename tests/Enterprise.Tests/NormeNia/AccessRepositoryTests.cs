@@ -60,6 +60,13 @@ namespace Enterprise.Tests
                 Assert.Equal(987.5M, read.CurrentStockWeight);
                 Assert.Equal(new DateTime(2024, 5, 1, 10, 0, 0), read.MakeDate);
                 Assert.Equal(500M, repository.FindSolution(3, 1).CurrentStockWeight);
+
+                // A bottle without a make date keeps none, and its weight is still written.
+                read.CurrentStockWeight = 12.5M;
+                read.MakeDate = null;
+                repository.UpdateSolution(read);
+                Assert.Equal(12.5M, repository.FindSolution(3, 2).CurrentStockWeight);
+                Assert.Null(repository.FindSolution(3, 2).MakeDate);
             }
         }
 
