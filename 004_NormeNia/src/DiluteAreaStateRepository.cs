@@ -21,9 +21,9 @@ namespace NormeNia
 
         #region Constructor
 
-        public DiluteAreaStateRepository(IUnitOfWork unitOfWork)
+        public DiluteAreaStateRepository(IUnitOfWork unitOfWork, string serverName, string databaseName, string userName, string password)
         {
-            connectionString = @"Data Source=203.0.113.10;Initial Catalog=icamsdb;User Id=sa;Password=YOUR_PASSWORD;";
+            connectionString = string.Format("Data Source={0};Initial Catalog={1};User Id={2};Password={3};", serverName, databaseName, userName, password);
             this.unitOfWork = unitOfWork;
         }
         #endregion

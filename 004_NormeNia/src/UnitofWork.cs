@@ -17,9 +17,9 @@ namespace NormeNia
         private Dictionary<ValbetorObject, IUnitOfWorkRepository> changedEntities;
         private Dictionary<ValbetorObject, IUnitOfWorkRepository> deletedEntities;
         
-        public UnitOfWork()
+        public UnitOfWork(string serverName, string databaseName, string userName, string password)
         {
-            this.connectionString = "Data Source=192.168.1.201;Initial Catalog=icamsdb;User Id=sa;Password=<password>;";
+            this.connectionString = string.Format("Data Source={0};Initial Catalog={1};User Id={2};Password={3};", serverName, databaseName, userName, password);
             this.addedEntities = new Dictionary<ValbetorObject, IUnitOfWorkRepository>();
             this.changedEntities = new Dictionary<ValbetorObject, IUnitOfWorkRepository>();
             this.deletedEntities = new Dictionary<ValbetorObject, IUnitOfWorkRepository>();

@@ -59,8 +59,8 @@ namespace Enterprise.Tests
             using (var work = new WorkFolder())
             {
                 Icamsdb(work, null);
-                var unitOfWork = new UnitOfWork();
-                var repository = new DiluteAreaStateRepository(unitOfWork);
+                var unitOfWork = new UnitOfWork("server", "icamsdb", "sa", "pw");
+                var repository = new DiluteAreaStateRepository(unitOfWork, "server", "icamsdb", "sa", "pw");
                 var first = new DiluteAreaState { MachineNo = 3, BottleNo = 1, Position = 10, Area = 1 };
                 var second = new DiluteAreaState { MachineNo = 3, BottleNo = 2, Position = 11, Area = 1 };
                 repository.Create(first);
@@ -87,8 +87,8 @@ namespace Enterprise.Tests
             using (var work = new WorkFolder())
             {
                 Icamsdb(work, null);
-                var unitOfWork = new UnitOfWork();
-                var repository = new DiluteAreaStateRepository(unitOfWork);
+                var unitOfWork = new UnitOfWork("server", "icamsdb", "sa", "pw");
+                var repository = new DiluteAreaStateRepository(unitOfWork, "server", "icamsdb", "sa", "pw");
                 repository.Create(new DiluteAreaState { MachineNo = 3, BottleNo = 1, Position = 10, Area = 1 });
                 repository.Create(new DiluteAreaState { MachineNo = 3, BottleNo = 1, Position = 12, Area = 1 });
                 Assert.ThrowsAny<Exception>(() => unitOfWork.Commit());
