@@ -23,7 +23,7 @@ namespace AlreRex
 
         public Class_Invoke()
         {
-            // The buffer size caps how many combo box items cb_InvokeSelectIndexPos can scan.
+            // Starting buffer size; cb_InvokeSelectIndexPos grows it to hold a longer combo box.
             iMaxBuf = 50;
             strBuf = new string[iMaxBuf];
             Clear_Buffer();
@@ -301,20 +301,25 @@ namespace AlreRex
             }
             else
             {
+                if (cbObject.Items.Count > iMaxBuf)
+                {
+                    iMaxBuf = cbObject.Items.Count;
+                    strBuf = new string[iMaxBuf];
+                }
                 // Slots left over from an earlier, longer list are reset to empty first. Only the
                 // first Items.Count slots are read.
                 Clear_Buffer();
-                // The buffer holds 50 slots, so a combo box with more than 50 items makes CopyTo
-                // throw; every item must also be a string, since the target array is string[].
+                // Every item must be a string, since the target array is string[].
                 cbObject.Items.CopyTo(strBuf, 0);
                 int iIdx;
                 string strTmp, strID;
                 for (int i = 0; i < cbObject.Items.Count; i++)
                 {
                     strTmp = strBuf[i];
-                    // Every item must contain a hyphen. With no hyphen, IndexOf returns -1 and
-                    // Substring(0, -1) throws.
+                    // Items without a hyphen carry no ID and are skipped.
                     iIdx = strTmp.IndexOf("-");
+                    if (iIdx < 0)
+                        continue;
                     // The ID is the trimmed text before the first hyphen. For example, "12 -
                     // Water" gives "12", which matches iID 12.
                     strID = strTmp.Substring(0, iIdx).Trim();

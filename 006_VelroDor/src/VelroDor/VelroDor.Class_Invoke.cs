@@ -22,8 +22,8 @@ namespace VelroDor
         
         public Class_Invoke()
         {
-            // Fixed capacity of the scratch buffer. A combo box passed to cb_InvokeSelectIndexPos
-            // must hold no more than this many items, or CopyTo throws.
+            // Starting capacity of the scratch buffer. cb_InvokeSelectIndexPos grows it to hold a
+            // longer combo box.
             iMaxBuf = 50;
             strBuf = new string[iMaxBuf];
             //--------------
@@ -357,6 +357,11 @@ namespace VelroDor
                 string strID;
 
 
+                if (cbObject.Items.Count > iMaxBuf)
+                {
+                    iMaxBuf = cbObject.Items.Count;
+                    strBuf = new string[iMaxBuf];
+                }
                 // Cleared before each copy, because the same buffer is shared across calls.
                 Clear_Buffer();
                 // Every item must be a string. CopyTo into a string[] fails for other item types.

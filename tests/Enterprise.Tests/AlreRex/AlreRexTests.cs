@@ -192,5 +192,19 @@ namespace Enterprise.Tests
             using (var page = new StreamReader(new DeflateStream(new MemoryStream(bytes, start, bytes.Length - start), CompressionMode.Decompress)))
                 Assert.Contains("M14RED0.02000%5006410", string.Concat(Regex.Matches(page.ReadToEnd(), @"\((.*?)\)").Cast<Match>().Select(m => m.Groups[1].Value)));
         }
+
+        [Fact]
+        public void SelectsAComboItemByIdPastTheFiftieth()
+        {
+            using (var form = new Form())
+            {
+                var combo = new ComboBox();
+                form.Controls.Add(combo);
+                combo.Items.Add("None");
+                for (int i = 1; i <= 60; i++) combo.Items.Add(i + " - Water");
+                new Class_Invoke().cb_InvokeSelectIndexPos(form, combo, 57);
+                Assert.Equal("57 - Water", combo.Text);
+            }
+        }
     }
 }

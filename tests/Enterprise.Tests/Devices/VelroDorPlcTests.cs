@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using VelroDor;
 using Xunit;
 
@@ -53,6 +54,19 @@ namespace Enterprise.Tests
                 peer.Port.Write(frame + "\r\n");
                 Assert.Equal(0, plc.Receive_CheckFormat(peer.Port.ReadTo("\n") + "\n"));
                 Assert.Equal("1 15 2048 1 0 1 1 0 0 0 0 1 1", peer.Log());
+            }
+        }
+
+        [Fact]
+        public void SelectsAComboItemByIdPastTheFiftieth()
+        {
+            using (var form = new Form())
+            {
+                var combo = new ComboBox();
+                form.Controls.Add(combo);
+                for (int i = 1; i <= 60; i++) combo.Items.Add(i + " - Station");
+                new Class_Invoke().cb_InvokeSelectIndexPos(form, combo, 55);
+                Assert.Equal("55 - Station", combo.Text);
             }
         }
     }
