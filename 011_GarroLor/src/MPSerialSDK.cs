@@ -44,22 +44,20 @@ namespace GarroLor
             for (int i = 0; i < 4; i++)
                 byWriteBuffer[i + 1] = DataValue[i];
 
-            try
-            {
-                // These settings are fields shared by all calls and are set outside the lock, so a
-                // call running at the same time can change them before the frame is built.
-                byCMD_Category = 0x03;
-                byCMD = 0x02;
-                byWriteBuffer = GetFrame(byWriteBuffer);
-            }
-            catch
-            {
-            }
-
-            // Holding the lock across the write and the full read keeps two callers from mixing
-            // their replies on the shared port.
+            // Holding the lock from setting the shared command fields through the full read keeps
+            // two callers from mixing their commands or their replies on the shared port.
             lock (_syncLock)
             {
+                try
+                {
+                    byCMD_Category = 0x03;
+                    byCMD = 0x02;
+                    byWriteBuffer = GetFrame(byWriteBuffer);
+                }
+                catch
+                {
+                }
+
                 sp.Write(byWriteBuffer, 0, byWriteBuffer.Length);
 
                 for (int i = 0; i < 3; i++)
@@ -86,18 +84,18 @@ namespace GarroLor
             List<int> byReceiveBuffer = new List<int>();
             byte[] byWriteBuffer = new byte[1] { BitConverter.GetBytes(Block)[0] };
 
-            try
-            {
-                byCMD_Category = 0x03;
-                byCMD = 0x01;
-                byWriteBuffer = GetFrame(byWriteBuffer);
-            }
-            catch
-            {
-            }
-
             lock (_syncLock)
             {
+                try
+                {
+                    byCMD_Category = 0x03;
+                    byCMD = 0x01;
+                    byWriteBuffer = GetFrame(byWriteBuffer);
+                }
+                catch
+                {
+                }
+
                 sp.Write(byWriteBuffer, 0, byWriteBuffer.Length);
 
                 for (int i = 0; i < 3; i++)
@@ -132,18 +130,18 @@ namespace GarroLor
             // Only the low byte of the count is sent, so 256 is sent as 0.
             byte[] byWriteBuffer = new byte[1] { BitConverter.GetBytes(i32BeepTimes)[0] };
 
-            try
-            {
-                byCMD_Category = 0x00;
-                byCMD = 0x14;
-                byWriteBuffer = GetFrame(byWriteBuffer);
-            }
-            catch
-            {
-            }
-
             lock (_syncLock)
             {
+                try
+                {
+                    byCMD_Category = 0x00;
+                    byCMD = 0x14;
+                    byWriteBuffer = GetFrame(byWriteBuffer);
+                }
+                catch
+                {
+                }
+
                 sp.Write(byWriteBuffer, 0, byWriteBuffer.Length);
 
                 for (int i = 0; i < 3; i++)
@@ -166,18 +164,18 @@ namespace GarroLor
             List<int> byReceiveBuffer = new List<int>();
             byte[] byWriteBuffer = new byte[2] { (byte)Type, (byte)PollingType };
 
-            try
-            {
-                byCMD_Category = 0x00;
-                byCMD = 0x02;
-                byWriteBuffer = GetFrame(byWriteBuffer);
-            }
-            catch
-            {
-            }
-
             lock (_syncLock)
             {
+                try
+                {
+                    byCMD_Category = 0x00;
+                    byCMD = 0x02;
+                    byWriteBuffer = GetFrame(byWriteBuffer);
+                }
+                catch
+                {
+                }
+
                 sp.Write(byWriteBuffer, 0, byWriteBuffer.Length);
 
                 for (int i = 0; i < 3; i++)
@@ -200,18 +198,18 @@ namespace GarroLor
             List<int> byReceiveBuffer = new List<int>();
             byte[] byWriteBuffer = new byte[1] { (byte)Type };
 
-            try
-            {
-                byCMD_Category = 0x00;
-                byCMD = 0x0C;
-                byWriteBuffer = GetFrame(byWriteBuffer);
-            }
-            catch
-            {
-            }
-
             lock (_syncLock)
             {
+                try
+                {
+                    byCMD_Category = 0x00;
+                    byCMD = 0x0C;
+                    byWriteBuffer = GetFrame(byWriteBuffer);
+                }
+                catch
+                {
+                }
+
                 try
                 {
                     sp.Write(byWriteBuffer, 0, byWriteBuffer.Length);
