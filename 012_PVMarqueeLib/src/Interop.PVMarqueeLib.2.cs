@@ -100,6 +100,7 @@ namespace PVMarqueeLib {
 
             System.Threading.Monitor.Enter(this);
             try {
+                if (null == this.m_aEventSinkHelpers) return;
                 // The count is taken before any removal. A value of 1 afterwards means the removed
                 // helper was the only one left.
                 int count = this.m_aEventSinkHelpers.Count;
@@ -168,6 +169,7 @@ namespace PVMarqueeLib {
 
             System.Threading.Monitor.Enter(this);
             try {
+                if (null == this.m_aEventSinkHelpers) return;
                 int count = this.m_aEventSinkHelpers.Count;
 
                 for (int i = 0; i < count; i++) {
@@ -226,6 +228,7 @@ namespace PVMarqueeLib {
 
             System.Threading.Monitor.Enter(this);
             try {
+                if (null == this.m_aEventSinkHelpers) return;
                 int count = this.m_aEventSinkHelpers.Count;
 
                 for (int i = 0; i < count; i++) {
@@ -284,6 +287,7 @@ namespace PVMarqueeLib {
 
             System.Threading.Monitor.Enter(this);
             try {
+                if (null == this.m_aEventSinkHelpers) return;
                 int count = this.m_aEventSinkHelpers.Count;
 
                 for (int i = 0; i < count; i++) {
@@ -342,6 +346,7 @@ namespace PVMarqueeLib {
 
             System.Threading.Monitor.Enter(this);
             try {
+                if (null == this.m_aEventSinkHelpers) return;
                 int count = this.m_aEventSinkHelpers.Count;
 
                 for (int i = 0; i < count; i++) {
@@ -400,6 +405,7 @@ namespace PVMarqueeLib {
 
             System.Threading.Monitor.Enter(this);
             try {
+                if (null == this.m_aEventSinkHelpers) return;
                 int count = this.m_aEventSinkHelpers.Count;
 
                 for (int i = 0; i < count; i++) {
