@@ -33,8 +33,6 @@ namespace CydeRen
             Product product = new Product();
             string sqlCommand = string.Empty;
 
-            // dwSaturationFactor is selected but never copied into the Product below, so it stays
-            // 0.
             sqlCommand = "SELECT [strCode], [strName], [strType], [dwStrength], [dwSaturationFactor]," +
                 " [lLifeHours], [nCalUnit], [dwMinConc], [dwMaxConc], [dwCostPerKg], [wColorRed], [wColorGreen], [wColorBlue]" +
                 " FROM [Product] WHERE [strCode] = @strCode";
@@ -93,6 +91,16 @@ namespace CydeRen
                                 else
                                 {
                                     product.dwStrength = 0.00;
+                                }
+                                #endregion
+                                #region dwSaturationFactor
+                                if (!dr.IsDBNull(dr.GetOrdinal("dwSaturationFactor")))
+                                {
+                                    product.dwSaturationFactor = dr.GetDouble(dr.GetOrdinal("dwSaturationFactor"));
+                                }
+                                else
+                                {
+                                    product.dwSaturationFactor = 0.00;
                                 }
                                 #endregion
                                 #region lLifeHours

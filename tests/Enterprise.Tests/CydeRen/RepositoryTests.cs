@@ -59,6 +59,16 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ProductKeepsItsSaturationFactor()
+        {
+            using (var work = new WorkFolder())
+            {
+                work.Sql(work.NewMdb("Product", @"D:\MelroRia\Data\Product.mdb"), "INSERT INTO Product (strCode, strName, dwSaturationFactor) VALUES ('BL01', 'Blue 01', 0.8)");
+                Assert.Equal(0.8, new ProductRepository(Parameter).FindByProductCode("BL01").dwSaturationFactor);
+            }
+        }
+
+        [Fact]
         public void MemoryDatasTurnNullIntoEmptyText()
         {
             using (var work = new WorkFolder())
