@@ -102,12 +102,12 @@ namespace CydeRen
             IProductRepository productRepository = new ProductRepository(_parameter);
             string sqlCommand = string.Empty;
 
-            // This query has no ORDER BY, so which 10 rows come back, and in what order, is not
-            // guaranteed. This differs from FindByRecipeCode.
+            // Ordered like FindByRecipeCode, so these are the first 10 lines by sequence.
             sqlCommand = "SELECT TOP 10 [strCode], [lVersion], [nSide], [lDetSeq], [bManualSel], [lBottNo]," +
                 " [strProdCode], [dwRate], [strUnit], [dwCalWt], [dwStrength], [dwDispWt], IIF([dwCalWt] = 0,0,[dwDispWt]*[dwRate]/[dwCalWt]) AS [dwActConc]" +
                 " FROM [RecipeDet]" +
-                " WHERE  [strCode] = @strCode AND [lVersion] = @lVersion";
+                " WHERE  [strCode] = @strCode AND [lVersion] = @lVersion" +
+                " ORDER BY [lDetSeq]";
 
             using (OleDbConnection conn = new OleDbConnection(_connectionString))
             {

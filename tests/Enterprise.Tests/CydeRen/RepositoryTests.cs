@@ -68,6 +68,19 @@ namespace Enterprise.Tests
             }
         }
 
+        // Lines alternate between the two sides, so the key order (side, sequence) is not the sequence.
+        [Fact]
+        public void TopTenAreTheFirstTenLinesBySequence()
+        {
+            using (var work = new WorkFolder())
+            {
+                string recipe = work.NewMdb("Recipe", @"D:\MelroRia\Data\M2\Recipe.mdb");
+                work.Sql(recipe, string.Concat(Enumerable.Range(1, 12).Select(seq => "INSERT INTO RecipeDet VALUES ('R100', 1, " + seq % 2 + ", " + seq + ", 0, 12, 'BL01', 1, '%', 1, 100, 1);")));
+                var lines = new RecipeDetRepository(Parameter).GetTopTenRecord("R100", 1);
+                Assert.Equal(Enumerable.Range(1, 10), lines.Select(l => l.lDetSeq));
+            }
+        }
+
         [Fact]
         public void MemoryDatasTurnNullIntoEmptyText()
         {
