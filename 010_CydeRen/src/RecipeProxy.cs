@@ -48,9 +48,9 @@ namespace CydeRen
             }
             set
             {
-                // The setter writes to the base property, but the getter returns _recipeDetList,
-                // so an assigned list is never returned.
-                base.RecipeDetList = value;
+                // An assigned list counts as loaded, so the getter returns it and does not fetch.
+                _recipeDetList = value;
+                _haveLoadedRecipeDet = true;
             }
         }
         private void RetrieveRecipeDet()
