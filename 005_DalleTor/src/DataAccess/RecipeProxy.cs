@@ -23,8 +23,8 @@ namespace DalleTor.DataAccess
         }
 
         /// <summary>
-        /// Caches the lazy sequence itself, so each enumeration runs the query again; the setter
-        /// writes the base property and does not change what this getter returns.
+        /// Caches the lazy sequence itself, so each enumeration runs the query again; a value set
+        /// here replaces it and is what this getter returns.
         /// </summary>
         public override IEnumerable<RecipeDet> RecipeDetails
         {
@@ -39,7 +39,8 @@ namespace DalleTor.DataAccess
             }
             set
             {
-                base.RecipeDetails = value;
+                _recipeDetails = value;
+                _haveLoadedRecipeDetails = true;
             }
         }
 

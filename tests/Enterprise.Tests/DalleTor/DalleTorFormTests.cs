@@ -96,6 +96,10 @@ namespace Enterprise.Tests
                 Assert.Equal(100, recipe.TotalWt);
                 Assert.Equal(new[] { "R01", "Y02" }, recipe.RecipeDetails.OrderBy(d => d.Seq).Select(d => d.ProdCode));
                 Assert.Single(recipes.FindByPrimaryKey("RC2", 0).Single().RecipeDetails);
+
+                recipe.RecipeDetails = new[] { new RecipeDet { Code = "RC1", Side = 1, Seq = 1, ProdCode = "B03", Unit = "F" } };
+                form.SaveRecipes(new[] { recipe }.ToList());
+                Assert.Equal("B03", work.Sql(@"D:\MelroRia\Data\M1\Recipe.mdb", "SELECT strProdCode FROM RecipeDet WHERE strCode = 'RC1'"));
             }
         }
 
