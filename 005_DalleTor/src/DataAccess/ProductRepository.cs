@@ -24,8 +24,8 @@ namespace DalleTor.DataAccess
         }
 
         /// <summary>
-        /// The loaded result is cached; the setter writes the base property, so a value set here is
-        /// not returned by this getter.
+        /// The loaded result is cached; a value set here replaces it and is what this getter
+        /// returns.
         /// </summary>
         public override IEnumerable<Solution> Solutions
         {
@@ -42,7 +42,8 @@ namespace DalleTor.DataAccess
             }
             set
             {
-                base.Solutions = value;
+                _solutions = value;
+                _haveLoadedSolutions = true;
             }
         }
 
