@@ -256,14 +256,15 @@ namespace DalleTor.DataAccess
             }
             else
             {
-                // If the query below throws, the cache is left empty but not null, so product code
-                // lookups then return nothing instead of going to the database.
+                // If the query below throws, the cache is dropped again, so product code lookups
+                // go back to the database instead of returning nothing.
                 solutions.Clear();
             }
 
             // Unlike the find methods, this reads every row right away and closes the connection
             // before returning.
             using (OleDbConnection connection = new OleDbConnection(_connectionString))
+            try
             {
                 if (connection.State == System.Data.ConnectionState.Closed)
                 { connection.Open(); }
@@ -302,6 +303,11 @@ namespace DalleTor.DataAccess
 
                     }
                 }
+            }
+            catch
+            {
+                solutions = null;
+                throw;
             }
         }
         #endregion
