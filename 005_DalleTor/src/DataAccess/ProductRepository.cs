@@ -98,6 +98,7 @@ namespace DalleTor.DataAccess
                                 Name = reader.IsDBNull(reader.GetOrdinal("strName")) ? "" : reader.GetString(reader.GetOrdinal("strName")),
                                 Type = reader.IsDBNull(reader.GetOrdinal("strType")) ? "" : reader.GetString(reader.GetOrdinal("strType")),
                                 Strength = reader.IsDBNull(reader.GetOrdinal("dwStrength")) ? 0 : reader.GetDouble(reader.GetOrdinal("dwStrength")),
+                                SaturationFactor = reader.IsDBNull(reader.GetOrdinal("dwSaturationFactor")) ? 0 : reader.GetDouble(reader.GetOrdinal("dwSaturationFactor")),
                                 LifeHours = reader.IsDBNull(reader.GetOrdinal("lLifeHours")) ? 0 : reader.GetInt32(reader.GetOrdinal("lLifeHours")),
                                 CalUnit = reader.IsDBNull(reader.GetOrdinal("nCalUnit")) ? 0 : reader.GetInt16(reader.GetOrdinal("nCalUnit")),
                                 MinConc = reader.IsDBNull(reader.GetOrdinal("dwMinConc")) ? 0 : reader.GetDouble(reader.GetOrdinal("dwMinConc")),

@@ -16,11 +16,12 @@ namespace Enterprise.Tests
             using (var work = new WorkFolder())
             {
                 work.Sql(work.NewMdb("Product", @"D:\MelroRia\Data\Product.mdb"),
-                    "INSERT INTO Product (strCode, strName, dwStrength, lLifeHours, nCalUnit, dwMinConc, dwMaxConc) VALUES ('R01', 'Red', 100, 48, 1, 0.01, 5)");
+                    "INSERT INTO Product (strCode, strName, dwStrength, dwSaturationFactor, lLifeHours, nCalUnit, dwMinConc, dwMaxConc) VALUES ('R01', 'Red', 100, 0.8, 48, 1, 0.01, 5)");
                 work.Sql(work.NewMdb("Solution", @"D:\MelroRia\Data\M1\Solution.mdb"), SolutionRows);
                 var product = new ProductRepository(DalleTorFormTests.Wks, new SolutionRepository(DalleTorFormTests.Wks)).GetAll().Single();
                 Assert.Equal("Red", product.Name);
                 Assert.Equal(48, product.LifeHours);
+                Assert.Equal(0.8, product.SaturationFactor);
                 Assert.Equal(new[] { 11, 12 }, product.Solutions.Select(s => s.BottleNo));
             }
         }
