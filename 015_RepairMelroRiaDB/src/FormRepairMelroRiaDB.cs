@@ -267,261 +267,301 @@ namespace RepairMelroRiaDB
             btnExit.Enabled = false;
             btnSelectPath.Enabled = false;
 
-            /* 備份舊的DB, 若有問題可直接取代 */
-            tsslProcessMsg.Text = "Backup Database";
-            // Lets the status text repaint before the long file copy.
-            Application.DoEvents();
-            // The backup is taken before anything is written, so it holds the database exactly as
-            // selected. The last argument overwrites an existing file of the same name.
-            File.Copy(txtFileName.Text, BackupFileName, true);
-
-            /* 複製DB至暫存檔 */
+            try
             {
-                // Reading and deleting happen on this copy, so the original stays untouched until
-                // the template overwrites it.
-                File.Copy(txtFileName.Text, tmpFileName, true);
-                connectionstring = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};" +
-                                                       "Persist Security Info=true;User ID=Admin;", tmpFileName);
-            }
+                /* 備份舊的DB, 若有問題可直接取代 */
+                tsslProcessMsg.Text = "Backup Database";
+                // Lets the status text repaint before the long file copy.
+                Application.DoEvents();
+                // The backup is taken before anything is written, so it holds the database exactly as
+                // selected. The last argument overwrites an existing file of the same name.
+                File.Copy(txtFileName.Text, BackupFileName, true);
 
-            /* 讀取資料庫 */
-            using (OleDbConnection sqlcon = new OleDbConnection(connectionstring))
-            {
-                try
+                /* 複製DB至暫存檔 */
                 {
-                    if (sqlcon.State == System.Data.ConnectionState.Closed) sqlcon.Open();
-
-                    foreach (string myname in TableNames)
-                    {
-                        Fields = IDB.GetAllFieldName(myname);
-                        if (isOldVersion == true)
-                            Fields = IDB.GetAllOldFieldName(myname);
-                        Indexes = IDB.GetTableIndex(myname);
-
-                        txtMessage.Text += string.Format("[{0}]", myname) + Environment.NewLine;
-                        tsslProcessMsg.Text = string.Format("查詢 {0} 重覆資料", myname);
-                        Application.DoEvents();
-                        // Returns one row per key value that appears more than once. For example,
-                        // three rows with key (A, 1) give a single row with a count of 3.
-                        sqlstr = string.Format("SELECT #Fields, COUNT(*) FROM [{0}] GROUP BY #Fields HAVING (COUNT(*) > 1)", myname);
-                        sqlFields = "";
-                        foreach (string index in Indexes)
-                        {
-                            sqlFields += string.Format("[{0}], ", index);
-                        }
-                        sqlFields = sqlFields.Remove(sqlFields.Length - 2);
-                        sqlstr = sqlstr.Replace("#Fields", sqlFields);
-
-                        DataTable sqlDT1 = new DataTable();
-                        DataTable sqlDT2 = new DataTable();
-
-                        using (OleDbDataAdapter sqlda = new OleDbDataAdapter(sqlstr, sqlcon))
-                        {
-                            sqlda.Fill(sqlDT1);
-                        }
-
-                        /* 取得資料 */
-                        sqlstr = string.Format("SELECT TOP 1 #Fields FROM [{0}] WHERE #Condition", myname);
-                        sqlFields = "";
-                        foreach (string index in Fields)
-                        {
-                            sqlFields += string.Format("[{0}], ", index);
-                        }
-                        sqlFields = sqlFields.Remove(sqlFields.Length - 2);
-                        sqlConditions = "";
-                        foreach (string index in Indexes)
-                        {
-                            sqlConditions += string.Format("[{0}] = @{0} AND ", index);
-                        }
-                        /* 拔掉最後一個AND */
-                        sqlConditions = sqlConditions.Remove(sqlConditions.Length - 5);
-                        sqlstr = sqlstr.Replace("#Fields", sqlFields);
-                        sqlstr = sqlstr.Replace("#Condition", sqlConditions);
-
-
-                        using (OleDbCommand sqlcmd = new OleDbCommand(sqlstr, sqlcon))
-                        {
-                            foreach (DataRow dr in sqlDT1.Rows)
-                            {
-                                foreach (string index in Indexes)
-                                {
-                                    // OLE DB binds parameters by position, not by name, so they
-                                    // must be added in the same order as the placeholders appear
-                                    // in the condition.
-                                    sqlcmd.Parameters.AddWithValue("@" + index, dr[index]);
-                                    txtMessage.Text += string.Format("{0}:{1}, ", index, dr[index].ToString());
-                                }
-                                using (OleDbDataAdapter sqlda = new OleDbDataAdapter(sqlcmd))
-                                {
-                                    sqlda.Fill(sqlDT2);
-                                }
-                                // Cleared after each row so the next key starts with no leftover
-                                // parameters.
-                                sqlcmd.Parameters.Clear();
-                                txtMessage.Text += Environment.NewLine;
-                                Application.DoEvents();
-                            }
-                        }
-
-                        tsslProcessMsg.Text = string.Format("刪除 {0} 重覆資料", myname);
-                        Application.DoEvents();
-
-                        /* 刪除重覆資料 */
-                        sqlstr = string.Format("DELETE FROM [{0}] WHERE #Condition", myname);
-                        sqlConditions = "";
-                        foreach (string index in Indexes)
-                        {
-                            sqlConditions += string.Format("[{0}] = @{0} AND ", index);
-                        }
-                        /* 拔掉最後一個AND */
-                        sqlConditions = sqlConditions.Remove(sqlConditions.Length - 5);
-                        sqlstr = sqlstr.Replace("#Condition", sqlConditions);
-
-                        using (OleDbCommand sqlcmd = new OleDbCommand(sqlstr, sqlcon))
-                        {
-                            OleDbTransaction myTrans = null;
-                            myTrans = sqlcon.BeginTransaction();
-                            sqlcmd.Transaction = myTrans;
-                            foreach (DataRow dr in sqlDT1.Rows)
-                            {
-                                foreach (string index in Indexes)
-                                {
-                                    sqlcmd.Parameters.AddWithValue("@" + index, dr[index]);
-                                }
-                                // A failed delete is ignored, and the table's transaction is still
-                                // committed.
-                                try
-                                {
-                                    sqlcmd.ExecuteNonQuery();
-                                }
-                                catch { }
-                                sqlcmd.Parameters.Clear();
-                            }
-                            myTrans.Commit();
-                        }
-                        sqlDT1.Clear();
-
-                        /* 重建資料庫 */
-
-                        tsslProcessMsg.Text = string.Format("重整 {0} ", myname);
-                        Application.DoEvents();
-                        /* 取得所有欄位的資料 */
-                        sqlstr = string.Format("SELECT #Fields FROM [{0}]", myname);
-                        sqlFields = "";
-                        foreach (string field in Fields)
-                        {
-                            sqlFields += string.Format("[{0}], ", field);
-                        }
-                        sqlFields = sqlFields.Remove(sqlFields.Length - 2);
-                        sqlstr = sqlstr.Replace("#Fields", sqlFields);
-
-                        using (OleDbDataAdapter sqlda = new OleDbDataAdapter(sqlstr, sqlcon))
-                        {
-                            sqlda.Fill(sqlDT2);
-                        }
-
-                        // One entry is added per table, even when the table is empty.
-                        MyNewTables.Add(sqlDT2);
-                    }
+                    // Reading and deleting happen on this copy, so the original stays untouched until
+                    // the template overwrites it.
+                    File.Copy(txtFileName.Text, tmpFileName, true);
+                    connectionstring = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};" +
+                                                           "Persist Security Info=true;User ID=Admin;", tmpFileName);
                 }
-                finally
+
+                /* 讀取資料庫 */
+                using (OleDbConnection sqlcon = new OleDbConnection(connectionstring))
                 {
-                    sqlcon.Dispose();
-                }
-            }
-
-            /* 建立新的資料庫取代舊的DB */
-            Stream stmRes = asmb.GetManifestResourceStream(resourceStreamName);
-
-            // GetManifestResourceStream returns null when no resource has this name. This line
-            // then throws before the original file is overwritten.
-            byte[] fileContents = new byte[stmRes.Length];
-            stmRes.Read(fileContents, 0, (int)stmRes.Length);
-            // FileMode.Create truncates the chosen file. From this point the data exists only in
-            // MyNewTables, tmp.mdb and the backup.
-            FileStream fs = new FileStream(txtFileName.Text, FileMode.Create);
-            fs.Write(fileContents, 0, (int)stmRes.Length);
-            fs.Close();
-
-            /* 匯入資料庫 */
-            int dtcountlist = 0;
-            connectionstring = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};" +
-                                                   "Persist Security Info=true;User ID=Admin;", txtFileName.Text);
-            using (OleDbConnection sqlcon = new OleDbConnection(connectionstring))
-            {
-                try
-                {
-                    if (sqlcon.State == System.Data.ConnectionState.Closed) sqlcon.Open();
-
-                    foreach (string myname in TableNames)
+                    try
                     {
-                        Fields = IDB.GetAllFieldName(myname);
-                        if (isOldVersion == true)
-                            Fields = IDB.GetAllOldFieldName(myname);
-                        Indexes = IDB.GetTableIndex(myname);
+                        if (sqlcon.State == System.Data.ConnectionState.Closed) sqlcon.Open();
 
-                        txtMessage.Text += string.Format("[Insert into {0} Error]", myname) + Environment.NewLine;
-
-                        // The template must contain columns with these names. Otherwise each
-                        // insert fails and is only logged.
-                        sqlstr = string.Format("INSERT INTO [{0}](#Fields) VALUES (#Values)", myname);
-                        sqlFields = "";
-                        string sqlValues = "";
-                        foreach (string index in Fields)
+                        foreach (string myname in TableNames)
                         {
-                            sqlFields += string.Format("[{0}], ", index);
-                            sqlValues += string.Format("@{0}, ", index);
-                        }
-                        sqlFields = sqlFields.Remove(sqlFields.Length - 2);
-                        sqlValues = sqlValues.Remove(sqlValues.Length - 2);
-                        sqlstr = sqlstr.Replace("#Fields", sqlFields);
-                        sqlstr = sqlstr.Replace("#Values", sqlValues);
+                            Fields = IDB.GetAllFieldName(myname);
+                            if (isOldVersion == true)
+                                Fields = IDB.GetAllOldFieldName(myname);
+                            Indexes = IDB.GetTableIndex(myname);
 
-                        // The settings file sits beside the executable and shares its name, with
-                        // ".ini" in place of the extension.
-                        string exePath = AppContext.BaseDirectory;
-                        string exeName = Path.GetFileNameWithoutExtension(System.Diagnostics.Process.GetCurrentProcess().MainModule?.FileName);
-                        iniFileName = exePath + exeName + ".ini";
+                            txtMessage.Text += string.Format("[{0}]", myname) + Environment.NewLine;
+                            tsslProcessMsg.Text = string.Format("查詢 {0} 重覆資料", myname);
+                            Application.DoEvents();
+                            // Returns one row per key value that appears more than once. For example,
+                            // three rows with key (A, 1) give a single row with a count of 3.
+                            sqlstr = string.Format("SELECT #Fields, COUNT(*) FROM [{0}] GROUP BY #Fields HAVING (COUNT(*) > 1)", myname);
+                            sqlFields = "";
+                            foreach (string index in Indexes)
+                            {
+                                sqlFields += string.Format("[{0}], ", index);
+                            }
+                            sqlFields = sqlFields.Remove(sqlFields.Length - 2);
+                            sqlstr = sqlstr.Replace("#Fields", sqlFields);
 
-                        int insertIndex = 0;
-                        /* 每個交易處理的筆數, 至少3000筆 */
-                        int TrCnt;
-                        // A missing or non-numeric setting parses as 0 and falls below the
-                        // minimum, so the default of 3000 is used and written back. Values above
-                        // 3000 are kept as they are.
-                        int.TryParse(WinApi.IniReadValue("Transaction", "Size", iniFileName), out TrCnt);
+                            DataTable sqlDT1 = new DataTable();
+                            DataTable sqlDT2 = new DataTable();
 
-                        if (TrCnt < 3000)
-                        {
-                            TrCnt = 3000;
-                            WinApi.IniWriteValue("Transaction", "Size", "3000", iniFileName);
-                        }
-                        // MyNewTables holds one table per name, added in TableNames order by the
-                        // read loop, so dtcountlist pairs each snapshot with its table by
-                        // position. Both loops must walk the same list in the same order.
-                        int DTRowSum = MyNewTables[dtcountlist].Rows.Count;
-                        // Rows are inserted in full batches of TrCnt, each batch in one
-                        // transaction, and the remainder one row per transaction. For example,
-                        // 7500 rows with TrCnt 3000 gives two batches covering 6000 rows, then
-                        // 1500 single-row transactions.
-                        int InsertCnt1 = DTRowSum / TrCnt;
+                            using (OleDbDataAdapter sqlda = new OleDbDataAdapter(sqlstr, sqlcon))
+                            {
+                                sqlda.Fill(sqlDT1);
+                            }
 
-                        for (int cnt1 = 0; cnt1 < InsertCnt1; cnt1++)
-                        {
-                            OleDbTransaction myTrans = null;
+                            /* 取得資料 */
+                            sqlstr = string.Format("SELECT TOP 1 #Fields FROM [{0}] WHERE #Condition", myname);
+                            sqlFields = "";
+                            foreach (string index in Fields)
+                            {
+                                sqlFields += string.Format("[{0}], ", index);
+                            }
+                            sqlFields = sqlFields.Remove(sqlFields.Length - 2);
+                            sqlConditions = "";
+                            foreach (string index in Indexes)
+                            {
+                                sqlConditions += string.Format("[{0}] = @{0} AND ", index);
+                            }
+                            /* 拔掉最後一個AND */
+                            sqlConditions = sqlConditions.Remove(sqlConditions.Length - 5);
+                            sqlstr = sqlstr.Replace("#Fields", sqlFields);
+                            sqlstr = sqlstr.Replace("#Condition", sqlConditions);
+
+
                             using (OleDbCommand sqlcmd = new OleDbCommand(sqlstr, sqlcon))
                             {
+                                foreach (DataRow dr in sqlDT1.Rows)
+                                {
+                                    foreach (string index in Indexes)
+                                    {
+                                        // OLE DB binds parameters by position, not by name, so they
+                                        // must be added in the same order as the placeholders appear
+                                        // in the condition.
+                                        sqlcmd.Parameters.AddWithValue("@" + index, dr[index]);
+                                        txtMessage.Text += string.Format("{0}:{1}, ", index, dr[index].ToString());
+                                    }
+                                    using (OleDbDataAdapter sqlda = new OleDbDataAdapter(sqlcmd))
+                                    {
+                                        sqlda.Fill(sqlDT2);
+                                    }
+                                    // Cleared after each row so the next key starts with no leftover
+                                    // parameters.
+                                    sqlcmd.Parameters.Clear();
+                                    txtMessage.Text += Environment.NewLine;
+                                    Application.DoEvents();
+                                }
+                            }
+
+                            tsslProcessMsg.Text = string.Format("刪除 {0} 重覆資料", myname);
+                            Application.DoEvents();
+
+                            /* 刪除重覆資料 */
+                            sqlstr = string.Format("DELETE FROM [{0}] WHERE #Condition", myname);
+                            sqlConditions = "";
+                            foreach (string index in Indexes)
+                            {
+                                sqlConditions += string.Format("[{0}] = @{0} AND ", index);
+                            }
+                            /* 拔掉最後一個AND */
+                            sqlConditions = sqlConditions.Remove(sqlConditions.Length - 5);
+                            sqlstr = sqlstr.Replace("#Condition", sqlConditions);
+
+                            using (OleDbCommand sqlcmd = new OleDbCommand(sqlstr, sqlcon))
+                            {
+                                OleDbTransaction myTrans = null;
                                 myTrans = sqlcon.BeginTransaction();
                                 sqlcmd.Transaction = myTrans;
-                                for (int cnt2 = 0; cnt2 < TrCnt; cnt2++)
+                                foreach (DataRow dr in sqlDT1.Rows)
                                 {
+                                    foreach (string index in Indexes)
+                                    {
+                                        sqlcmd.Parameters.AddWithValue("@" + index, dr[index]);
+                                    }
+                                    // A failed delete is ignored, and the table's transaction is still
+                                    // committed.
+                                    try
+                                    {
+                                        sqlcmd.ExecuteNonQuery();
+                                    }
+                                    catch { }
+                                    sqlcmd.Parameters.Clear();
+                                }
+                                myTrans.Commit();
+                            }
+                            sqlDT1.Clear();
+
+                            /* 重建資料庫 */
+
+                            tsslProcessMsg.Text = string.Format("重整 {0} ", myname);
+                            Application.DoEvents();
+                            /* 取得所有欄位的資料 */
+                            sqlstr = string.Format("SELECT #Fields FROM [{0}]", myname);
+                            sqlFields = "";
+                            foreach (string field in Fields)
+                            {
+                                sqlFields += string.Format("[{0}], ", field);
+                            }
+                            sqlFields = sqlFields.Remove(sqlFields.Length - 2);
+                            sqlstr = sqlstr.Replace("#Fields", sqlFields);
+
+                            using (OleDbDataAdapter sqlda = new OleDbDataAdapter(sqlstr, sqlcon))
+                            {
+                                sqlda.Fill(sqlDT2);
+                            }
+
+                            // One entry is added per table, even when the table is empty.
+                            MyNewTables.Add(sqlDT2);
+                        }
+                    }
+                    finally
+                    {
+                        sqlcon.Dispose();
+                    }
+                }
+
+                /* 建立新的資料庫取代舊的DB */
+                Stream stmRes = asmb.GetManifestResourceStream(resourceStreamName);
+
+                // GetManifestResourceStream returns null when no resource has this name. This line
+                // then throws before the original file is overwritten.
+                byte[] fileContents = new byte[stmRes.Length];
+                stmRes.Read(fileContents, 0, (int)stmRes.Length);
+                // FileMode.Create truncates the chosen file. From this point the data exists only in
+                // MyNewTables, tmp.mdb and the backup.
+                FileStream fs = new FileStream(txtFileName.Text, FileMode.Create);
+                fs.Write(fileContents, 0, (int)stmRes.Length);
+                fs.Close();
+
+                /* 匯入資料庫 */
+                int dtcountlist = 0;
+                connectionstring = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};" +
+                                                       "Persist Security Info=true;User ID=Admin;", txtFileName.Text);
+                using (OleDbConnection sqlcon = new OleDbConnection(connectionstring))
+                {
+                    try
+                    {
+                        if (sqlcon.State == System.Data.ConnectionState.Closed) sqlcon.Open();
+
+                        foreach (string myname in TableNames)
+                        {
+                            Fields = IDB.GetAllFieldName(myname);
+                            if (isOldVersion == true)
+                                Fields = IDB.GetAllOldFieldName(myname);
+                            Indexes = IDB.GetTableIndex(myname);
+
+                            txtMessage.Text += string.Format("[Insert into {0} Error]", myname) + Environment.NewLine;
+
+                            // The template must contain columns with these names. Otherwise each
+                            // insert fails and is only logged.
+                            sqlstr = string.Format("INSERT INTO [{0}](#Fields) VALUES (#Values)", myname);
+                            sqlFields = "";
+                            string sqlValues = "";
+                            foreach (string index in Fields)
+                            {
+                                sqlFields += string.Format("[{0}], ", index);
+                                sqlValues += string.Format("@{0}, ", index);
+                            }
+                            sqlFields = sqlFields.Remove(sqlFields.Length - 2);
+                            sqlValues = sqlValues.Remove(sqlValues.Length - 2);
+                            sqlstr = sqlstr.Replace("#Fields", sqlFields);
+                            sqlstr = sqlstr.Replace("#Values", sqlValues);
+
+                            // The settings file sits beside the executable and shares its name, with
+                            // ".ini" in place of the extension.
+                            string exePath = AppContext.BaseDirectory;
+                            string exeName = Path.GetFileNameWithoutExtension(System.Diagnostics.Process.GetCurrentProcess().MainModule?.FileName);
+                            iniFileName = exePath + exeName + ".ini";
+
+                            int insertIndex = 0;
+                            /* 每個交易處理的筆數, 至少3000筆 */
+                            int TrCnt;
+                            // A missing or non-numeric setting parses as 0 and falls below the
+                            // minimum, so the default of 3000 is used and written back. Values above
+                            // 3000 are kept as they are.
+                            int.TryParse(WinApi.IniReadValue("Transaction", "Size", iniFileName), out TrCnt);
+
+                            if (TrCnt < 3000)
+                            {
+                                TrCnt = 3000;
+                                WinApi.IniWriteValue("Transaction", "Size", "3000", iniFileName);
+                            }
+                            // MyNewTables holds one table per name, added in TableNames order by the
+                            // read loop, so dtcountlist pairs each snapshot with its table by
+                            // position. Both loops must walk the same list in the same order.
+                            int DTRowSum = MyNewTables[dtcountlist].Rows.Count;
+                            // Rows are inserted in full batches of TrCnt, each batch in one
+                            // transaction, and the remainder one row per transaction. For example,
+                            // 7500 rows with TrCnt 3000 gives two batches covering 6000 rows, then
+                            // 1500 single-row transactions.
+                            int InsertCnt1 = DTRowSum / TrCnt;
+
+                            for (int cnt1 = 0; cnt1 < InsertCnt1; cnt1++)
+                            {
+                                OleDbTransaction myTrans = null;
+                                using (OleDbCommand sqlcmd = new OleDbCommand(sqlstr, sqlcon))
+                                {
+                                    myTrans = sqlcon.BeginTransaction();
+                                    sqlcmd.Transaction = myTrans;
+                                    for (int cnt2 = 0; cnt2 < TrCnt; cnt2++)
+                                    {
+                                        DataRow dr = MyNewTables[dtcountlist].Rows[insertIndex];
+                                        tsslProcessMsg.Text = string.Format("{0} - [{1}/{2}]", myname, (insertIndex + 1), MyNewTables[dtcountlist].Rows.Count.ToString());
+                                        string values = "";
+                                        foreach (string index in Fields)
+                                        {
+                                            // Values are added in Fields order to match the
+                                            // placeholder order in the INSERT.
+                                            sqlcmd.Parameters.AddWithValue("@" + index, dr[index]);
+                                            values += string.Format("{0}:{1}, ", index, dr[index].ToString());
+                                        }
+                                        try
+                                        {
+                                            int cntrs = sqlcmd.ExecuteNonQuery();
+                                        }
+                                        catch
+                                        {
+                                            // A row that fails to insert is skipped and listed under
+                                            // its table's "[Insert into ... Error]" heading. The batch
+                                            // is still committed.
+                                            txtMessage.Text += values + Environment.NewLine;
+                                        }
+                                        sqlcmd.Parameters.Clear();
+                                        insertIndex++;
+                                        Application.DoEvents();
+                                    }
+                                    // Each batch is committed as a whole, including rows whose insert
+                                    // failed.
+                                    myTrans.Commit();
+                                }
+                            }
+                            // Rows left over after the full batches. This is 0 when the row count is
+                            // an exact multiple of TrCnt.
+                            int InsertCnt2 = DTRowSum - insertIndex;
+                            for (int cnt = 0; cnt < InsertCnt2; cnt++)
+                            {
+                                OleDbTransaction myTrans = null;
+                                using (OleDbCommand sqlcmd = new OleDbCommand(sqlstr, sqlcon))
+                                {
+                                    myTrans = sqlcon.BeginTransaction();
+                                    sqlcmd.Transaction = myTrans;
                                     DataRow dr = MyNewTables[dtcountlist].Rows[insertIndex];
                                     tsslProcessMsg.Text = string.Format("{0} - [{1}/{2}]", myname, (insertIndex + 1), MyNewTables[dtcountlist].Rows.Count.ToString());
                                     string values = "";
                                     foreach (string index in Fields)
                                     {
-                                        // Values are added in Fields order to match the
-                                        // placeholder order in the INSERT.
                                         sqlcmd.Parameters.AddWithValue("@" + index, dr[index]);
                                         values += string.Format("{0}:{1}, ", index, dr[index].ToString());
                                     }
@@ -531,133 +571,98 @@ namespace RepairMelroRiaDB
                                     }
                                     catch
                                     {
-                                        // A row that fails to insert is skipped and listed under
-                                        // its table's "[Insert into ... Error]" heading. The batch
-                                        // is still committed.
                                         txtMessage.Text += values + Environment.NewLine;
                                     }
                                     sqlcmd.Parameters.Clear();
                                     insertIndex++;
                                     Application.DoEvents();
+                                    myTrans.Commit();
                                 }
-                                // Each batch is committed as a whole, including rows whose insert
-                                // failed.
-                                myTrans.Commit();
                             }
+
+                            dtcountlist++;
                         }
-                        // Rows left over after the full batches. This is 0 when the row count is
-                        // an exact multiple of TrCnt.
-                        int InsertCnt2 = DTRowSum - insertIndex;
-                        for (int cnt = 0; cnt < InsertCnt2; cnt++)
+                    }
+                    finally
+                    {
+                        sqlcon.Dispose();
+                    }
+
+                    List<string> OtherSQL = IDB.GetOtherSQL();
+
+                    // Runs only for older-schema sources and gives these columns fixed values in every
+                    // row of the table.
+                    if (isOldVersion == true)
+                    {
+                        if (TableNames.Contains("Product"))
+                            OtherSQL.Add("UPDATE Product SET iRFID = 0, iTowerPos = 0, dtPowderDate = #1/1/2002#, lPowderLifeTime = 0");
+                        if (TableNames.Contains("Solution"))
+                            OtherSQL.Add("UPDATE Solution SET lRFID = 0, lMachineNo = 0, lDiluteFromMachine = 0, lDiluteFromBottle = 0");
+                    }
+
+                    using (OleDbConnection sqlcon2 = new OleDbConnection(connectionstring))
+                    {
+                        if (sqlcon2.State == System.Data.ConnectionState.Closed) sqlcon2.Open();
+
+                        // These statements run outside any transaction. A failing statement shows its
+                        // message and the rest still run.
+                        foreach (string singstr in OtherSQL ?? new List<string>())
                         {
-                            OleDbTransaction myTrans = null;
-                            using (OleDbCommand sqlcmd = new OleDbCommand(sqlstr, sqlcon))
+                            using (OleDbCommand sqlcmd = new OleDbCommand(singstr, sqlcon2))
                             {
-                                myTrans = sqlcon.BeginTransaction();
-                                sqlcmd.Transaction = myTrans;
-                                DataRow dr = MyNewTables[dtcountlist].Rows[insertIndex];
-                                tsslProcessMsg.Text = string.Format("{0} - [{1}/{2}]", myname, (insertIndex + 1), MyNewTables[dtcountlist].Rows.Count.ToString());
-                                string values = "";
-                                foreach (string index in Fields)
-                                {
-                                    sqlcmd.Parameters.AddWithValue("@" + index, dr[index]);
-                                    values += string.Format("{0}:{1}, ", index, dr[index].ToString());
-                                }
                                 try
                                 {
-                                    int cntrs = sqlcmd.ExecuteNonQuery();
+                                    sqlcmd.ExecuteNonQuery();
                                 }
-                                catch
+                                catch (Exception ex)
                                 {
-                                    txtMessage.Text += values + Environment.NewLine;
+                                    MessageBox.Show(ex.Message.ToString());
                                 }
-                                sqlcmd.Parameters.Clear();
-                                insertIndex++;
-                                Application.DoEvents();
-                                myTrans.Commit();
-                            }
-                        }
-
-                        dtcountlist++;
-                    }
-                }
-                finally
-                {
-                    sqlcon.Dispose();
-                }
-
-                List<string> OtherSQL = IDB.GetOtherSQL();
-
-                // Runs only for older-schema sources and gives these columns fixed values in every
-                // row of the table.
-                if (isOldVersion == true)
-                {
-                    if (TableNames.Contains("Product"))
-                        OtherSQL.Add("UPDATE Product SET iRFID = 0, iTowerPos = 0, dtPowderDate = #1/1/2002#, lPowderLifeTime = 0");
-                    if (TableNames.Contains("Solution"))
-                        OtherSQL.Add("UPDATE Solution SET lRFID = 0, lMachineNo = 0, lDiluteFromMachine = 0, lDiluteFromBottle = 0");
-                }
-
-                using (OleDbConnection sqlcon2 = new OleDbConnection(connectionstring))
-                {
-                    if (sqlcon2.State == System.Data.ConnectionState.Closed) sqlcon2.Open();
-
-                    // These statements run outside any transaction. A failing statement shows its
-                    // message and the rest still run.
-                    foreach (string singstr in OtherSQL ?? new List<string>())
-                    {
-                        using (OleDbCommand sqlcmd = new OleDbCommand(singstr, sqlcon2))
-                        {
-                            try
-                            {
-                                sqlcmd.ExecuteNonQuery();
-                            }
-                            catch (Exception ex)
-                            {
-                                MessageBox.Show(ex.Message.ToString());
                             }
                         }
                     }
                 }
+
+                File.Delete(tmpFileName);
+
+                /* 壓縮DB */
+                string tmpFileName2 = Guid.NewGuid().ToString("N") + ".MDB";
+                // Jet compaction writes into a new file that must not already exist. The GUID name
+                // keeps it from clashing, and the result then replaces the original.
+                new JetEngineClass().CompactDatabase(
+                    String.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};",
+                        txtFileName.Text),
+                    String.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};",
+                        tmpFileName2));
+                File.Delete(txtFileName.Text);
+                File.Move(tmpFileName2, txtFileName.Text);
+
+                #region LOG
+                try
+                {
+                    // The log goes beside the database, named after it with the run's timestamp. It
+                    // holds the duplicate keys found and any rows that failed to insert.
+                    StreamWriter writer = new StreamWriter(logFileName);
+                    writer.WriteLine(txtMessage.Text);
+                    writer.Close();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Exception: " + ex.Message);
+                }
+                #endregion
+
+                MessageBox.Show("Rebuild OK");
             }
-
-            File.Delete(tmpFileName);
-
-            /* 壓縮DB */
-            string tmpFileName2 = Guid.NewGuid().ToString("N") + ".MDB";
-            // Jet compaction writes into a new file that must not already exist. The GUID name
-            // keeps it from clashing, and the result then replaces the original.
-            new JetEngineClass().CompactDatabase(
-                String.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};",
-                    txtFileName.Text),
-                String.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};",
-                    tmpFileName2));
-            File.Delete(txtFileName.Text);
-            File.Move(tmpFileName2, txtFileName.Text);
-
-            #region LOG
-            try
+            finally
             {
-                // The log goes beside the database, named after it with the run's timestamp. It
-                // holds the duplicate keys found and any rows that failed to insert.
-                StreamWriter writer = new StreamWriter(logFileName);
-                writer.WriteLine(txtMessage.Text);
-                writer.Close();
+                cmbSelectDB.Enabled = true;
+                btnSelectPath.Enabled = true;
+                btnRepair.Enabled = true;
+                btnExit.Enabled = true;
+
+                tsslProcessMsg.Text = "";
             }
-            catch (Exception ex)
-            {
-                MessageBox.Show("Exception: " + ex.Message);
-            }
-            #endregion
-
-            MessageBox.Show("Rebuild OK");
-
-            cmbSelectDB.Enabled = true;
-            btnSelectPath.Enabled = true;
-            btnRepair.Enabled = true;
-            btnExit.Enabled = true;
-
-            tsslProcessMsg.Text = "";
 
         }
 

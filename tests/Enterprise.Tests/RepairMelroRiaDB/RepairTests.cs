@@ -67,6 +67,22 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ControlsComeBackWhenTheRepairFails()
+        {
+            using (var work = new WorkFolder())
+            using (var form = new FormRepairMelroRiaDB())
+            {
+                work.NewMdb("Recipe", "Recipe.mdb");
+                // A template assembly without the Recipe template.
+                File.Copy(Path.Combine(AppContext.BaseDirectory, "JRO.dll"), "EmptyMelroRiaDB.DLL");
+                form.Show();
+                form.Controls.Find("txtFileName", true)[0].Text = "Recipe.mdb";
+                Assert.Throws<NullReferenceException>(() => ((Button)form.Controls.Find("btnRepair", true)[0]).PerformClick());
+                Assert.True(form.Controls.Find("btnExit", true)[0].Enabled);
+            }
+        }
+
+        [Fact]
         public void BatchSizeIsReadFromTheIniFile()
         {
             using (var work = new WorkFolder())
