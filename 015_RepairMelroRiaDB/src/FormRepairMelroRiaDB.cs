@@ -175,7 +175,7 @@ namespace RepairMelroRiaDB
                         {
                             using (OleDbCommand sqlcmd = new OleDbCommand(sqlstr, sqlcon))
                             {
-                                sqlcmd.ExecuteReader();
+                                sqlcmd.ExecuteReader().Dispose();
                             }
                         }
                         catch (Exception)
@@ -201,7 +201,7 @@ namespace RepairMelroRiaDB
                         {
                             using (OleDbCommand sqlcmd = new OleDbCommand(sqlstr, sqlcon))
                             {
-                                sqlcmd.ExecuteReader();
+                                sqlcmd.ExecuteReader().Dispose();
                             }
                         }
                         catch (Exception ex)
@@ -229,7 +229,7 @@ namespace RepairMelroRiaDB
                         {
                             using (OleDbCommand sqlcmd = new OleDbCommand(sqlstr, sqlcon))
                             {
-                                sqlcmd.ExecuteReader();
+                                sqlcmd.ExecuteReader().Dispose();
                             }
                         }
                         catch (Exception ex)
@@ -433,17 +433,19 @@ namespace RepairMelroRiaDB
                 }
 
                 /* 建立新的資料庫取代舊的DB */
-                Stream stmRes = asmb.GetManifestResourceStream(resourceStreamName);
-
-                // GetManifestResourceStream returns null when no resource has this name. This line
-                // then throws before the original file is overwritten.
-                byte[] fileContents = new byte[stmRes.Length];
-                stmRes.Read(fileContents, 0, (int)stmRes.Length);
-                // FileMode.Create truncates the chosen file. From this point the data exists only in
-                // MyNewTables, tmp.mdb and the backup.
-                FileStream fs = new FileStream(txtFileName.Text, FileMode.Create);
-                fs.Write(fileContents, 0, (int)stmRes.Length);
-                fs.Close();
+                using (Stream stmRes = asmb.GetManifestResourceStream(resourceStreamName))
+                {
+                    // GetManifestResourceStream returns null when no resource has this name. This line
+                    // then throws before the original file is overwritten.
+                    byte[] fileContents = new byte[stmRes.Length];
+                    stmRes.Read(fileContents, 0, (int)stmRes.Length);
+                    // FileMode.Create truncates the chosen file. From this point the data exists only in
+                    // MyNewTables, tmp.mdb and the backup.
+                    using (FileStream fs = new FileStream(txtFileName.Text, FileMode.Create))
+                    {
+                        fs.Write(fileContents, 0, (int)stmRes.Length);
+                    }
+                }
 
                 /* 匯入資料庫 */
                 int dtcountlist = 0;
