@@ -193,9 +193,6 @@ namespace RecipeRemovalTool.ViewModels
             {
                 string path = dialog.SelectedPath;
                 RecipeFile = Path.Combine(path, "Recipe.mdb");
-                // The timestamp gives each backup its own name in the same folder. The hour uses
-                // H, so it is not zero-padded.
-                _backupRecipeFile = Path.Combine(path, $"Recipe-{DateTime.Now:yyyyMMddHmmss}.bak");
             }
         }
 
@@ -263,6 +260,9 @@ namespace RecipeRemovalTool.ViewModels
 
         private async Task BackupRecipeFile()
         {
+            // The timestamp gives each run's backup its own name beside the recipe file. The hour
+            // uses H, so it is not zero-padded.
+            _backupRecipeFile = Path.Combine(Path.GetDirectoryName(RecipeFile), $"Recipe-{DateTime.Now:yyyyMMddHmmss}.bak");
             // FileMode.Open throws if the recipe file vanished after the existence check, and that
             // aborts the whole run before anything is deleted.
             using (FileStream sourceStream = File.Open(RecipeFile, FileMode.Open))

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using RecipeRemovalTool.ViewModels;
@@ -11,24 +12,28 @@ namespace Enterprise.Tests
     {
         /// <summary>
         /// Delete itself needs PresentationFramework (its MessageBox), which Mono lacks, so the test awaits the
-        /// steps Delete awaits, in its order, with the backup name that the folder button gives.
+        /// steps Delete awaits, in its order, twice without picking the folder again.
         /// </summary>
         [Fact]
         public async Task DeleteStepsRemoveTheRecipesOfTheRangeAfterBackingThemUp()
         {
             using (var folder = new WorkFolder())
             {
-                string mdb = folder.NewMdb("Recipe", Path.Combine(folder.Path, "Recipe.mdb")), backup = Path.Combine(folder.Path, "Recipe-20240401120000.bak");
+                string mdb = folder.NewMdb("Recipe", Path.Combine(folder.Path, "Recipe.mdb"));
                 folder.Sql(mdb, "INSERT INTO RecipeHead (strCode, lVersion, dtModifyDate) VALUES ('R1', 1, '2024-03-09 12:00:00'), ('R2', 1, '2024-03-20 18:00:00'), ('R3', 1, '2024-03-21 08:00:00');"
                     + "INSERT INTO RecipeDet (strCode, lVersion, nSide, lDetSeq) VALUES ('R1', 1, 1, 1), ('R2', 1, 1, 1), ('R3', 1, 1, 1)");
                 var shell = new ShellViewModel { RecipeFile = mdb, SelectedFromYear = 2024, SelectedFromMonth = 3, SelectedFromDay = 10, SelectedToYear = 2024, SelectedToMonth = 3, SelectedToDay = 20 };
-                typeof(ShellViewModel).GetField("_backupRecipeFile", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(shell, backup);
 
-                foreach (string step in new[] { "BackupRecipeFile", "CheckState", "DeleteSql", "Compact" })
-                    await (Task)typeof(ShellViewModel).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(shell, null);
+                foreach (int wait in new[] { 0, 1000 })
+                {
+                    await Task.Delay(wait); // a second apart, as the backup's name has seconds
+                    foreach (string step in new[] { "BackupRecipeFile", "CheckState", "DeleteSql", "Compact" })
+                        await (Task)typeof(ShellViewModel).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(shell, null);
+                }
 
                 string codes = "SELECT group_concat(strCode) FROM (SELECT strCode FROM RecipeHead ORDER BY 1); SELECT group_concat(strCode) FROM (SELECT strCode FROM RecipeDet ORDER BY 1)";
-                Assert.Equal(new[] { "R1,R3\nR1,R3", "R1,R2,R3\nR1,R2,R3" }, new[] { folder.Sql(mdb, codes), folder.Sql(backup, codes) });
+                Assert.Equal("R1,R3\nR1,R3", folder.Sql(mdb, codes));
+                Assert.Equal(new[] { "R1,R2,R3\nR1,R2,R3", "R1,R3\nR1,R3" }, Directory.GetFiles(folder.Path, "Recipe-*.bak").OrderBy(f => f).Select(f => folder.Sql(f, codes)));
             }
         }
     }
