@@ -290,15 +290,15 @@ namespace RecipeRemovalTool.ViewModels
         private async Task DeleteSql()
         {
             // Adding one day makes the range cover the whole To day, including its time of day.
-            // For example, To 2024-03-15 gives the upper bound #3/16/2024#. With <= in the
-            // queries, records stamped exactly at midnight on 3/16 are also matched.
+            // For example, To 2024-03-15 gives the upper bound #3/16/2024#. With < in the
+            // queries, records stamped exactly at midnight on 3/16 are not matched.
             DateTime toDate = new DateTime(SelectedToYear, SelectedToMonth, SelectedToDay).AddDays(1);
             // Jet date literals between # signs are read as month/day/year, hence that order in
             // the interpolation.
             string deleteSql = $"DELETE FROM RecipeDet WHERE EXISTS " +
                                $"(SELECT * FROM RecipeHead WHERE RecipeDet.strCode = RecipeHead.strCode AND RecipeDet.lVersion = RecipeHead.lVersion " +
                                $"AND RecipeHead.dtModifyDate >= #{SelectedFromMonth}/{SelectedFromDay}/{SelectedFromYear}# " +
-                               $"AND RecipeHead.dtModifyDate <= #{toDate.Month}/{toDate.Day}/{toDate.Year}#)";
+                               $"AND RecipeHead.dtModifyDate < #{toDate.Month}/{toDate.Day}/{toDate.Year}#)";
             string connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + RecipeFile + ";Persist Security Info=true;User ID=Admin;";
 
             await Task.Run(async () =>
@@ -315,7 +315,7 @@ namespace RecipeRemovalTool.ViewModels
 
                     // Uses the same from and to bounds as the detail delete, so the headers
                     // removed are exactly those whose details were just removed.
-                    deleteSql = $"DELETE FROM RecipeHead WHERE RecipeHead.dtModifyDate >= #{SelectedFromMonth}/{SelectedFromDay}/{SelectedFromYear}# AND RecipeHead.dtModifyDate <= #{toDate.Month}/{toDate.Day}/{toDate.Year}#";
+                    deleteSql = $"DELETE FROM RecipeHead WHERE RecipeHead.dtModifyDate >= #{SelectedFromMonth}/{SelectedFromDay}/{SelectedFromYear}# AND RecipeHead.dtModifyDate < #{toDate.Month}/{toDate.Day}/{toDate.Year}#";
                     using (OleDbCommand command = new OleDbCommand(deleteSql, connection))
                         await command.ExecuteNonQueryAsync();
                 }
