@@ -281,9 +281,9 @@ namespace RecipeRemovalTool.ViewModels
                 // the named columns exist, so a database of the wrong shape fails here before any
                 // delete.
                 using (OleDbCommand command = new OleDbCommand("SELECT TOP 1 strCode, lVersion, dtModifyDate FROM RecipeHead WHERE 1 > 1", connection))
-                    await command.ExecuteReaderAsync();
+                    (await command.ExecuteReaderAsync()).Dispose();
                 using (OleDbCommand command = new OleDbCommand("SELECT TOP 1 strCode, lVersion FROM RecipeDet WHERE 1 > 1", connection))
-                    await command.ExecuteReaderAsync();
+                    (await command.ExecuteReaderAsync()).Dispose();
             }
         }
 
