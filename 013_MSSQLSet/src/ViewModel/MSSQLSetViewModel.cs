@@ -60,7 +60,7 @@ namespace MSSQLSet.ViewModel
 			}
 			catch (Exception e)
 			{
-				Console.WriteLine(e.Message);
+				MessageBox.Show(e.Message);
 			}
 		}
 
