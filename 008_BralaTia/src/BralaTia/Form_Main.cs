@@ -293,6 +293,7 @@ namespace BralaTia
             }
             catch
             {
+                MessageBox.Show(this, "Load coeffication timebase find error" + Environment.NewLine + this.struMain.strFileName, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -783,6 +784,11 @@ namespace BralaTia
 
         private void btn_Range_Click(object sender, EventArgs e)
         {
+            // An empty grid (Coeff128.mdb could not be read) has no valve to start a block from.
+            if (this.ugrd_CalibrationTime.Rows.Count == 0)
+            {
+                return;
+            }
             Form_Range Range = new Form_Range();
 
             // The block is based on the valve of the row last activated.
@@ -808,6 +814,11 @@ namespace BralaTia
         {
             int i;
 
+            // An empty grid (Coeff128.mdb could not be read) has no row to take.
+            if (this.ugrd_CalibrationTime.Rows.Count == 0)
+            {
+                return;
+            }
             for (i = 2; i <= 9; i++)
             {
                 this.struMain.struRange.nSection[i - 2] = Convert.ToInt32(this.ugrd_CalibrationTime.Rows[nRow].Cells[i].Value);
@@ -822,6 +833,10 @@ namespace BralaTia
         {
             int i;
 
+            if (this.ugrd_CalibrationTime.Rows.Count == 0)
+            {
+                return;
+            }
             for (i = 2; i <= 9; i++)
             {
                 try

@@ -52,6 +52,31 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AMissingDatabaseIsToldAndLeavesAnEmptyGridThatSaveAndRangeLeaveAlone()
+        {
+            using (var work = new WorkFolder())
+            using (var form = new Form_Main())
+            using (var timer = new Timer { Interval = 50 })
+            {
+                string told = null;
+                timer.Tick += (s, e) =>
+                {
+                    Form message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Assembly != typeof(Form_Main).Assembly);
+                    if (message == null) return;
+                    timer.Stop();
+                    told = message.Text;
+                    message.Close();
+                };
+                timer.Start();
+                Call(form, "Form_Main_Load", null, EventArgs.Empty);
+                Assert.Equal("Form Set Calibration", told);
+                Assert.Equal(0, form.ugrd_CalibrationTime.Rows.Count);
+                Call(form, "btn_Save_Click", null, EventArgs.Empty);
+                Call(form, "btn_Range_Click", null, EventArgs.Empty);
+            }
+        }
+
+        [Fact]
         public void SaveWritesEveryValveAndTheChangedTime()
         {
             using (var work = new WorkFolder())
