@@ -805,6 +805,7 @@ namespace BralaTia
                 SetRangeInfo(this.struMain.struRange);
             }
             Range.Close();
+            Range.Dispose();
         }
 
         /// <summary>
