@@ -225,8 +225,9 @@ namespace AlreRex {
                 String strProductCode = (struFormDiluteFrom.struSourceDiluteInfo.strProductCode ?? "").Replace("'", "''");
                 // Only bottles of the same product with a strictly higher concentration than the
                 // source are listed, strongest first. Quotes in the product code are doubled so
-                // they stay inside the SQL literal.
-                dtDataBase = uctlDataBase.Read_Access("Solution", "Select * from Solution Where strProdCode = '" + strProductCode + "' and dwConc > " + struFormDiluteFrom.struSourceDiluteInfo.fConc + " Order by [dwConc] DESC");
+                // they stay inside the SQL literal, and the concentration is written with a point
+                // whatever the locale.
+                dtDataBase = uctlDataBase.Read_Access("Solution", "Select * from Solution Where strProdCode = '" + strProductCode + "' and dwConc > " + Convert.ToString(struFormDiluteFrom.struSourceDiluteInfo.fConc, System.Globalization.CultureInfo.InvariantCulture) + " Order by [dwConc] DESC");
 
                 if (bAppend == false) {
                     ///////////////////////////////////////////////////////////////////////

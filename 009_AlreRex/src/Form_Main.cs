@@ -861,9 +861,10 @@ namespace AlreRex
                         strPath = struFormMain.strDriver + ":\\MelroRia\\Data\\M" + Convert.ToString(struFormMain.iOptimizeSequ[j]) + "\\Solution.mdb";
                         // Only bottles of the same product with a strictly higher concentration
                         // qualify, strongest first. Doubling single quotes keeps a product code
-                        // that contains an apostrophe from ending the string literal.
+                        // that contains an apostrophe from ending the string literal; the
+                        // concentration is written with a point whatever the locale.
                         strCompareInfo = "Select * from Solution Where strProdCode = '" + dt_Solution.Rows[i]["strProdCode"].ToString().Replace("'", "''") + "' and dwConc > " +
-                            Convert.ToDouble(dt_Solution.Rows[i]["dwConc"]) + " Order by [dwConc] DESC";
+                            Convert.ToString(Convert.ToDouble(dt_Solution.Rows[i]["dwConc"]), System.Globalization.CultureInfo.InvariantCulture) + " Order by [dwConc] DESC";
                         AutoScanDilute.OptimizeDiluteFrom(strPath, struFormMain.iOptimizeSequ[j], strCompareInfo);
                         struFormMain.struAutoScanDiluteCell = AutoScanDilute.GetOptimizeDiluteInfo;
                         // Only the first ten returned entries are copied, and -99 marks an unused

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -74,6 +75,14 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>A culture that writes decimals with a comma, on the test's thread until disposed.</summary>
+        sealed class Comma : IDisposable
+        {
+            readonly CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            public Comma() { Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE"); }
+            public void Dispose() { Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
         /// <summary>Double-clicks the bottle in <paramref name="row"/>, returns what the picker lists and clicks row <paramref name="choose"/> (none if -1) before OK.</summary>
         static string Pick(Form_Main form, int row, int choose)
         {
@@ -113,10 +122,11 @@ namespace Enterprise.Tests
         [Fact]
         public void PickerListsStrongerBottlesOfBothMachinesAndSavesTheChoice()
         {
+            using (new Comma())
             using (var work = new WorkFolder())
             using (Form_Main form = Start(work))
             {
-                Assert.Equal("1 0 0 , 2 1 0 0.500, 3 1 2 50.000, 4 64 10 10.000, 5 64 11 25.000", Pick(form, 0, 4));
+                Assert.Equal("1 0 0 , 2 1 0 0,500, 3 1 2 50,000, 4 64 10 10,000, 5 64 11 25,000", Pick(form, 0, 4));
                 Assert.Equal("1:64/11 2:1/0 3:0/0 4:64/10", Sources(work));
                 Assert.Equal("64 11 25", Row(form.ugrd_Solution.Rows, 0, 6, 7, 8));
                 // OK without a click keeps the previous source.
@@ -129,6 +139,7 @@ namespace Enterprise.Tests
         [Fact]
         public void AutoOptimiseProposesTheFirstCandidateInRangeWithoutSaving()
         {
+            using (new Comma())
             using (var work = new WorkFolder())
             using (Form_Main form = Start(work))
             {
