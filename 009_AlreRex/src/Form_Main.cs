@@ -180,7 +180,8 @@ namespace AlreRex
 
         /// <summary>
         /// Writes the source bottle's concentration and unit into struSelectSolutionInfo for
-        /// Get_Target. They are set only when exactly one row has that lBottNo. The path is "M"
+        /// Get_Target. They are 0 unless exactly one row has that lBottNo, so a source bottle that
+        /// is gone gives an infinite weight, not one from the bottle read before. The path is "M"
         /// plus the machine number, so machine 2 reads M2\Solution.mdb.
         /// </summary>
         private void Get_DiluteInfo(string strDriver, int iMachineNo, int iBottleNo)
@@ -192,6 +193,8 @@ namespace AlreRex
             strPath = strDriver + ":\\MelroRia\\Data\\M" + Convert.ToString(iMachineNo) + "\\Solution.mdb";
             My_AccessDB.ConnectionString = strPath;
             dt = My_AccessDB.Read_Access("Solution", "Select * from Solution where lBottNo = " + iBottleNo);
+            struFormMain.struSelectSolutionInfo.fDiluteConc = 0;
+            struFormMain.struSelectSolutionInfo.iDiluteUnit = 0;
             if (dt.Rows.Count == 1)
             {
                 struFormMain.struSelectSolutionInfo.fDiluteConc = Convert.ToDouble(dt.Rows[0]["dwConc"]);

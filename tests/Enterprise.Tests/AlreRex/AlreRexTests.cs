@@ -116,6 +116,10 @@ namespace Enterprise.Tests
                 Assert.Equal("64 10 2.000", Row(form.ugrd_Solution.Rows, 3, 6, 7, 8));
                 // The empty source of bottle 3 is written back as numbers.
                 Assert.Equal("1:0/0 2:1/0 3:0/0 4:64/10", Sources(work));
+                // A source bottle that is gone gives no weight from bottle 10, read just before.
+                work.Sql(M1, Columns + "(5,'RED',0.2,0,500,64,99)");
+                Call(form, "btn_Reload_SolutionInfo_Click", null, EventArgs.Empty);
+                Assert.Equal(string.Format("{0:f3}", double.PositiveInfinity), Row(form.ugrd_Solution.Rows, 4, 8));
             }
         }
 
