@@ -358,10 +358,21 @@ namespace AlreRex
         private void btn_OK_Click(object sender, System.EventArgs e)
         {
             Class_Ini o = new Class_Ini();
-            // Non-numeric or empty text throws here, before either the range or the machine flags
-            // are saved.
-            this.struDiluteRange.iFrom = Convert.ToInt32(this.tb_From.Text);
-            this.struDiluteRange.iTo = Convert.ToInt32(this.tb_To.Text);
+            // Non-numeric or empty text is refused with a message before either the range or the
+            // machine flags are saved, and the dialog does not end as OK.
+            try
+            {
+                this.struDiluteRange.iFrom = Convert.ToInt32(this.tb_From.Text);
+                this.struDiluteRange.iTo = Convert.ToInt32(this.tb_To.Text);
+            }
+            catch
+            {
+                MessageBox.Show(this, "Please input a number in From and To", this.Text,
+                    MessageBoxButtons.OK,
+                    MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                this.DialogResult = DialogResult.None;
+                return;
+            }
             o.DiluteRange = this.struDiluteRange;
             // Machine 6x is saved unmasked. The others are masked by folder availability, so a
             // disabled machine is never saved as included.

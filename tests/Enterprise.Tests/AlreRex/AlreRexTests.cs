@@ -158,6 +158,23 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void OptimiseInfoRefusesARangeThatIsNoNumberAndSavesNothing()
+        {
+            using (var work = new WorkFolder())
+            using (var dialog = new Form_DiluteOptimizeInfo { SetPath = @"D:\MelroRia\Data\" })
+            {
+                Data(work);
+                dialog.Show();
+                ((TextBox)typeof(Form_DiluteOptimizeInfo).GetField("tb_From", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = "";
+                var ok = (Button)typeof(Form_DiluteOptimizeInfo).GetField("btn_OK", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                // The refusal's message box is closed as it shows.
+                OnDialog(f => f.GetType().Assembly != dialog.GetType().Assembly, message => message.Close(), () => ok.PerformClick());
+                Assert.Equal(DialogResult.None, dialog.DialogResult);
+                Assert.Contains("DiluteFrom=10", File.ReadAllText(@"C:\MelroRia\Profile\Dilute.ini"));
+            }
+        }
+
+        [Fact]
         public void PasswordDialogRefusesAWrongPasswordAndTakesTheWorkstations()
         {
             using (var work = new WorkFolder())
