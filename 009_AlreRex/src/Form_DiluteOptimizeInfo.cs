@@ -350,9 +350,7 @@ namespace AlreRex
             this.cb_M2.Checked = this.bMachoine[3] & this.bMachineFolder[3];
             this.cb_M3.Checked = this.bMachoine[4] & this.bMachineFolder[4];
             this.cb_M4.Checked = this.bMachoine[5] & this.bMachineFolder[5];
-            // Machine 6x starts checked whenever its folder exists, whatever flag is stored for
-            // it.
-            this.cb_M6x.Checked = this.bMachineFolder[1];
+            this.cb_M6x.Checked = this.bMachoine[1] & this.bMachineFolder[1];
         }
 
         private void btn_OK_Click(object sender, System.EventArgs e)
