@@ -233,6 +233,7 @@ namespace AlreRex
                 strPath = this.btn_PathSolution.Text;
                 My_AccessDB.ConnectionString = strPath;
                 dt_Solution = My_AccessDB.Read_Access("Solution", "Select * from Solution Order by [lBottNo] ASC");
+                My_AccessDB.Dispose();
                 ultra_ProgressBar.ResetAppearance();
                 ultra_ProgressBar.Value = 1;
                 ultra_ProgressBar.Minimum = 1;
@@ -805,6 +806,7 @@ namespace AlreRex
             strPath = this.btn_PathSolution.Text;
             My_AccessDB.ConnectionString = strPath;
             dt_Solution = My_AccessDB.Read_Access("Solution", "Select * from Solution Order by [lBottNo] ASC");
+            My_AccessDB.Dispose();
             ultra_ProgressBar.ResetAppearance();
             ultra_ProgressBar.Value = 1;
             ultra_ProgressBar.Minimum = 1;
