@@ -336,6 +336,10 @@ namespace AlreRex {
             } catch {
 
                 iReturnRow = 0;
+                MessageBox.Show(this, "Please check Solution.mdb file (maybe format or lose fields error)" +
+                    System.Environment.NewLine + System.Environment.NewLine + "in " + strSolutionFile, this.Text,
+                    MessageBoxButtons.OK,
+                    MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 
             }
             return (iReturnRow);
