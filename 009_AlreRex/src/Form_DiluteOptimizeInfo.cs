@@ -350,18 +350,27 @@ namespace AlreRex
             this.cb_M2.Checked = this.bMachoine[3] & this.bMachineFolder[3];
             this.cb_M3.Checked = this.bMachoine[4] & this.bMachineFolder[4];
             this.cb_M4.Checked = this.bMachoine[5] & this.bMachineFolder[5];
-            // Machine 6x starts checked whenever its folder exists, whatever flag is stored for
-            // it.
-            this.cb_M6x.Checked = this.bMachineFolder[1];
+            this.cb_M6x.Checked = this.bMachoine[1] & this.bMachineFolder[1];
         }
 
         private void btn_OK_Click(object sender, System.EventArgs e)
         {
             Class_Ini o = new Class_Ini();
-            // Non-numeric or empty text throws here, before either the range or the machine flags
-            // are saved.
-            this.struDiluteRange.iFrom = Convert.ToInt32(this.tb_From.Text);
-            this.struDiluteRange.iTo = Convert.ToInt32(this.tb_To.Text);
+            // Non-numeric or empty text is refused with a message before either the range or the
+            // machine flags are saved, and the dialog does not end as OK.
+            try
+            {
+                this.struDiluteRange.iFrom = Convert.ToInt32(this.tb_From.Text);
+                this.struDiluteRange.iTo = Convert.ToInt32(this.tb_To.Text);
+            }
+            catch
+            {
+                MessageBox.Show(this, "Please input a number in From and To", this.Text,
+                    MessageBoxButtons.OK,
+                    MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                this.DialogResult = DialogResult.None;
+                return;
+            }
             o.DiluteRange = this.struDiluteRange;
             // Machine 6x is saved unmasked. The others are masked by folder availability, so a
             // disabled machine is never saved as included.

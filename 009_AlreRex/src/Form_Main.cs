@@ -180,7 +180,8 @@ namespace AlreRex
 
         /// <summary>
         /// Writes the source bottle's concentration and unit into struSelectSolutionInfo for
-        /// Get_Target. They are set only when exactly one row has that lBottNo. The path is "M"
+        /// Get_Target. They are 0 unless exactly one row has that lBottNo, so a source bottle that
+        /// is gone gives an infinite weight, not one from the bottle read before. The path is "M"
         /// plus the machine number, so machine 2 reads M2\Solution.mdb.
         /// </summary>
         private void Get_DiluteInfo(string strDriver, int iMachineNo, int iBottleNo)
@@ -192,6 +193,8 @@ namespace AlreRex
             strPath = strDriver + ":\\MelroRia\\Data\\M" + Convert.ToString(iMachineNo) + "\\Solution.mdb";
             My_AccessDB.ConnectionString = strPath;
             dt = My_AccessDB.Read_Access("Solution", "Select * from Solution where lBottNo = " + iBottleNo);
+            struFormMain.struSelectSolutionInfo.fDiluteConc = 0;
+            struFormMain.struSelectSolutionInfo.iDiluteUnit = 0;
             if (dt.Rows.Count == 1)
             {
                 struFormMain.struSelectSolutionInfo.fDiluteConc = Convert.ToDouble(dt.Rows[0]["dwConc"]);
@@ -230,6 +233,7 @@ namespace AlreRex
                 strPath = this.btn_PathSolution.Text;
                 My_AccessDB.ConnectionString = strPath;
                 dt_Solution = My_AccessDB.Read_Access("Solution", "Select * from Solution Order by [lBottNo] ASC");
+                My_AccessDB.Dispose();
                 ultra_ProgressBar.ResetAppearance();
                 ultra_ProgressBar.Value = 1;
                 ultra_ProgressBar.Minimum = 1;
@@ -802,6 +806,7 @@ namespace AlreRex
             strPath = this.btn_PathSolution.Text;
             My_AccessDB.ConnectionString = strPath;
             dt_Solution = My_AccessDB.Read_Access("Solution", "Select * from Solution Order by [lBottNo] ASC");
+            My_AccessDB.Dispose();
             ultra_ProgressBar.ResetAppearance();
             ultra_ProgressBar.Value = 1;
             ultra_ProgressBar.Minimum = 1;
@@ -861,9 +866,10 @@ namespace AlreRex
                         strPath = struFormMain.strDriver + ":\\MelroRia\\Data\\M" + Convert.ToString(struFormMain.iOptimizeSequ[j]) + "\\Solution.mdb";
                         // Only bottles of the same product with a strictly higher concentration
                         // qualify, strongest first. Doubling single quotes keeps a product code
-                        // that contains an apostrophe from ending the string literal.
+                        // that contains an apostrophe from ending the string literal; the
+                        // concentration is written with a point whatever the locale.
                         strCompareInfo = "Select * from Solution Where strProdCode = '" + dt_Solution.Rows[i]["strProdCode"].ToString().Replace("'", "''") + "' and dwConc > " +
-                            Convert.ToDouble(dt_Solution.Rows[i]["dwConc"]) + " Order by [dwConc] DESC";
+                            Convert.ToString(Convert.ToDouble(dt_Solution.Rows[i]["dwConc"]), System.Globalization.CultureInfo.InvariantCulture) + " Order by [dwConc] DESC";
                         AutoScanDilute.OptimizeDiluteFrom(strPath, struFormMain.iOptimizeSequ[j], strCompareInfo);
                         struFormMain.struAutoScanDiluteCell = AutoScanDilute.GetOptimizeDiluteInfo;
                         // Only the first ten returned entries are copied, and -99 marks an unused

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -74,6 +75,14 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>A culture that writes decimals with a comma, on the test's thread until disposed.</summary>
+        sealed class Comma : IDisposable
+        {
+            readonly CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            public Comma() { Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE"); }
+            public void Dispose() { Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
         /// <summary>Double-clicks the bottle in <paramref name="row"/>, returns what the picker lists and clicks row <paramref name="choose"/> (none if -1) before OK.</summary>
         static string Pick(Form_Main form, int row, int choose)
         {
@@ -107,16 +116,21 @@ namespace Enterprise.Tests
                 Assert.Equal("64 10 2.000", Row(form.ugrd_Solution.Rows, 3, 6, 7, 8));
                 // The empty source of bottle 3 is written back as numbers.
                 Assert.Equal("1:0/0 2:1/0 3:0/0 4:64/10", Sources(work));
+                // A source bottle that is gone gives no weight from bottle 10, read just before.
+                work.Sql(M1, Columns + "(5,'RED',0.2,0,500,64,99)");
+                Call(form, "btn_Reload_SolutionInfo_Click", null, EventArgs.Empty);
+                Assert.Equal(string.Format("{0:f3}", double.PositiveInfinity), Row(form.ugrd_Solution.Rows, 4, 8));
             }
         }
 
         [Fact]
         public void PickerListsStrongerBottlesOfBothMachinesAndSavesTheChoice()
         {
+            using (new Comma())
             using (var work = new WorkFolder())
             using (Form_Main form = Start(work))
             {
-                Assert.Equal("1 0 0 , 2 1 0 0.500, 3 1 2 50.000, 4 64 10 10.000, 5 64 11 25.000", Pick(form, 0, 4));
+                Assert.Equal("1 0 0 , 2 1 0 0,500, 3 1 2 50,000, 4 64 10 10,000, 5 64 11 25,000", Pick(form, 0, 4));
                 Assert.Equal("1:64/11 2:1/0 3:0/0 4:64/10", Sources(work));
                 Assert.Equal("64 11 25", Row(form.ugrd_Solution.Rows, 0, 6, 7, 8));
                 // OK without a click keeps the previous source.
@@ -129,6 +143,7 @@ namespace Enterprise.Tests
         [Fact]
         public void AutoOptimiseProposesTheFirstCandidateInRangeWithoutSaving()
         {
+            using (new Comma())
             using (var work = new WorkFolder())
             using (Form_Main form = Start(work))
             {
@@ -139,6 +154,23 @@ namespace Enterprise.Tests
                 Assert.Equal("64 12 50", Row(form.ugrd_Solution.Rows, 2, 6, 7, 8));
                 Assert.Equal("1 2 10", Row(form.ugrd_Solution.Rows, 3, 6, 7, 8));
                 Assert.Equal("1:0/0 2:1/0 3:0/0 4:64/10", Sources(work));
+            }
+        }
+
+        [Fact]
+        public void OptimiseInfoRefusesARangeThatIsNoNumberAndSavesNothing()
+        {
+            using (var work = new WorkFolder())
+            using (var dialog = new Form_DiluteOptimizeInfo { SetPath = @"D:\MelroRia\Data\" })
+            {
+                Data(work);
+                dialog.Show();
+                ((TextBox)typeof(Form_DiluteOptimizeInfo).GetField("tb_From", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = "";
+                var ok = (Button)typeof(Form_DiluteOptimizeInfo).GetField("btn_OK", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                // The refusal's message box is closed as it shows.
+                OnDialog(f => f.GetType().Assembly != dialog.GetType().Assembly, message => message.Close(), () => ok.PerformClick());
+                Assert.Equal(DialogResult.None, dialog.DialogResult);
+                Assert.Contains("DiluteFrom=10", File.ReadAllText(@"C:\MelroRia\Profile\Dilute.ini"));
             }
         }
 
