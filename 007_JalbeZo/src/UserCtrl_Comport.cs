@@ -116,7 +116,7 @@ namespace JalbeZo
             }
             if (b02 & b03)
             {
-                strValue = strRFID.Substring(iIndex + 1, strRFID.Length - 2);
+                strValue = strRFID.Substring(iIndex + 1, strRFID.Length - iIndex - 2);
             }
             return strValue;
         }

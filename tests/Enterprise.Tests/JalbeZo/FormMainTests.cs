@@ -62,14 +62,14 @@ namespace Enterprise.Tests
             closer.Dispose();
         }
 
-        /// <summary>Starts the scanner peer of stubs/serial on a port in the working folder; Send scans a tag.</summary>
+        /// <summary>Starts the scanner peer of stubs/serial on a port in the working folder; Send scans a tag (raw: sends hex bytes).</summary>
         sealed class Scanner : IDisposable
         {
             readonly Process peer;
 
-            public Scanner(string port)
+            public Scanner(string port, bool raw = false)
             {
-                var start = new ProcessStartInfo("python3", Path.Combine(Repo.Root, "stubs", "serial", "scanner.py") + " " + port)
+                var start = new ProcessStartInfo("python3", Path.Combine(Repo.Root, "stubs", "serial", "scanner.py") + " " + port + (raw ? " --raw" : ""))
                 { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true };
                 peer = Process.Start(start);
                 peer.StandardOutput.ReadLine();
@@ -167,6 +167,21 @@ namespace Enterprise.Tests
                 scanner.Send("1A2F");
                 Assert.True(Pump(() => value == "6703"));
                 port.CloseComport();
+            }
+        }
+
+        [Fact]
+        public void TagAfterNoiseIsRead()
+        {
+            using (new WorkFolder())
+            using (var scanner = new Scanner("COM3", true))
+            using (var port = new UserCtrl_Comport())
+            {
+                string value = null;
+                port.OnRFID_GetValue += (s, e) => value = e.Info.strRFID;
+                port.Comport = "COM3";
+                scanner.Send("0D0A" + "0231413246" + "03"); // CR LF, then STX "1A2F" ETX
+                Assert.True(Pump(() => value == "6703"));
             }
         }
 
