@@ -173,8 +173,6 @@ namespace JalbeZo
                     struUserCtrl.strReceive += Convert.ToChar(iReceive);
                 }
 
-                serialPort_RFID.DiscardInBuffer();
-
                 // The markers may have arrived in separate reads, because the flags persist
                 // between events.
                 if (struUserCtrl.b2 & struUserCtrl.b3)

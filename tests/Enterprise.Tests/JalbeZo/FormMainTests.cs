@@ -109,6 +109,12 @@ namespace Enterprise.Tests
             else typeof(Form_Main).GetMethod(member, Any).Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
+        /// <summary>Runs the port's receive code once, as DataReceived does.</summary>
+        static void Receive(UserCtrl_Comport port)
+        {
+            typeof(UserCtrl_Comport).GetMethod("serialPort_DataReceived", Any).Invoke(port, new object[] { null, null });
+        }
+
         static int Ini(string section, string key)
         {
             return new VelroDor.Class_Ini().GetInt(@"C:\MelroRia\Profile\iCAMS.ini", section, key, -1);
@@ -182,6 +188,24 @@ namespace Enterprise.Tests
                 port.Comport = "COM3";
                 scanner.Send("0D0A" + "0231413246" + "03"); // CR LF, then STX "1A2F" ETX
                 Assert.True(Pump(() => value == "6703"));
+            }
+        }
+
+        [Fact]
+        public void TagsArrivingWhileThePortIsReadAreKept()
+        {
+            using (new WorkFolder())
+            using (var scanner = new Scanner("COM3"))
+            using (var port = new UserCtrl_Comport())
+            {
+                int tags = 0;
+                port.OnRFID_GetValue += (s, e) => tags++;
+                port.Comport = "COM3";
+                // Each tag goes out once the one before it was read (or lost), so no read holds two.
+                var sender = new Thread(() => { for (int i = 1; i <= 30; i++) { scanner.Send("1A2F"); SpinWait.SpinUntil(() => tags >= i, 300); } });
+                sender.Start();
+                while (sender.IsAlive) Receive(port);
+                Assert.Equal(30, tags);
             }
         }
 
