@@ -16,6 +16,8 @@ namespace JalbeZo
     {
         private const string strSetComportError = "Init Comport error in ";
         private UserCtrl_Comport_Stru struUserCtrl;
+        // The receive code and timer1's tick run on different threads and share struUserCtrl.
+        private readonly object objReceiveLock = new object();
 
         private System.ComponentModel.IContainer components = null;
         private System.IO.Ports.SerialPort serialPort_RFID;
@@ -138,72 +140,78 @@ namespace JalbeZo
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
-            ClearFlag();
-            struUserCtrl.strReceive = "";
+            lock (objReceiveLock)
+            {
+                ClearFlag();
+                struUserCtrl.strReceive = "";
+            }
         }
 
         private void serialPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            // e is null when timer_Poll runs this.
-            if (e == null || e.EventType == SerialData.Chars)
+            lock (objReceiveLock)
             {
-                int iReceive;
-                int ialueaz;
-                string strChar;
-                int iBytesLength = serialPort_RFID.BytesToRead;
-
-                iReceive = 0;
-
-                // Reads exactly the count taken above, so it never blocks waiting for more bytes.
-                for (; iBytesLength > 0; iBytesLength--)
+                // e is null when timer_Poll runs this.
+                if (e == null || e.EventType == SerialData.Chars)
                 {
-                    iReceive = serialPort_RFID.ReadByte();
-                    // A start byte arms the 500 ms timeout and an end byte disarms it.
-                    if (iReceive == 0x02)
-                    {
-                        struUserCtrl.b2 = true;
-                        timer1.Enabled = true;
-                    }
-                    if (iReceive == 0x03)
-                    {
-                        struUserCtrl.b3 = true;
-                        timer1.Enabled = false;
-                    }
-                    // Both marker bytes stay in the buffer, and RFID_Value strips them later.
-                    struUserCtrl.strReceive += Convert.ToChar(iReceive);
-                }
+                    int iReceive;
+                    int ialueaz;
+                    string strChar;
+                    int iBytesLength = serialPort_RFID.BytesToRead;
 
-                // The markers may have arrived in separate reads, because the flags persist
-                // between events.
-                if (struUserCtrl.b2 & struUserCtrl.b3)
-                {
-                    ClearFlag();
-                    try
+                    iReceive = 0;
+
+                    // Reads exactly the count taken above, so it never blocks waiting for more bytes.
+                    for (; iBytesLength > 0; iBytesLength--)
                     {
-                        struUserCtrl.struRFID.strRFID = RFID_Value(struUserCtrl.strReceive);
-                        if (struUserCtrl.struRFID.strRFID != "")
+                        iReceive = serialPort_RFID.ReadByte();
+                        // A start byte arms the 500 ms timeout and an end byte disarms it.
+                        if (iReceive == 0x02)
                         {
-                            //转换RFID
-                            strChar = struUserCtrl.struRFID.strRFID.Substring(0, 4);
-                            // The first four characters are read as hex, so "1A2F..." gives 6703.
-                            // Fewer than four characters or a non-hex digit throws, and the catch
-                            // below drops it without raising an event.
-                            ialueaz = Convert.ToInt32(strChar, 16);
-
-                            struUserCtrl.struRFID.strRFID = System.Convert.ToString(ialueaz);
-                            RFID_GetValueEventArgs e_RFID_GetValue = new RFID_GetValueEventArgs(struUserCtrl.struRFID);
-                            // DataReceived runs on a thread other than the UI thread, so handlers
-                            // must marshal any control access.
-                            RaiseRFID_GetValueEvent(e_RFID_GetValue);
-                            struUserCtrl.bRFID = false;
-                            struUserCtrl.strReceive = "";
+                            struUserCtrl.b2 = true;
+                            timer1.Enabled = true;
                         }
+                        if (iReceive == 0x03)
+                        {
+                            struUserCtrl.b3 = true;
+                            timer1.Enabled = false;
+                        }
+                        // Both marker bytes stay in the buffer, and RFID_Value strips them later.
+                        struUserCtrl.strReceive += Convert.ToChar(iReceive);
                     }
-                    catch
+
+                    // The markers may have arrived in separate reads, because the flags persist
+                    // between events.
+                    if (struUserCtrl.b2 & struUserCtrl.b3)
                     {
+                        ClearFlag();
+                        try
+                        {
+                            struUserCtrl.struRFID.strRFID = RFID_Value(struUserCtrl.strReceive);
+                            if (struUserCtrl.struRFID.strRFID != "")
+                            {
+                                //转换RFID
+                                strChar = struUserCtrl.struRFID.strRFID.Substring(0, 4);
+                                // The first four characters are read as hex, so "1A2F..." gives 6703.
+                                // Fewer than four characters or a non-hex digit throws, and the catch
+                                // below drops it without raising an event.
+                                ialueaz = Convert.ToInt32(strChar, 16);
+
+                                struUserCtrl.struRFID.strRFID = System.Convert.ToString(ialueaz);
+                                RFID_GetValueEventArgs e_RFID_GetValue = new RFID_GetValueEventArgs(struUserCtrl.struRFID);
+                                // DataReceived runs on a thread other than the UI thread, so handlers
+                                // must marshal any control access.
+                                RaiseRFID_GetValueEvent(e_RFID_GetValue);
+                                struUserCtrl.bRFID = false;
+                                struUserCtrl.strReceive = "";
+                            }
+                        }
+                        catch
+                        {
+                        }
+                        // A complete frame leaves the buffer even when it did not parse.
+                        struUserCtrl.strReceive = "";
                     }
-                    // A complete frame leaves the buffer even when it did not parse.
-                    struUserCtrl.strReceive = "";
                 }
             }
         }
