@@ -21,7 +21,7 @@ namespace JalbeZo
 
         private System.ComponentModel.IContainer components = null;
         private System.IO.Ports.SerialPort serialPort_RFID;
-        private System.Windows.Forms.Timer timer1;
+        private System.Timers.Timer timer1;
         private System.Windows.Forms.Timer timer_Poll;
 
         /// <summary>
@@ -241,7 +241,7 @@ namespace JalbeZo
         {
             this.components = new System.ComponentModel.Container();
             this.serialPort_RFID = new System.IO.Ports.SerialPort(this.components);
-            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.timer1 = new System.Timers.Timer();
             this.timer_Poll = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
@@ -253,7 +253,7 @@ namespace JalbeZo
             // timer1
             // 
             this.timer1.Interval = 500;
-            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            this.timer1.Elapsed += new System.Timers.ElapsedEventHandler(this.timer1_Tick);
             // 
             // timer_Poll
             // 

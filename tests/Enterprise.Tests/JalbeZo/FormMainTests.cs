@@ -192,6 +192,27 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void UnfinishedFramesAreDroppedOffTheUIThread()
+        {
+            using (new WorkFolder())
+            using (var scanner = new Scanner("COM3", true))
+            using (var port = new UserCtrl_Comport())
+            {
+                string value = null;
+                port.OnRFID_GetValue += (s, e) => value = e.Info.strRFID;
+                port.Comport = "COM3";
+                foreach (string bytes in new[] { "0241", "0242", "023141324603" }) // STX "A", STX "B", STX "1A2F" ETX
+                {
+                    scanner.Send(bytes);
+                    Thread.Sleep(200);
+                    System.Threading.Tasks.Task.Run(() => Receive(port)).Wait(); // a pool thread has no message loop
+                    Thread.Sleep(1000);
+                }
+                Assert.Equal("6703", value);
+            }
+        }
+
+        [Fact]
         public void TagsArrivingWhileThePortIsReadAreKept()
         {
             using (new WorkFolder())
