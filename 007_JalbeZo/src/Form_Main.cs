@@ -517,6 +517,7 @@ namespace JalbeZo
                 // For Multi Item, the dialog is offered only the sub-items that no other row
                 // holds, whether singly or as part of another multi-item row.
                 case 4:
+                    bool bMultiItemFree = struMain.bMultiItem;
                     struMain.bMultiItem = false;
                     temp_struMultiItem.bColorCans = true;
                     temp_struMultiItem.bHighConc = true;
@@ -560,7 +561,7 @@ namespace JalbeZo
                     dlg.MultiItemEnable = temp_struMultiItem;
                     // Only OK with bMultiItem set keeps the choice, and the chosen sub-items are
                     // then taken from the global pool. Cancel, or OK without bMultiItem, resets
-                    // the row to None.
+                    // the row to None and leaves Multi Item as free as it was.
                     if (dlg.ShowDialog() == DialogResult.OK)
                     {
                         struMain.struCellRFID.struRFID[iAry].struMultiItem = dlg.MultiItem;
@@ -594,6 +595,7 @@ namespace JalbeZo
                     }
                     if (!bResult)
                     {
+                        struMain.bMultiItem = bMultiItemFree;
                         Set_Target_Item_Select(iAry, 0);
                     }
                     break;
