@@ -148,7 +148,7 @@ namespace Enterprise.Tests
                     scanner.Send("00FF");
                     Assert.True(Pump(() => Row(form, "COM3").lblScanValue.Text == "255"));
                     Row(form, "COM3").cbTarget.SelectedIndex = 1; // Color Cans
-                    Click(form, "cb_Target1_DropDownClosed");
+                    Click(form, "cb_Target" + Row(form, "COM3").lblNo.Text + "_DropDownClosed"); // the ports are listed in Mono's registry order
                     if (clear) Click(form, "clearToolStripMenuItem");
                     Click(form, "saveToolStripMenuItem");
                     Assert.Equal(clear ? 0 : 3, Ini("RFID", "PRODUCT_CODE"));
