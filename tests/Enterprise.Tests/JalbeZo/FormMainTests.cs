@@ -62,14 +62,14 @@ namespace Enterprise.Tests
             closer.Dispose();
         }
 
-        /// <summary>Starts the scanner peer of stubs/serial on a port in the working folder; Send scans a tag.</summary>
+        /// <summary>Starts the scanner peer of stubs/serial on a port in the working folder; Send scans a tag (raw: sends hex bytes).</summary>
         sealed class Scanner : IDisposable
         {
             readonly Process peer;
 
-            public Scanner(string port)
+            public Scanner(string port, bool raw = false)
             {
-                var start = new ProcessStartInfo("python3", Path.Combine(Repo.Root, "stubs", "serial", "scanner.py") + " " + port)
+                var start = new ProcessStartInfo("python3", Path.Combine(Repo.Root, "stubs", "serial", "scanner.py") + " " + port + (raw ? " --raw" : ""))
                 { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true };
                 peer = Process.Start(start);
                 peer.StandardOutput.ReadLine();
@@ -109,6 +109,12 @@ namespace Enterprise.Tests
             else typeof(Form_Main).GetMethod(member, Any).Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
+        /// <summary>Runs the port's receive code once, as DataReceived does.</summary>
+        static void Receive(UserCtrl_Comport port)
+        {
+            typeof(UserCtrl_Comport).GetMethod("serialPort_DataReceived", Any).Invoke(port, new object[] { null, null });
+        }
+
         static int Ini(string section, string key)
         {
             return new VelroDor.Class_Ini().GetInt(@"C:\MelroRia\Profile\iCAMS.ini", section, key, -1);
@@ -142,7 +148,7 @@ namespace Enterprise.Tests
                     scanner.Send("00FF");
                     Assert.True(Pump(() => Row(form, "COM3").lblScanValue.Text == "255"));
                     Row(form, "COM3").cbTarget.SelectedIndex = 1; // Color Cans
-                    Click(form, "cb_Target1_DropDownClosed");
+                    Click(form, "cb_Target" + Row(form, "COM3").lblNo.Text + "_DropDownClosed"); // the ports are listed in Mono's registry order
                     if (clear) Click(form, "clearToolStripMenuItem");
                     Click(form, "saveToolStripMenuItem");
                     Assert.Equal(clear ? 0 : 3, Ini("RFID", "PRODUCT_CODE"));
@@ -167,6 +173,60 @@ namespace Enterprise.Tests
                 scanner.Send("1A2F");
                 Assert.True(Pump(() => value == "6703"));
                 port.CloseComport();
+            }
+        }
+
+        [Fact]
+        public void TagAfterNoiseIsRead()
+        {
+            using (new WorkFolder())
+            using (var scanner = new Scanner("COM3", true))
+            using (var port = new UserCtrl_Comport())
+            {
+                string value = null;
+                port.OnRFID_GetValue += (s, e) => value = e.Info.strRFID;
+                port.Comport = "COM3";
+                scanner.Send("0D0A" + "0231413246" + "03"); // CR LF, then STX "1A2F" ETX
+                Assert.True(Pump(() => value == "6703"));
+            }
+        }
+
+        [Fact]
+        public void UnfinishedFramesAreDroppedOffTheUIThread()
+        {
+            using (new WorkFolder())
+            using (var scanner = new Scanner("COM3", true))
+            using (var port = new UserCtrl_Comport())
+            {
+                string value = null;
+                port.OnRFID_GetValue += (s, e) => value = e.Info.strRFID;
+                port.Comport = "COM3";
+                foreach (string bytes in new[] { "0241", "0242", "023141324603" }) // STX "A", STX "B", STX "1A2F" ETX
+                {
+                    scanner.Send(bytes);
+                    Thread.Sleep(200);
+                    System.Threading.Tasks.Task.Run(() => Receive(port)).Wait(); // a pool thread has no message loop
+                    Thread.Sleep(1000);
+                }
+                Assert.Equal("6703", value);
+            }
+        }
+
+        [Fact]
+        public void TagsArrivingWhileThePortIsReadAreKept()
+        {
+            using (new WorkFolder())
+            using (var scanner = new Scanner("COM3"))
+            using (var port = new UserCtrl_Comport())
+            {
+                int tags = 0;
+                port.OnRFID_GetValue += (s, e) => tags++;
+                port.Comport = "COM3";
+                // Each tag goes out once the one before it was read (or lost), so no read holds two.
+                var sender = new Thread(() => { for (int i = 1; i <= 30; i++) { scanner.Send("1A2F"); SpinWait.SpinUntil(() => tags >= i, 300); } });
+                sender.Start();
+                while (sender.IsAlive) Receive(port);
+                Assert.Equal(30, tags);
             }
         }
 
