@@ -242,6 +242,7 @@ namespace JalbeZo
             this.components = new System.ComponentModel.Container();
             this.serialPort_RFID = new System.IO.Ports.SerialPort(this.components);
             this.timer1 = new System.Timers.Timer();
+            this.components.Add(this.timer1);
             this.timer_Poll = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
