@@ -1,4 +1,4 @@
-// Stands in for NModbus's Modbus.Device.IModbusSerialMaster: only the calls 002_CamsCtrlPLC makes.
+// Stands in for NModbus's Modbus.Device.IModbusSerialMaster: only the calls CamsCtrlPLC makes.
 namespace Modbus.Device
 {
     public interface IModbusSerialMaster
