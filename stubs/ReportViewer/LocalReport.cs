@@ -1,5 +1,5 @@
 // Stand-in for Microsoft ReportViewer's LocalReport, ReportDataSource, Warning and CreateStreamCallback
-// (Microsoft.Reporting.WinForms), only the members 010_CydeRen calls. A plain renderer: it reads the
+// (Microsoft.Reporting.WinForms), only the members CydeRen calls. A plain renderer: it reads the
 // .rdlc at ReportPath (its page size, body textboxes and the rows of its tablix), fills each textbox
 // from the data source's rows (literal text, or =Fields!Name.Value, also inside First(...)) and draws
 // the text on pages of the size that deviceInfo asks for. Each page goes to the callback's stream as

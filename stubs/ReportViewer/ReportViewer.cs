@@ -1,5 +1,5 @@
 // Stand-in for Microsoft ReportViewer's WinForms ReportViewer control and its IReportViewerMessages /
-// IReportViewerMessages2 (Microsoft.Reporting.WinForms), only the members 010_CydeRen calls. The
+// IReportViewerMessages2 (Microsoft.Reporting.WinForms), only the members CydeRen calls. The
 // preview renders the LocalReport's pages (at the .rdlc's page size) and shows one at a time, with
 // first/previous/next/last page buttons whose tooltips come from Messages.
 using System.Collections.Generic;
