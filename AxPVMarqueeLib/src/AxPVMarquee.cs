@@ -6,7 +6,7 @@ namespace AxPVMarqueeLib {
     
     
     /// <summary>
-    /// Collarboration class wrapping 'PVMarqueeLib.PVMarquee'
+    /// Collaboration class wrapping 'PVMarqueeLib.PVMarquee'
     /// </summary>
     [System.ComponentModel.DefaultEventAttribute("FinishedDisplay")]
     [System.ComponentModel.DesignTimeVisibleAttribute(true)]
