@@ -32,7 +32,7 @@ namespace PVMarqueeLib {
                                     0x99e5,0x11cf,
         0xaf,0xf3,0x00,0x40,0x05,0x10,0x02,0x00);
 
-            // get the connection ponint that supports the interface we need
+            // get the connection point that supports the interface we need
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid,
                 out tempConnectionPoint);
 
