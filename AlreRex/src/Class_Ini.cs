@@ -1,7 +1,7 @@
 namespace AlreRex
 {
     /// <summary>
-    /// AlreRex's settings, kept in C:\MelroRia\Profile\Dilute.ini, section [DILUTE], through 006's
+    /// AlreRex's settings, kept in C:\MelroRia\Profile\Dilute.ini, section [DILUTE], through VelroDor's
     /// Class_Ini. A missing key reads as 0 (off).
     /// </summary>
     internal class Class_Ini

@@ -1,7 +1,7 @@
 namespace AlreRex
 {
     /// <summary>
-    /// The concentration unit of a bottle (nConcUnitBase) as text and back, as 004's
+    /// The concentration unit of a bottle (nConcUnitBase) as text and back, as NormeNia's
     /// MDBSolutionRepository maps it: 0 "%", 1 "g/l", 2 "G/K"; any other number shows as "%".
     /// </summary>
     internal class Class_SolutionInfo

@@ -4,7 +4,7 @@ namespace AlreRex
     {
         /// <summary>
         /// The workstation's data drive letter, without the colon, from C:\MelroRia\User\User.mdb,
-        /// read by 010's DBParameterRepository ("C" when the table holds none).
+        /// read by CydeRen's DBParameterRepository ("C" when the table holds none).
         /// </summary>
         public string Get_Driver
         {
