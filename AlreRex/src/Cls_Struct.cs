@@ -65,7 +65,7 @@ namespace AlreRex
         public SelectSolutionInfo_Stru struSelectSolutionInfo;
         public SourceDiluteInfo_Stru struSourceDiluteInfo;
         public SelectDiluteInfo_Stru struSelectDiluteInfo;
-        public bool[] bMachoine;
+        public bool[] bMachine;
         public bool[] bMachineFolder;
         public bool bAddDyeLessThen02;
         public CalculTarget_Stru struCalculTarget;

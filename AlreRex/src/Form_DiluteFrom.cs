@@ -38,17 +38,17 @@ namespace AlreRex {
 
         public bool[] CheckMachine {
             set {
-                struFormDiluteFrom.bMachoine = value;
+                struFormDiluteFrom.bMachine = value;
             }
         }
 
         public Form_DiluteFrom() {
             InitializeComponent();
             // Both flag arrays hold six machine slots and start all false. CheckMachine replaces
-            // bMachoine wholesale, so callers should pass six entries.
-            struFormDiluteFrom.bMachoine = new bool[6];
+            // bMachine wholesale, so callers should pass six entries.
+            struFormDiluteFrom.bMachine = new bool[6];
             for (int i = 0; i < 6; i++) {
-                struFormDiluteFrom.bMachoine[i] = false;
+                struFormDiluteFrom.bMachine[i] = false;
             }
 
             struFormDiluteFrom.bMachineFolder = new bool[6];
@@ -92,7 +92,7 @@ namespace AlreRex {
             int iMachine;
             int iDataMachine;
             for (iMachine = 1; iMachine <= 5; iMachine++) {
-                if (struFormDiluteFrom.bMachineFolder[iMachine] == true && struFormDiluteFrom.bMachoine[iMachine] == true) {
+                if (struFormDiluteFrom.bMachineFolder[iMachine] == true && struFormDiluteFrom.bMachine[iMachine] == true) {
                     if (struFormDiluteFrom.struSourceDiluteInfo.iMachineNo != Class_Com.iSlotMachine[iMachine]) {
                         {
                             iDataMachine = 1;

@@ -27,7 +27,7 @@ namespace AlreRex
         private CheckBox cb_M4;
         private CheckBox cb_M6x;
         private Button btn_OK;
-        private bool[] bMachoine;
+        private bool[] bMachine;
         private int iMachineNo;
         private bool[] bMachineFolder;
         private string strPath;
@@ -291,13 +291,13 @@ namespace AlreRex
         {
             get
             {
-                this.bMachoine[2] = this.cb_M1.Checked;
-                bMachoine[3] = this.cb_M2.Checked;
-                bMachoine[4] = this.cb_M3.Checked;
-                bMachoine[5] = this.cb_M4.Checked;
-                bMachoine[1] = this.cb_M6x.Checked;
+                this.bMachine[2] = this.cb_M1.Checked;
+                bMachine[3] = this.cb_M2.Checked;
+                bMachine[4] = this.cb_M3.Checked;
+                bMachine[5] = this.cb_M4.Checked;
+                bMachine[1] = this.cb_M6x.Checked;
 
-                return this.bMachoine;
+                return this.bMachine;
             }
         }
 
@@ -339,18 +339,18 @@ namespace AlreRex
             this.cb_M3.Enabled = this.bMachineFolder[4];
             this.cb_M4.Enabled = this.bMachineFolder[5];
             this.cb_M6x.Enabled = this.bMachineFolder[1];
-            this.bMachoine = new bool[ 6 ];
+            this.bMachine = new bool[ 6 ];
             for (int i = 0; i < 6; i++)
             {
-                this.bMachoine[i] = false;
+                this.bMachine[i] = false;
             }
-            this.bMachoine = o.Machine;
+            this.bMachine = o.Machine;
             // A machine starts checked only if it is stored as included and its folder exists.
-            this.cb_M1.Checked = this.bMachoine[2] & this.bMachineFolder[2];
-            this.cb_M2.Checked = this.bMachoine[3] & this.bMachineFolder[3];
-            this.cb_M3.Checked = this.bMachoine[4] & this.bMachineFolder[4];
-            this.cb_M4.Checked = this.bMachoine[5] & this.bMachineFolder[5];
-            this.cb_M6x.Checked = this.bMachoine[1] & this.bMachineFolder[1];
+            this.cb_M1.Checked = this.bMachine[2] & this.bMachineFolder[2];
+            this.cb_M2.Checked = this.bMachine[3] & this.bMachineFolder[3];
+            this.cb_M3.Checked = this.bMachine[4] & this.bMachineFolder[4];
+            this.cb_M4.Checked = this.bMachine[5] & this.bMachineFolder[5];
+            this.cb_M6x.Checked = this.bMachine[1] & this.bMachineFolder[1];
         }
 
         private void btn_OK_Click(object sender, System.EventArgs e)
@@ -374,12 +374,12 @@ namespace AlreRex
             o.DiluteRange = this.struDiluteRange;
             // Machine 6x is saved unmasked. The others are masked by folder availability, so a
             // disabled machine is never saved as included.
-            this.bMachoine[1] = this.cb_M6x.Checked;
-            this.bMachoine[2] = this.cb_M1.Checked & this.bMachineFolder[2];
-            this.bMachoine[3] = this.cb_M2.Checked & this.bMachineFolder[3];
-            this.bMachoine[4] = this.cb_M3.Checked & this.bMachineFolder[4];
-            this.bMachoine[5] = this.cb_M4.Checked & this.bMachineFolder[5];
-            o.Machine = this.bMachoine;
+            this.bMachine[1] = this.cb_M6x.Checked;
+            this.bMachine[2] = this.cb_M1.Checked & this.bMachineFolder[2];
+            this.bMachine[3] = this.cb_M2.Checked & this.bMachineFolder[3];
+            this.bMachine[4] = this.cb_M3.Checked & this.bMachineFolder[4];
+            this.bMachine[5] = this.cb_M4.Checked & this.bMachineFolder[5];
+            o.Machine = this.bMachine;
         }
     }
 }
