@@ -320,9 +320,9 @@ namespace AlreRex
         /// </summary>
         private void Form_DiluteOptimizeInfo_Load(object sender, System.EventArgs e)
         {
-            Class_Ini o = new Class_Ini();
-            Class_Com o2 = new Class_Com();
-            this.struDiluteRange = o.DiluteRange;
+            Class_Ini cIni = new Class_Ini();
+            Class_Com cCom = new Class_Com();
+            this.struDiluteRange = cIni.DiluteRange;
             this.tb_From.Text = Convert.ToString(this.struDiluteRange.iFrom);
             this.tb_To.Text = Convert.ToString(this.struDiluteRange.iTo);
             this.bMachineFolder = new bool[6];
@@ -332,8 +332,8 @@ namespace AlreRex
             }
             // PathFolder must be set before Set_SolutionFolder is read, so SetPath has to be
             // called before the dialog is shown.
-            o2.PathFolder = this.strPath;
-            this.bMachineFolder = o2.Set_SolutionFolder;
+            cCom.PathFolder = this.strPath;
+            this.bMachineFolder = cCom.Set_SolutionFolder;
             this.cb_M1.Enabled = this.bMachineFolder[2];
             this.cb_M2.Enabled = this.bMachineFolder[3];
             this.cb_M3.Enabled = this.bMachineFolder[4];
@@ -344,7 +344,7 @@ namespace AlreRex
             {
                 this.bMachine[i] = false;
             }
-            this.bMachine = o.Machine;
+            this.bMachine = cIni.Machine;
             // A machine starts checked only if it is stored as included and its folder exists.
             this.cb_M1.Checked = this.bMachine[2] & this.bMachineFolder[2];
             this.cb_M2.Checked = this.bMachine[3] & this.bMachineFolder[3];
@@ -355,7 +355,7 @@ namespace AlreRex
 
         private void btn_OK_Click(object sender, System.EventArgs e)
         {
-            Class_Ini o = new Class_Ini();
+            Class_Ini cIni = new Class_Ini();
             // Non-numeric or empty text is refused with a message before either the range or the
             // machine flags are saved, and the dialog does not end as OK.
             try
@@ -371,7 +371,7 @@ namespace AlreRex
                 this.DialogResult = DialogResult.None;
                 return;
             }
-            o.DiluteRange = this.struDiluteRange;
+            cIni.DiluteRange = this.struDiluteRange;
             // Machine 6x is saved unmasked. The others are masked by folder availability, so a
             // disabled machine is never saved as included.
             this.bMachine[1] = this.cb_M6x.Checked;
@@ -379,7 +379,7 @@ namespace AlreRex
             this.bMachine[3] = this.cb_M2.Checked & this.bMachineFolder[3];
             this.bMachine[4] = this.cb_M3.Checked & this.bMachineFolder[4];
             this.bMachine[5] = this.cb_M4.Checked & this.bMachineFolder[5];
-            o.Machine = this.bMachine;
+            cIni.Machine = this.bMachine;
         }
     }
 }
