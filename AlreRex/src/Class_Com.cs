@@ -27,7 +27,7 @@ namespace AlreRex
         /// <summary>
         /// One flag per slot of iSlotMachine: true when PathFolder + "M&lt;n&gt;\Solution.mdb" exists.
         /// </summary>
-        public bool[] Set_SolutionFolder
+        public bool[] Get_SolutionFolder
         {
             get
             {

@@ -65,7 +65,7 @@ namespace AlreRex {
             struFormDiluteFrom.bAddDyeLessThen02 = cIni.AddDyeLessThen02;
 
             cCom.PathFolder = struFormDiluteFrom.strPath;
-            struFormDiluteFrom.bMachineFolder = cCom.Set_SolutionFolder;
+            struFormDiluteFrom.bMachineFolder = cCom.Get_SolutionFolder;
 
             // Starts from the previous source, so the caller reads it back if no row is clicked.
             struFormDiluteFrom.struSelectDiluteInfo.iMachineFrom = struFormDiluteFrom.struSourceDiluteInfo.iDiluteFromMachine;

@@ -315,7 +315,7 @@ namespace AlreRex
         }
 
         /// <summary>
-        /// A machine's checkbox is enabled only when Set_SolutionFolder reports its folder for the
+        /// A machine's checkbox is enabled only when Get_SolutionFolder reports its folder for the
         /// path passed to SetPath.
         /// </summary>
         private void Form_DiluteOptimizeInfo_Load(object sender, System.EventArgs e)
@@ -330,10 +330,10 @@ namespace AlreRex
             {
                 this.bMachineFolder[i] = false;
             }
-            // PathFolder must be set before Set_SolutionFolder is read, so SetPath has to be
+            // PathFolder must be set before Get_SolutionFolder is read, so SetPath has to be
             // called before the dialog is shown.
             cCom.PathFolder = this.strPath;
-            this.bMachineFolder = cCom.Set_SolutionFolder;
+            this.bMachineFolder = cCom.Get_SolutionFolder;
             this.cb_M1.Enabled = this.bMachineFolder[2];
             this.cb_M2.Enabled = this.bMachineFolder[3];
             this.cb_M3.Enabled = this.bMachineFolder[4];

@@ -27,14 +27,14 @@ namespace AlreRex
             Class_Com My_Com = new Class_Com();
             struFormMain.strFolder = My_User.Get_Driver + ":\\MelroRia\\Data\\";
             // The machine arrays have six slots, indices 0 to 5. This one is then replaced by
-            // whatever Set_SolutionFolder returns.
+            // whatever Get_SolutionFolder returns.
             struFormMain.bMachineFolder = new bool[6];
             for (int i = 0; i < 6; i++)
             {
                 struFormMain.bMachineFolder[i] = false;
             }
             My_Com.PathFolder = struFormMain.strFolder;
-            struFormMain.bMachineFolder = My_Com.Set_SolutionFolder;
+            struFormMain.bMachineFolder = My_Com.Get_SolutionFolder;
             // struAutoScanDiluteCell is later replaced by the array GetOptimizeDiluteInfo returns.
             // The combined list gets 150 cells, enough for the seed slot plus ten candidates from
             // each of five machines.

@@ -86,7 +86,7 @@ namespace AlreRex
         {
             Class_Com cCom = new Class_Com();
             cCom.PathFolder = cb_Driver.Text + ":\\MelroRia\\Data\\";
-            bool[] bFolder = cCom.Set_SolutionFolder;
+            bool[] bFolder = cCom.Get_SolutionFolder;
             cb_Machine.Items.Clear();
             for (int i = 1; i < 6; i++)
             {
