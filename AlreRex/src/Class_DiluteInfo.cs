@@ -10,7 +10,6 @@ namespace AlreRex
         /// </summary>
         public double Get_Target( SelectSolutionInfo_Stru struSelectSolutionInfo )
         {
-            double fTarget;
             int iConcUnit = 100, iDiluteConcUnit = 100;
             if (struSelectSolutionInfo.iSelectUnit == 0)
                 iConcUnit = 100;
@@ -28,10 +27,9 @@ namespace AlreRex
                     iDiluteConcUnit = 1000;
                     break;
             }
-            fTarget = struSelectSolutionInfo.iSelectTarget *
+            return struSelectSolutionInfo.iSelectTarget *
                       ( struSelectSolutionInfo.fSelectConc / iConcUnit ) /
                       ( struSelectSolutionInfo.fDiluteConc / iDiluteConcUnit );
-            return fTarget;
         }
     }
 

@@ -172,7 +172,6 @@ namespace AlreRex {
         }
 
         private Double _Get_Target(SelectSolutionInfo_Stru struSelectSolutionInfo) {
-            Double dTemp;
             int iDiluteDev = 100;
             int iSelectDev = 100;
 
@@ -201,9 +200,7 @@ namespace AlreRex {
             // 100, select conc 0.5 at unit 0 (÷100) and dilute conc 5 at unit 0 (÷100), the result
             // is 100 × 0.005 / 0.05 = 10. A zero dilute concentration gives infinity, since this
             // is double arithmetic.
-            dTemp = struSelectSolutionInfo.iSelectTarget * (struSelectSolutionInfo.fSelectConc / iSelectDev) / (struSelectSolutionInfo.fDiluteConc / iDiluteDev);
-
-            return (dTemp);
+            return struSelectSolutionInfo.iSelectTarget * (struSelectSolutionInfo.fSelectConc / iSelectDev) / (struSelectSolutionInfo.fDiluteConc / iDiluteDev);
         }
 
         private int Load_DiluteSolution(String strSolutionFile, int iMachine, Boolean bAppend, int iRow) {

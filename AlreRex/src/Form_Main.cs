@@ -56,7 +56,6 @@ namespace AlreRex
 
         private void Form_Main_Load(object sender, System.EventArgs e)
         {
-            bool bTrue = true;
             Class_User My_User = new Class_User();
             Class_Com My_Com = new Class_Com();
             Class_ProgramInfo My_ProgramInfo = new Class_ProgramInfo();
@@ -72,7 +71,7 @@ namespace AlreRex
             struFormMain.bPaste = My_Ini.Paste;
             // PasteType is read only when paste is enabled. Otherwise the type stays 0 and no
             // bottle is blocked from editing.
-            if (struFormMain.bPaste == bTrue)
+            if (struFormMain.bPaste == true)
             {
                 struFormMain.iPasteType = My_Ini.PasteType;
             }
@@ -166,11 +165,9 @@ namespace AlreRex
         /// </summary>
         private int StringToInt(string strData)
         {
-            int i;
             try
             {
-                i = Convert.ToInt32(strData);
-                return i;
+                return Convert.ToInt32(strData);
             }
             catch (Exception)
             {
@@ -359,7 +356,7 @@ namespace AlreRex
         private void ugrdSolution_DoubleClickRow(object sender, Infragistics.Win.UltraWinGrid.DoubleClickRowEventArgs e)
         {
             Class_SolutionInfo My_Solution = new Class_SolutionInfo();
-            string strPath, strMachineNo, strInfo, strTmp, strMessage;
+            string strPath, strMachineNo, strInfo, strMessage;
             int iMachineNo, iBottleNo;
             SourceDiluteInfo_Stru SourceBottleInfo;
             Form_DiluteFrom WinForm_DiluteFrom = new Form_DiluteFrom();
@@ -377,8 +374,7 @@ namespace AlreRex
                 case 1:
                     if (iBottleNo >= 201 && iBottleNo <= 208)
                     {
-                        strTmp = "Paste no. from 201 ~ 208";
-                        strMessage = strTmp;
+                        strMessage = "Paste no. from 201 ~ 208";
                         MessageBox.Show(this, strMessage, this.Text,
                             MessageBoxButtons.OK,
                             MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
@@ -389,8 +385,7 @@ namespace AlreRex
                 case 2:
                     if (iBottleNo >= 601 && iBottleNo <= 608)
                     {
-                        strTmp = "Paste no. from 601 ~ 608";
-                        strMessage = strTmp;
+                        strMessage = "Paste no. from 601 ~ 608";
                         MessageBox.Show(this, strMessage, this.Text,
                             MessageBoxButtons.OK,
                             MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
