@@ -593,7 +593,7 @@ namespace AlreRex
         private int Find_OptimizeDiluteFrom(string strMachine, int iRow)
         {
             int iMachineNo, iLine;
-            int iPos;
+            int iCellMachine;
             double fTargetWt;
 
             // The machine number is everything after the first character, so "M1" gives 1 and
@@ -606,12 +606,12 @@ namespace AlreRex
                     fTargetWt = struFormMain.struAllAutoScanDiluteCell[iLine].fTargetWt;
                     if (fTargetWt >= struFormMain.struDiluteRange.iFrom && fTargetWt <= struFormMain.struDiluteRange.iTo)
                     {
-                        iPos = struFormMain.struAllAutoScanDiluteCell[iLine].iMachine;
-                        if (iPos == iMachineNo)
+                        iCellMachine = struFormMain.struAllAutoScanDiluteCell[iLine].iMachine;
+                        if (iCellMachine == iMachineNo)
                         {
                             return iLine;
                         }
-                        else if (iPos == 64)
+                        else if (iCellMachine == 64)
                         {
                             return iLine;
                         }
