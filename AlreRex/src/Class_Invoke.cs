@@ -37,7 +37,7 @@ namespace AlreRex
             }
         }
 
-        #region Form Enale
+        #region Form Enable
         private delegate void Form_InvokEnableCallback(Form f, bool bEnabled);
         public void Form_Enable(Form f, bool bEnable)
         {
