@@ -38,17 +38,17 @@ namespace AlreRex {
 
         public bool[] CheckMachine {
             set {
-                struFormDiluteFrom.bMachoine = value;
+                struFormDiluteFrom.bMachine = value;
             }
         }
 
         public Form_DiluteFrom() {
             InitializeComponent();
             // Both flag arrays hold six machine slots and start all false. CheckMachine replaces
-            // bMachoine wholesale, so callers should pass six entries.
-            struFormDiluteFrom.bMachoine = new bool[6];
+            // bMachine wholesale, so callers should pass six entries.
+            struFormDiluteFrom.bMachine = new bool[6];
             for (int i = 0; i < 6; i++) {
-                struFormDiluteFrom.bMachoine[i] = false;
+                struFormDiluteFrom.bMachine[i] = false;
             }
 
             struFormDiluteFrom.bMachineFolder = new bool[6];
@@ -65,7 +65,7 @@ namespace AlreRex {
             struFormDiluteFrom.bAddDyeLessThen02 = cIni.AddDyeLessThen02;
 
             cCom.PathFolder = struFormDiluteFrom.strPath;
-            struFormDiluteFrom.bMachineFolder = cCom.Set_SolutionFolder;
+            struFormDiluteFrom.bMachineFolder = cCom.Get_SolutionFolder;
 
             // Starts from the previous source, so the caller reads it back if no row is clicked.
             struFormDiluteFrom.struSelectDiluteInfo.iMachineFrom = struFormDiluteFrom.struSourceDiluteInfo.iDiluteFromMachine;
@@ -92,7 +92,7 @@ namespace AlreRex {
             int iMachine;
             int iDataMachine;
             for (iMachine = 1; iMachine <= 5; iMachine++) {
-                if (struFormDiluteFrom.bMachineFolder[iMachine] == true && struFormDiluteFrom.bMachoine[iMachine] == true) {
+                if (struFormDiluteFrom.bMachineFolder[iMachine] == true && struFormDiluteFrom.bMachine[iMachine] == true) {
                     if (struFormDiluteFrom.struSourceDiluteInfo.iMachineNo != Class_Com.iSlotMachine[iMachine]) {
                         {
                             iDataMachine = 1;
@@ -172,7 +172,6 @@ namespace AlreRex {
         }
 
         private Double _Get_Target(SelectSolutionInfo_Stru struSelectSolutionInfo) {
-            Double dTemp;
             int iDiluteDev = 100;
             int iSelectDev = 100;
 
@@ -201,9 +200,7 @@ namespace AlreRex {
             // 100, select conc 0.5 at unit 0 (÷100) and dilute conc 5 at unit 0 (÷100), the result
             // is 100 × 0.005 / 0.05 = 10. A zero dilute concentration gives infinity, since this
             // is double arithmetic.
-            dTemp = struSelectSolutionInfo.iSelectTarget * (struSelectSolutionInfo.fSelectConc / iSelectDev) / (struSelectSolutionInfo.fDiluteConc / iDiluteDev);
-
-            return (dTemp);
+            return struSelectSolutionInfo.iSelectTarget * (struSelectSolutionInfo.fSelectConc / iSelectDev) / (struSelectSolutionInfo.fDiluteConc / iDiluteDev);
         }
 
         private int Load_DiluteSolution(String strSolutionFile, int iMachine, Boolean bAppend, int iRow) {

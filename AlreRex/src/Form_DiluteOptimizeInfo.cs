@@ -27,7 +27,7 @@ namespace AlreRex
         private CheckBox cb_M4;
         private CheckBox cb_M6x;
         private Button btn_OK;
-        private bool[] bMachoine;
+        private bool[] bMachine;
         private int iMachineNo;
         private bool[] bMachineFolder;
         private string strPath;
@@ -291,13 +291,13 @@ namespace AlreRex
         {
             get
             {
-                this.bMachoine[2] = this.cb_M1.Checked;
-                bMachoine[3] = this.cb_M2.Checked;
-                bMachoine[4] = this.cb_M3.Checked;
-                bMachoine[5] = this.cb_M4.Checked;
-                bMachoine[1] = this.cb_M6x.Checked;
+                this.bMachine[2] = this.cb_M1.Checked;
+                bMachine[3] = this.cb_M2.Checked;
+                bMachine[4] = this.cb_M3.Checked;
+                bMachine[5] = this.cb_M4.Checked;
+                bMachine[1] = this.cb_M6x.Checked;
 
-                return this.bMachoine;
+                return this.bMachine;
             }
         }
 
@@ -315,14 +315,14 @@ namespace AlreRex
         }
 
         /// <summary>
-        /// A machine's checkbox is enabled only when Set_SolutionFolder reports its folder for the
+        /// A machine's checkbox is enabled only when Get_SolutionFolder reports its folder for the
         /// path passed to SetPath.
         /// </summary>
         private void Form_DiluteOptimizeInfo_Load(object sender, System.EventArgs e)
         {
-            Class_Ini o = new Class_Ini();
-            Class_Com o2 = new Class_Com();
-            this.struDiluteRange = o.DiluteRange;
+            Class_Ini cIni = new Class_Ini();
+            Class_Com cCom = new Class_Com();
+            this.struDiluteRange = cIni.DiluteRange;
             this.tb_From.Text = Convert.ToString(this.struDiluteRange.iFrom);
             this.tb_To.Text = Convert.ToString(this.struDiluteRange.iTo);
             this.bMachineFolder = new bool[6];
@@ -330,32 +330,32 @@ namespace AlreRex
             {
                 this.bMachineFolder[i] = false;
             }
-            // PathFolder must be set before Set_SolutionFolder is read, so SetPath has to be
+            // PathFolder must be set before Get_SolutionFolder is read, so SetPath has to be
             // called before the dialog is shown.
-            o2.PathFolder = this.strPath;
-            this.bMachineFolder = o2.Set_SolutionFolder;
+            cCom.PathFolder = this.strPath;
+            this.bMachineFolder = cCom.Get_SolutionFolder;
             this.cb_M1.Enabled = this.bMachineFolder[2];
             this.cb_M2.Enabled = this.bMachineFolder[3];
             this.cb_M3.Enabled = this.bMachineFolder[4];
             this.cb_M4.Enabled = this.bMachineFolder[5];
             this.cb_M6x.Enabled = this.bMachineFolder[1];
-            this.bMachoine = new bool[ 6 ];
+            this.bMachine = new bool[ 6 ];
             for (int i = 0; i < 6; i++)
             {
-                this.bMachoine[i] = false;
+                this.bMachine[i] = false;
             }
-            this.bMachoine = o.Machine;
+            this.bMachine = cIni.Machine;
             // A machine starts checked only if it is stored as included and its folder exists.
-            this.cb_M1.Checked = this.bMachoine[2] & this.bMachineFolder[2];
-            this.cb_M2.Checked = this.bMachoine[3] & this.bMachineFolder[3];
-            this.cb_M3.Checked = this.bMachoine[4] & this.bMachineFolder[4];
-            this.cb_M4.Checked = this.bMachoine[5] & this.bMachineFolder[5];
-            this.cb_M6x.Checked = this.bMachoine[1] & this.bMachineFolder[1];
+            this.cb_M1.Checked = this.bMachine[2] & this.bMachineFolder[2];
+            this.cb_M2.Checked = this.bMachine[3] & this.bMachineFolder[3];
+            this.cb_M3.Checked = this.bMachine[4] & this.bMachineFolder[4];
+            this.cb_M4.Checked = this.bMachine[5] & this.bMachineFolder[5];
+            this.cb_M6x.Checked = this.bMachine[1] & this.bMachineFolder[1];
         }
 
         private void btn_OK_Click(object sender, System.EventArgs e)
         {
-            Class_Ini o = new Class_Ini();
+            Class_Ini cIni = new Class_Ini();
             // Non-numeric or empty text is refused with a message before either the range or the
             // machine flags are saved, and the dialog does not end as OK.
             try
@@ -371,15 +371,15 @@ namespace AlreRex
                 this.DialogResult = DialogResult.None;
                 return;
             }
-            o.DiluteRange = this.struDiluteRange;
+            cIni.DiluteRange = this.struDiluteRange;
             // Machine 6x is saved unmasked. The others are masked by folder availability, so a
             // disabled machine is never saved as included.
-            this.bMachoine[1] = this.cb_M6x.Checked;
-            this.bMachoine[2] = this.cb_M1.Checked & this.bMachineFolder[2];
-            this.bMachoine[3] = this.cb_M2.Checked & this.bMachineFolder[3];
-            this.bMachoine[4] = this.cb_M3.Checked & this.bMachineFolder[4];
-            this.bMachoine[5] = this.cb_M4.Checked & this.bMachineFolder[5];
-            o.Machine = this.bMachoine;
+            this.bMachine[1] = this.cb_M6x.Checked;
+            this.bMachine[2] = this.cb_M1.Checked & this.bMachineFolder[2];
+            this.bMachine[3] = this.cb_M2.Checked & this.bMachineFolder[3];
+            this.bMachine[4] = this.cb_M3.Checked & this.bMachineFolder[4];
+            this.bMachine[5] = this.cb_M4.Checked & this.bMachineFolder[5];
+            cIni.Machine = this.bMachine;
         }
     }
 }

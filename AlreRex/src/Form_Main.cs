@@ -27,14 +27,14 @@ namespace AlreRex
             Class_Com My_Com = new Class_Com();
             struFormMain.strFolder = My_User.Get_Driver + ":\\MelroRia\\Data\\";
             // The machine arrays have six slots, indices 0 to 5. This one is then replaced by
-            // whatever Set_SolutionFolder returns.
+            // whatever Get_SolutionFolder returns.
             struFormMain.bMachineFolder = new bool[6];
             for (int i = 0; i < 6; i++)
             {
                 struFormMain.bMachineFolder[i] = false;
             }
             My_Com.PathFolder = struFormMain.strFolder;
-            struFormMain.bMachineFolder = My_Com.Set_SolutionFolder;
+            struFormMain.bMachineFolder = My_Com.Get_SolutionFolder;
             // struAutoScanDiluteCell is later replaced by the array GetOptimizeDiluteInfo returns.
             // The combined list gets 150 cells, enough for the seed slot plus ten candidates from
             // each of five machines.
@@ -56,7 +56,6 @@ namespace AlreRex
 
         private void Form_Main_Load(object sender, System.EventArgs e)
         {
-            bool bTrue = true;
             Class_User My_User = new Class_User();
             Class_Com My_Com = new Class_Com();
             Class_ProgramInfo My_ProgramInfo = new Class_ProgramInfo();
@@ -72,7 +71,7 @@ namespace AlreRex
             struFormMain.bPaste = My_Ini.Paste;
             // PasteType is read only when paste is enabled. Otherwise the type stays 0 and no
             // bottle is blocked from editing.
-            if (struFormMain.bPaste == bTrue)
+            if (struFormMain.bPaste == true)
             {
                 struFormMain.iPasteType = My_Ini.PasteType;
             }
@@ -166,11 +165,9 @@ namespace AlreRex
         /// </summary>
         private int StringToInt(string strData)
         {
-            int i;
             try
             {
-                i = Convert.ToInt32(strData);
-                return i;
+                return Convert.ToInt32(strData);
             }
             catch (Exception)
             {
@@ -359,7 +356,7 @@ namespace AlreRex
         private void ugrdSolution_DoubleClickRow(object sender, Infragistics.Win.UltraWinGrid.DoubleClickRowEventArgs e)
         {
             Class_SolutionInfo My_Solution = new Class_SolutionInfo();
-            string strPath, strMachineNo, strInfo, strTmp, strMessage;
+            string strPath, strMachineNo, strInfo, strMessage;
             int iMachineNo, iBottleNo;
             SourceDiluteInfo_Stru SourceBottleInfo;
             Form_DiluteFrom WinForm_DiluteFrom = new Form_DiluteFrom();
@@ -377,8 +374,7 @@ namespace AlreRex
                 case 1:
                     if (iBottleNo >= 201 && iBottleNo <= 208)
                     {
-                        strTmp = "Paste no. from 201 ~ 208";
-                        strMessage = strTmp;
+                        strMessage = "Paste no. from 201 ~ 208";
                         MessageBox.Show(this, strMessage, this.Text,
                             MessageBoxButtons.OK,
                             MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
@@ -389,8 +385,7 @@ namespace AlreRex
                 case 2:
                     if (iBottleNo >= 601 && iBottleNo <= 608)
                     {
-                        strTmp = "Paste no. from 601 ~ 608";
-                        strMessage = strTmp;
+                        strMessage = "Paste no. from 601 ~ 608";
                         MessageBox.Show(this, strMessage, this.Text,
                             MessageBoxButtons.OK,
                             MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
@@ -598,7 +593,7 @@ namespace AlreRex
         private int Find_OptimizeDiluteFrom(string strMachine, int iRow)
         {
             int iMachineNo, iLine;
-            int iPos;
+            int iCellMachine;
             double fTargetWt;
 
             // The machine number is everything after the first character, so "M1" gives 1 and
@@ -611,12 +606,12 @@ namespace AlreRex
                     fTargetWt = struFormMain.struAllAutoScanDiluteCell[iLine].fTargetWt;
                     if (fTargetWt >= struFormMain.struDiluteRange.iFrom && fTargetWt <= struFormMain.struDiluteRange.iTo)
                     {
-                        iPos = struFormMain.struAllAutoScanDiluteCell[iLine].iMachine;
-                        if (iPos == iMachineNo)
+                        iCellMachine = struFormMain.struAllAutoScanDiluteCell[iLine].iMachine;
+                        if (iCellMachine == iMachineNo)
                         {
                             return iLine;
                         }
-                        else if (iPos == 64)
+                        else if (iCellMachine == 64)
                         {
                             return iLine;
                         }
