@@ -101,21 +101,18 @@ namespace VelroDor
 
         //=============================================================
         delegate void gb_InvokeVisibleCallback(Form f, GroupBox tbObject, bool bVisible);
-        /// <summary>
-        /// The parameter named bEnabled controls Visible, not Enabled.
-        /// </summary>
-        public void gb_InvokeVisible(Form f, GroupBox tbObject, bool bEnabled)
+        public void gb_InvokeVisible(Form f, GroupBox tbObject, bool bVisible)
         {
             // Tests the control's own thread but invokes through the form. This assumes the
             // control was created on the form's thread.
             if (tbObject.InvokeRequired)
             {
                 gb_InvokeVisibleCallback d = new gb_InvokeVisibleCallback(gb_InvokeVisible);
-                f.Invoke(d, new object[] { f, tbObject, bEnabled });
+                f.Invoke(d, new object[] { f, tbObject, bVisible });
             }
             else
             {
-                tbObject.Visible = bEnabled;
+                tbObject.Visible = bVisible;
             }
         }
 
@@ -124,14 +121,11 @@ namespace VelroDor
         //設定 gb Text
         //==========================
         delegate void gb_InvokTextCallback(Form f, GroupBox tbObject, string strMsg);
-        /// <summary>
-        /// Despite the name, this sets the group box caption text only.
-        /// </summary>
-        public void gb_InvokeTextEnable(Form f, GroupBox tbObject, string strMsg)
+        public void gb_InvokeText(Form f, GroupBox tbObject, string strMsg)
         {
             if (tbObject.InvokeRequired)
             {
-                gb_InvokTextCallback d = new gb_InvokTextCallback(gb_InvokeTextEnable);
+                gb_InvokTextCallback d = new gb_InvokTextCallback(gb_InvokeText);
                 f.Invoke(d, new object[] { f, tbObject, strMsg });
             }
             else
