@@ -240,7 +240,7 @@ namespace GarroLor
         /// </summary>
         private byte[] GetFrame(byte[] byData)
         {
-            byte I32CheckSum = 0;
+            byte byCheckSum = 0;
 
             byte[] byFrameData;
             if (byData == null)
@@ -264,16 +264,16 @@ namespace GarroLor
 
             // XOR checksum runs from the length bytes through the last payload byte and leaves out
             // the 0xAE header byte.
-            I32CheckSum = (byte)(I32CheckSum ^ byFrameData[1] ^ byFrameData[2] ^ byFrameData[3] ^ byFrameData[4]);
+            byCheckSum = (byte)(byCheckSum ^ byFrameData[1] ^ byFrameData[2] ^ byFrameData[3] ^ byFrameData[4]);
             for (int i = 0; i < i32DataLen; i++)
             {
                 byFrameData[5 + i] = byData[i];
-                I32CheckSum ^= byData[i];
+                byCheckSum ^= byData[i];
             }
 
             // The checksum goes in the last byte, so a frame is always 6 bytes plus the payload;
             // an empty or null payload gives a 6-byte frame.
-            byFrameData[6 + i32DataLen - 1] = I32CheckSum;
+            byFrameData[6 + i32DataLen - 1] = byCheckSum;
             return byFrameData;
         }
     }
