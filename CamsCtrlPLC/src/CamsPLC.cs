@@ -30,7 +30,6 @@ namespace CamsCtrlPLC
 
                 //3. Wait for the scale rezero to be completed.
                 ResReadPLC = master.ReadHoldingRegisters(1, 4321, 2);
-                BitArray ba = new BitArray(BitConverter.GetBytes(ResReadPLC[0]));
                 DateTime start = DateTime.Now;
                 TimeSpan duration = start - start;
                 // Completion is the value 0x8007 in register 4322, which is the request value 7
@@ -43,7 +42,6 @@ namespace CamsCtrlPLC
                     if (ba1[0])
                     {
                         ResReadPLC = master.ReadHoldingRegisters(1, 4321, 2);
-                        BitArray ba2 = new BitArray(BitConverter.GetBytes(ResReadPLC[0]));
                         // When the register holds 7 without the completion bit, coil 2137 is set
                         // to push the rezero on.
                         if(ResReadPLC[1] == 0b0000000000000111)
