@@ -97,29 +97,29 @@ namespace AlreRex
         #region Invoke GroupBox
         //Visible:
         private delegate void gb_InvokeVisibleCallback(Form f, GroupBox tbObject, bool bVisible);
-        public void gb_InvokeVisible(Form f, GroupBox tbObject, bool bEnabled)
+        public void gb_InvokeVisible(Form f, GroupBox tbObject, bool bVisible)
         {
             if (tbObject.InvokeRequired)
             {
                 gb_InvokeVisibleCallback d = new gb_InvokeVisibleCallback(gb_InvokeVisible);
                 // Here the check uses the group box but marshals through the form f. Both need to
                 // belong to the same UI thread.
-                f.Invoke(d, new object[] { f, tbObject, bEnabled });
+                f.Invoke(d, new object[] { f, tbObject, bVisible });
             }
             else
             {
-                tbObject.Visible = bEnabled;
+                tbObject.Visible = bVisible;
                 Application.DoEvents();
             }
         }
 
         //Text:
         private delegate void gb_InvokTextCallback(Form f, GroupBox tbObject, string strMsg);
-        public void gb_InvokeTextEnable(Form f, GroupBox tbObject, string strMsg)
+        public void gb_InvokeText(Form f, GroupBox tbObject, string strMsg)
         {
             if (tbObject.InvokeRequired)
             {
-                gb_InvokTextCallback d = new gb_InvokTextCallback(gb_InvokeTextEnable);
+                gb_InvokTextCallback d = new gb_InvokTextCallback(gb_InvokeText);
                 f.Invoke(d, new object[] { f, tbObject, strMsg });
             }
             else
