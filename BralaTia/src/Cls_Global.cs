@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 
-public class Type
+public class ValveType
 {
     /// <summary>
     /// Material codes stored in the type fields; Max is one past the last code, for sizing or bound

@@ -49,17 +49,17 @@ namespace BralaTia
             this.struMain.struTypeRange[1].nFrom = 1;
             this.struMain.struTypeRange[1].nTo = 51;
             this.struMain.struTypeRange[1].bEnable = true;
-            this.struMain.struTypeRange[1].nType = 1;
+            this.struMain.struTypeRange[1].nType = ValveType.Dye;
 
             this.struMain.struTypeRange[3].nFrom = 52;
             this.struMain.struTypeRange[3].nTo = 53;
             this.struMain.struTypeRange[3].bEnable = true;
-            this.struMain.struTypeRange[3].nType = 3;
+            this.struMain.struTypeRange[3].nType = ValveType.Water;
 
             this.struMain.struTypeRange[4].nFrom = 201;
             this.struMain.struTypeRange[4].nTo = 202;
             this.struMain.struTypeRange[4].bEnable = true;
-            this.struMain.struTypeRange[4].nType = 4;
+            this.struMain.struTypeRange[4].nType = ValveType.Paste;
 
             this.struMain.iMaxCell = 500;
             // One slot per possible valve number so a valve indexes its own slot directly. Slot 0
@@ -118,7 +118,7 @@ namespace BralaTia
                 this.struMain.struCalibrationCell[i].nValveNo = i;
                 this.struMain.struCalibrationCell[i].bNew = true;
                 this.struMain.struCalibrationCell[i].bModify = false;
-                this.struMain.struCalibrationCell[i].nType = 1;
+                this.struMain.struCalibrationCell[i].nType = ValveType.Dye;
                 for (j = 1; j < 9; j++)
                 {
                     this.struMain.struCalibrationCell[i].nTime[j] = nTime[j];
@@ -132,7 +132,7 @@ namespace BralaTia
                 this.struMain.struCalibrationCell[i].nValveNo = i;
                 this.struMain.struCalibrationCell[i].bNew = true;
                 this.struMain.struCalibrationCell[i].bModify = false;
-                this.struMain.struCalibrationCell[i].nType = 3;
+                this.struMain.struCalibrationCell[i].nType = ValveType.Water;
                 for (j = 1; j < 9; j++)
                 {
                     this.struMain.struCalibrationCell[i].nTime[j] = nTime[j];
@@ -146,7 +146,7 @@ namespace BralaTia
                 this.struMain.struCalibrationCell[i].nValveNo = i;
                 this.struMain.struCalibrationCell[i].bNew = true;
                 this.struMain.struCalibrationCell[i].bModify = false;
-                this.struMain.struCalibrationCell[i].nType = 4;
+                this.struMain.struCalibrationCell[i].nType = ValveType.Paste;
                 for (j = 1; j < 9; j++)
                 {
                     this.struMain.struCalibrationCell[i].nTime[j] = nTime[j];
@@ -702,7 +702,7 @@ namespace BralaTia
 
             for (i = 0; i < 5; i++)
             {
-                if (this.struMain.struTypeRange[1].nType == 1)
+                if (this.struMain.struTypeRange[1].nType == ValveType.Dye)
                 {
                     if (nNo >= this.struMain.struTypeRange[1].nFrom && nNo <= this.struMain.struTypeRange[1].nTo)
                     {
@@ -730,7 +730,7 @@ namespace BralaTia
 
             for (i = 0; i < 5; i++)
             {
-                if (this.struMain.struTypeRange[3].nType == 3)
+                if (this.struMain.struTypeRange[3].nType == ValveType.Water)
                 {
                     if (nNo >= this.struMain.struTypeRange[3].nFrom && nNo <= this.struMain.struTypeRange[3].nTo)
                     {
@@ -755,7 +755,7 @@ namespace BralaTia
 
             for (i = 0; i < 5; i++)
             {
-                if (this.struMain.struTypeRange[4].nType == 4)
+                if (this.struMain.struTypeRange[4].nType == ValveType.Paste)
                 {
                     if (nNo >= this.struMain.struTypeRange[4].nFrom && nNo <= this.struMain.struTypeRange[4].nTo)
                     {

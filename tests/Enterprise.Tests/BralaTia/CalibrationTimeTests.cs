@@ -1,12 +1,10 @@
-// BralaTia puts a class named Type in the global namespace; the alias keeps it from hiding System.Type here.
-extern alias BralaTia;
 using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using BralaTia::BralaTia;
+using BralaTia;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -111,7 +109,7 @@ namespace Enterprise.Tests
             using (var form = Load(work))
             {
                 // Row 0 (valve 1) is active after loading, so the block offered is valves 1..6.
-                BralaTia::Range_Stru offered = new BralaTia::Range_Stru();
+                Range_Stru offered = new Range_Stru();
                 var timer = new Timer { Interval = 50 };
                 timer.Tick += (s, e) =>
                 {
@@ -119,7 +117,7 @@ namespace Enterprise.Tests
                     if (dialog == null) return;
                     timer.Stop();
                     offered = dialog.Range;
-                    BralaTia::Range_Stru range = dialog.Range;
+                    Range_Stru range = dialog.Range;
                     range.nSection = new[] { 1900, 950, 480, 240, 115, 55, 25, 8 };
                     dialog.Range = range;
                     dialog.DialogResult = DialogResult.OK;
