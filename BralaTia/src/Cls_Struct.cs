@@ -25,7 +25,7 @@ public struct Main_Stru
     public int iMaxCell;
     public int nActiveRow;
     /// <summary>
-    /// Only the first iMaxCell entries are meant to be filled; nActiveRow indexes into them.
+    /// One slot per valve number, 0 to iMaxCell; a slot with no valve keeps nValveNo -1.
     /// </summary>
     public CalibrationCell_Stru[] struCalibrationCell;
     public Range_Stru struRange;

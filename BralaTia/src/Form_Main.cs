@@ -390,7 +390,7 @@ namespace BralaTia
         {
             int i, j, k;
             int iValveNo;
-            int iTemp;
+            int iProgress;
             string strInstruct;
             string strSubString;
 
@@ -407,7 +407,7 @@ namespace BralaTia
             this.struMain.strFileName = @"C:\MelroRia\Data\" + this.struMain.strMachineNo + @"\Coeff128.mdb";
             ctlDataBase.ConnectionString = this.struMain.strFileName;
 
-            iTemp = 0;
+            iProgress = 0;
             for (i = 0; i < this.ugrd_CalibrationTime.Rows.Count; i++)
             {
                 // Grid rows map back to valves by position for dye and water, so row 0 is valve 1
@@ -475,8 +475,8 @@ namespace BralaTia
                 }
 
                 //Display status
-                iTemp++;
-                this.ultra_ProgressBar.Value = iTemp;
+                iProgress++;
+                this.ultra_ProgressBar.Value = iProgress;
                 // DoEvents keeps the window painting during the save. Set_Status has already
                 // disabled the grid and buttons, so nothing can start a second save in the
                 // meantime.
