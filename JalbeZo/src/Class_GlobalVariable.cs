@@ -7,7 +7,7 @@ namespace JalbeZo
     /// Form_Main's state: one row per port (1 to 10), the roles still free, the port checks and
     /// the ports of the dispenser and the iCAMS1000.
     /// </summary>
-    public struct FROM_MAIN_Stru
+    public struct FORM_MAIN_Stru
     {
         public CELL_RFID_Stru struCellRFID;
         public int[] iType;
@@ -67,7 +67,7 @@ namespace JalbeZo
     /// <summary>
     /// A scan: the port it came from and the tag value.
     /// </summary>
-    public struct RFID_SCANE_Stru
+    public struct RFID_SCAN_Stru
     {
         public string strComport;
         public string strRFID;
@@ -80,6 +80,6 @@ namespace JalbeZo
         public bool bRFID;
         public bool b2;
         public bool b3;
-        public RFID_SCANE_Stru struRFID;
+        public RFID_SCAN_Stru struRFID;
     }
 }

@@ -31,7 +31,7 @@ namespace JalbeZo
         /// <summary>
         /// The message of a row whose port is taken, with the reason.
         /// </summary>
-        public string ComporInUsing(string strReason)
+        public string ComportInUsing(string strReason)
         {
             return "In use: " + strReason;
         }

@@ -11,7 +11,7 @@ namespace JalbeZo
     public partial class Form_Main : Form
     {
         Class_Language cls_Language = new Class_Language();
-        FROM_MAIN_Stru struMain;
+        FORM_MAIN_Stru struMain;
         public Form_Main()
         {
             InitializeComponent();
@@ -158,7 +158,7 @@ namespace JalbeZo
                 struMain.struCellRFID.struRFID[i].cbTarget.Enabled = false;
                 if (struMain.bDispenser && struMain.bCAMS1000 && struMain.iDispenser_Comport == Convert.ToInt32(strComportValue) && struMain.iCAMS1000_Comport == Convert.ToInt32(strComportValue))
                 {
-                    struMain.strInusedMsg = cls_Language.ComporInUsing("Was setted in Disp. and Cams1000");
+                    struMain.strInusedMsg = cls_Language.ComportInUsing("Was setted in Disp. and Cams1000");
                     Disable_Item(strComportName, struMain.strInusedMsg);
                     bAll = true;
                 }
@@ -168,17 +168,17 @@ namespace JalbeZo
                     // runs when neither one claims the port.
                     if (struMain.bDispenser && struMain.iDispenser_Comport == Convert.ToInt32(strComportValue))
                     {
-                        struMain.strInusedMsg = cls_Language.ComporInUsing("Was setted in Disp.");
+                        struMain.strInusedMsg = cls_Language.ComportInUsing("Was setted in Disp.");
                         Disable_Item(strComportName, struMain.strInusedMsg);
                     }
                     else if (struMain.bCAMS1000 && struMain.iCAMS1000_Comport == Convert.ToInt32(strComportValue))
                     {
-                        struMain.strInusedMsg = cls_Language.ComporInUsing("Was setted in Cams1000");
+                        struMain.strInusedMsg = cls_Language.ComportInUsing("Was setted in Cams1000");
                         Disable_Item(strComportName, struMain.strInusedMsg);
                     }
                     else if (!struMain.csmmcRFID[i].ComportStatus)
                     {
-                        struMain.strInusedMsg = cls_Language.ComporInUsing("Was used by some program");
+                        struMain.strInusedMsg = cls_Language.ComportInUsing("Was used by some program");
                         Disable_Item(strComportName, struMain.strInusedMsg);
                     }
                 }
@@ -602,7 +602,7 @@ namespace JalbeZo
             }
             if (bResult)
             {
-                Claer_Flash(iAry);
+                Clear_Flash(iAry);
             }
         }
         /// <summary>
@@ -633,7 +633,7 @@ namespace JalbeZo
         /// <summary>
         /// Stops the flash, disables the combo so the role is fixed, and paints the row black.
         /// </summary>
-        private void Claer_Flash(int iAry)
+        private void Clear_Flash(int iAry)
         {
             Class_Invoke cls_Invoke = new Class_Invoke();
             struMain.struCellRFID.struRFID[iAry].struFlash.bShow = false;
@@ -650,7 +650,7 @@ namespace JalbeZo
                 if (struMain.struCellRFID.struRFID[i].lblScanValue.Text != struMain.struCellRFID.struRFID[i].strUsingMsg)
                 {
                     struMain.struCellRFID.struRFID[i].cbTarget.SelectedIndex = 0;
-                    Claer_Flash(i);
+                    Clear_Flash(i);
                     struMain.struCellRFID.struRFID[i].iRFIDType = 0;
                     struMain.struCellRFID.struRFID[i].cbTarget.Enabled = false;
                     struMain.struCellRFID.struRFID[i].lblScanValue.Text = "";

@@ -155,7 +155,7 @@ namespace JalbeZo
                 if (e == null || e.EventType == SerialData.Chars)
                 {
                     int iReceive;
-                    int ialueaz;
+                    int iValue;
                     string strChar;
                     int iBytesLength = serialPort_RFID.BytesToRead;
 
@@ -195,9 +195,9 @@ namespace JalbeZo
                                 // The first four characters are read as hex, so "1A2F..." gives 6703.
                                 // Fewer than four characters or a non-hex digit throws, and the catch
                                 // below drops it without raising an event.
-                                ialueaz = Convert.ToInt32(strChar, 16);
+                                iValue = Convert.ToInt32(strChar, 16);
 
-                                struUserCtrl.struRFID.strRFID = System.Convert.ToString(ialueaz);
+                                struUserCtrl.struRFID.strRFID = System.Convert.ToString(iValue);
                                 RFID_GetValueEventArgs e_RFID_GetValue = new RFID_GetValueEventArgs(struUserCtrl.struRFID);
                                 // DataReceived runs on a thread other than the UI thread, so handlers
                                 // must marshal any control access.
@@ -275,13 +275,13 @@ namespace JalbeZo
         public event RFID_GetValueEventHandler OnRFID_GetValue;
         public class RFID_GetValueEventArgs : EventArgs
         {
-            RFID_SCANE_Stru G_struRFIDScan;
+            RFID_SCAN_Stru G_struRFIDScan;
 
-            public RFID_GetValueEventArgs(RFID_SCANE_Stru struRFIDScan)
+            public RFID_GetValueEventArgs(RFID_SCAN_Stru struRFIDScan)
             {
                 G_struRFIDScan = struRFIDScan;
             }
-            public RFID_SCANE_Stru Info
+            public RFID_SCAN_Stru Info
             {
                 get
                 {

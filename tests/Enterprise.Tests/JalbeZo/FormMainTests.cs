@@ -90,7 +90,7 @@ namespace Enterprise.Tests
 
         static RFID_ITEM_Stru Row(Form_Main form, string port)
         {
-            var main = (FROM_MAIN_Stru)typeof(Form_Main).GetField("struMain", Any).GetValue(form);
+            var main = (FORM_MAIN_Stru)typeof(Form_Main).GetField("struMain", Any).GetValue(form);
             return Array.Find(main.struCellRFID.struRFID, row => row.strComport == port);
         }
 
@@ -152,8 +152,8 @@ namespace Enterprise.Tests
                     if (clear) Click(form, "clearToolStripMenuItem");
                     Click(form, "saveToolStripMenuItem");
                     Assert.Equal(clear ? 0 : 3, Ini("RFID", "PRODUCT_CODE"));
-                    Assert.Equal(language.ComporInUsing("Was setted in Disp."), Row(form, "COM6").lblScanValue.Text);
-                    Assert.Equal(language.ComporInUsing("Was setted in Cams1000"), Row(form, "COM4").lblScanValue.Text);
+                    Assert.Equal(language.ComportInUsing("Was setted in Disp."), Row(form, "COM6").lblScanValue.Text);
+                    Assert.Equal(language.ComportInUsing("Was setted in Cams1000"), Row(form, "COM4").lblScanValue.Text);
                 }
             }
         }
@@ -240,8 +240,8 @@ namespace Enterprise.Tests
                 ListPorts("COM5", "COM7");
                 Form_Main form = Start();
                 var language = new Class_Language();
-                Assert.Equal(language.ComporInUsing("Was setted in Disp. and Cams1000"), Row(form, "COM7").lblScanValue.Text);
-                Assert.Equal(language.ComporInUsing("Was used by some program"), Row(form, "COM5").lblScanValue.Text);
+                Assert.Equal(language.ComportInUsing("Was setted in Disp. and Cams1000"), Row(form, "COM7").lblScanValue.Text);
+                Assert.Equal(language.ComportInUsing("Was used by some program"), Row(form, "COM5").lblScanValue.Text);
                 form.Close();
             }
         }
