@@ -35,8 +35,8 @@ namespace BralaTia
             // The machine number selects the data folder, here C:\MelroRia\Data\M1\Coeff128.mdb.
             this.struMain.strMachineNo = "M1";
             //Init range cell
-            this.struMain.struTypeRange = new TypeRange_Stru[5];               
-            for (int i = 0; i < 5; i++)
+            this.struMain.struTypeRange = new TypeRange_Stru[ValveType.Max];               
+            for (int i = 0; i < ValveType.Max; i++)
             {
                 this.struMain.struTypeRange[1].nFrom = 0;
                 this.struMain.struTypeRange[1].nTo = 0;
@@ -376,7 +376,7 @@ namespace BralaTia
             int i;
             // Scans slots 1..4 and returns the type of the first range that contains the valve, or
             // 0 if none does.
-            for (i = 1; i < 5; i++)
+            for (i = 1; i < ValveType.Max; i++)
             {
                 if (nValveNo >= this.struMain.struTypeRange[i].nFrom && nValveNo <= this.struMain.struTypeRange[i].nTo)
                 {
@@ -700,7 +700,7 @@ namespace BralaTia
             struRange.nFrom = 1;
             struRange.nTo = 5;
 
-            for (i = 0; i < 5; i++)
+            for (i = 0; i < ValveType.Max; i++)
             {
                 if (this.struMain.struTypeRange[1].nType == ValveType.Dye)
                 {
@@ -728,7 +728,7 @@ namespace BralaTia
                 }
             }
 
-            for (i = 0; i < 5; i++)
+            for (i = 0; i < ValveType.Max; i++)
             {
                 if (this.struMain.struTypeRange[3].nType == ValveType.Water)
                 {
@@ -753,7 +753,7 @@ namespace BralaTia
                 }
             }
 
-            for (i = 0; i < 5; i++)
+            for (i = 0; i < ValveType.Max; i++)
             {
                 if (this.struMain.struTypeRange[4].nType == ValveType.Paste)
                 {
