@@ -35,8 +35,8 @@ namespace BralaTia
             // The machine number selects the data folder, here C:\MelroRia\Data\M1\Coeff128.mdb.
             this.struMain.strMachineNo = "M1";
             //Init range cell
-            this.struMain.struTypeRange = new TypeRange_Stru[5];               
-            for (int i = 0; i < 5; i++)
+            this.struMain.struTypeRange = new TypeRange_Stru[ValveType.Max];               
+            for (int i = 0; i < ValveType.Max; i++)
             {
                 this.struMain.struTypeRange[1].nFrom = 0;
                 this.struMain.struTypeRange[1].nTo = 0;
@@ -49,17 +49,17 @@ namespace BralaTia
             this.struMain.struTypeRange[1].nFrom = 1;
             this.struMain.struTypeRange[1].nTo = 51;
             this.struMain.struTypeRange[1].bEnable = true;
-            this.struMain.struTypeRange[1].nType = 1;
+            this.struMain.struTypeRange[1].nType = ValveType.Dye;
 
             this.struMain.struTypeRange[3].nFrom = 52;
             this.struMain.struTypeRange[3].nTo = 53;
             this.struMain.struTypeRange[3].bEnable = true;
-            this.struMain.struTypeRange[3].nType = 3;
+            this.struMain.struTypeRange[3].nType = ValveType.Water;
 
             this.struMain.struTypeRange[4].nFrom = 201;
             this.struMain.struTypeRange[4].nTo = 202;
             this.struMain.struTypeRange[4].bEnable = true;
-            this.struMain.struTypeRange[4].nType = 4;
+            this.struMain.struTypeRange[4].nType = ValveType.Paste;
 
             this.struMain.iMaxCell = 500;
             // One slot per possible valve number so a valve indexes its own slot directly. Slot 0
@@ -118,7 +118,7 @@ namespace BralaTia
                 this.struMain.struCalibrationCell[i].nValveNo = i;
                 this.struMain.struCalibrationCell[i].bNew = true;
                 this.struMain.struCalibrationCell[i].bModify = false;
-                this.struMain.struCalibrationCell[i].nType = 1;
+                this.struMain.struCalibrationCell[i].nType = ValveType.Dye;
                 for (j = 1; j < 9; j++)
                 {
                     this.struMain.struCalibrationCell[i].nTime[j] = nTime[j];
@@ -132,7 +132,7 @@ namespace BralaTia
                 this.struMain.struCalibrationCell[i].nValveNo = i;
                 this.struMain.struCalibrationCell[i].bNew = true;
                 this.struMain.struCalibrationCell[i].bModify = false;
-                this.struMain.struCalibrationCell[i].nType = 3;
+                this.struMain.struCalibrationCell[i].nType = ValveType.Water;
                 for (j = 1; j < 9; j++)
                 {
                     this.struMain.struCalibrationCell[i].nTime[j] = nTime[j];
@@ -146,7 +146,7 @@ namespace BralaTia
                 this.struMain.struCalibrationCell[i].nValveNo = i;
                 this.struMain.struCalibrationCell[i].bNew = true;
                 this.struMain.struCalibrationCell[i].bModify = false;
-                this.struMain.struCalibrationCell[i].nType = 4;
+                this.struMain.struCalibrationCell[i].nType = ValveType.Paste;
                 for (j = 1; j < 9; j++)
                 {
                     this.struMain.struCalibrationCell[i].nTime[j] = nTime[j];
@@ -376,7 +376,7 @@ namespace BralaTia
             int i;
             // Scans slots 1..4 and returns the type of the first range that contains the valve, or
             // 0 if none does.
-            for (i = 1; i < 5; i++)
+            for (i = 1; i < ValveType.Max; i++)
             {
                 if (nValveNo >= this.struMain.struTypeRange[i].nFrom && nValveNo <= this.struMain.struTypeRange[i].nTo)
                 {
@@ -390,7 +390,7 @@ namespace BralaTia
         {
             int i, j, k;
             int iValveNo;
-            int iTemp;
+            int iProgress;
             string strInstruct;
             string strSubString;
 
@@ -407,7 +407,7 @@ namespace BralaTia
             this.struMain.strFileName = @"C:\MelroRia\Data\" + this.struMain.strMachineNo + @"\Coeff128.mdb";
             ctlDataBase.ConnectionString = this.struMain.strFileName;
 
-            iTemp = 0;
+            iProgress = 0;
             for (i = 0; i < this.ugrd_CalibrationTime.Rows.Count; i++)
             {
                 // Grid rows map back to valves by position for dye and water, so row 0 is valve 1
@@ -475,8 +475,8 @@ namespace BralaTia
                 }
 
                 //Display status
-                iTemp++;
-                this.ultra_ProgressBar.Value = iTemp;
+                iProgress++;
+                this.ultra_ProgressBar.Value = iProgress;
                 // DoEvents keeps the window painting during the save. Set_Status has already
                 // disabled the grid and buttons, so nothing can start a second save in the
                 // meantime.
@@ -700,9 +700,9 @@ namespace BralaTia
             struRange.nFrom = 1;
             struRange.nTo = 5;
 
-            for (i = 0; i < 5; i++)
+            for (i = 0; i < ValveType.Max; i++)
             {
-                if (this.struMain.struTypeRange[1].nType == 1)
+                if (this.struMain.struTypeRange[1].nType == ValveType.Dye)
                 {
                     if (nNo >= this.struMain.struTypeRange[1].nFrom && nNo <= this.struMain.struTypeRange[1].nTo)
                     {
@@ -728,9 +728,9 @@ namespace BralaTia
                 }
             }
 
-            for (i = 0; i < 5; i++)
+            for (i = 0; i < ValveType.Max; i++)
             {
-                if (this.struMain.struTypeRange[3].nType == 3)
+                if (this.struMain.struTypeRange[3].nType == ValveType.Water)
                 {
                     if (nNo >= this.struMain.struTypeRange[3].nFrom && nNo <= this.struMain.struTypeRange[3].nTo)
                     {
@@ -753,9 +753,9 @@ namespace BralaTia
                 }
             }
 
-            for (i = 0; i < 5; i++)
+            for (i = 0; i < ValveType.Max; i++)
             {
-                if (this.struMain.struTypeRange[4].nType == 4)
+                if (this.struMain.struTypeRange[4].nType == ValveType.Paste)
                 {
                     if (nNo >= this.struMain.struTypeRange[4].nFrom && nNo <= this.struMain.struTypeRange[4].nTo)
                     {
