@@ -25,7 +25,7 @@ namespace AlroNor.DAL
             return true;
         }
 
-        public string GetReipeName(string code, int version)
+        public string GetRecipeName(string code, int version)
         {
             string name = code;
 

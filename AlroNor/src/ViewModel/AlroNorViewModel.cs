@@ -1545,7 +1545,7 @@ namespace AlroNor.ViewModel
                         bool transportFlag = (recipeIndo.Length >= 2) && (recipeIndo.Substring(1, 1).Equals("Y"));
                         string potSize = (recipeIndo.Length >= 2 ? recipeIndo.Substring(0, 1) : "S");
 
-                        var recipeName = recipeRepository.GetReipeName(item.RecipeCode, item.Version);
+                        var recipeName = recipeRepository.GetRecipeName(item.RecipeCode, item.Version);
 
                         item.TransportFlag = transportFlag;
                         item.RecipeName = recipeName;
@@ -1654,7 +1654,7 @@ namespace AlroNor.ViewModel
                 bool transportFlag = (recipeIndo.Length >= 2) && (recipeIndo.Substring(1, 1).Equals("Y"));
                 string potSize = (recipeIndo.Length >= 2 ? recipeIndo.Substring(0, 1) : "S");
 
-                var recipeName = recipeRepository.GetReipeName(recipe.RecipeCode, recipe.Version);
+                var recipeName = recipeRepository.GetRecipeName(recipe.RecipeCode, recipe.Version);
 
                 recipe.TransportFlag = transportFlag;
                 recipe.RecipeName = recipeName;

@@ -64,7 +64,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void GetPotSizeAndTransportFlagAndGetReipeNameReadTheRecipeVersion()
+        public void GetPotSizeAndTransportFlagAndGetRecipeNameReadTheRecipeVersion()
         {
             using (var folder = new WorkFolder())
             {
@@ -73,7 +73,7 @@ namespace Enterprise.Tests
                 var recipes = new RecipeRepository(new User { DataDrive = "D", MachineNo = 2, WksNo = 3 });
 
                 Assert.Equal(new[] { "LY", "", "Red A", "R2" }, new[] { recipes.GetPotSizeAndTransportFlag("R1", 2), recipes.GetPotSizeAndTransportFlag("R2", 1),
-                    recipes.GetReipeName("R1", 2), recipes.GetReipeName("R2", 1) });
+                    recipes.GetRecipeName("R1", 2), recipes.GetRecipeName("R2", 1) });
             }
         }
     }
