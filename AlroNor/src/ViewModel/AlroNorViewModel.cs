@@ -190,9 +190,9 @@ namespace AlroNor.ViewModel
         /// </summary>
         public ICommand SomeCommand => someCommand ?? (someCommand = new ActionCommand(() =>
         {
-            var view = new ConfigViewModel();
-            ConfigView conifgView = new ConfigView(view);
-            conifgView.ShowDialog();
+            var configViewModel = new ConfigViewModel();
+            ConfigView configView = new ConfigView(configViewModel);
+            configView.ShowDialog();
         }));
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -209,7 +209,7 @@ namespace AlroNor.ViewModel
         /// Queue codes of recent over, error and cleared cups. Each set is emptied once it holds
         /// 100 entries, so it keeps recent codes rather than a whole run.
         /// </summary>
-        private HashSet<int> overQueuId = new HashSet<int>();
+        private HashSet<int> overQueueId = new HashSet<int>();
         private HashSet<int> errorQueueId = new HashSet<int>();
 
         private HashSet<int> clearCupQueueId = new HashSet<int>();
@@ -271,12 +271,11 @@ namespace AlroNor.ViewModel
                     SpinWait.SpinUntil(() => { return false; }, 1000);
 
                     // Re-read on every pass, so the window is found even if the dispenser starts
-                    // after this program. The title is held in strIniDispOverFile and the class
-                    // name in strIniDispErrorFile; FindWindow takes the class name first.
-                    string strIniDispOverFile = WinApi.IniReadValue("MELRORIA_CADS", "TITLE", "C:\\MelroRia\\Profile\\cyverio.ini");
-                    string strIniDispErrorFile = WinApi.IniReadValue("MELRORIA_CADS", "CLASS_NAME", "C:\\MelroRia\\Profile\\cyverio.ini");
+                    // after this program. FindWindow takes the class name first.
+                    string windowTitle = WinApi.IniReadValue("MELRORIA_CADS", "TITLE", "C:\\MelroRia\\Profile\\cyverio.ini");
+                    string windowClassName = WinApi.IniReadValue("MELRORIA_CADS", "CLASS_NAME", "C:\\MelroRia\\Profile\\cyverio.ini");
 
-                    var handle = WinApi.FindWindow(strIniDispErrorFile, strIniDispOverFile);
+                    var handle = WinApi.FindWindow(windowClassName, windowTitle);
 
                     if (hasRobot)
                     {
@@ -1240,12 +1239,12 @@ namespace AlroNor.ViewModel
             Information1 = $@"Code:{recipeCode} Ver:{recipeVer} - Over";
 
             // Cleared before adding, so the set never holds more than 100 codes.
-            if (overQueuId.Count >= 100)
+            if (overQueueId.Count >= 100)
             {
-                overQueuId.Clear();
+                overQueueId.Clear();
             }
 
-            overQueuId.Add(code);
+            overQueueId.Add(code);
 
             // Needs the queue created by StartDispsense. A code not in the queue only skips this
             // flag.
@@ -1427,7 +1426,7 @@ namespace AlroNor.ViewModel
             Information2 = "";
             Information3 = "";
             Information4 = "";
-            overQueuId.Clear();
+            overQueueId.Clear();
             errorQueueId.Clear();
             clearCupQueueId.Clear();
 
@@ -1537,13 +1536,13 @@ namespace AlroNor.ViewModel
                     else
                     {
 
-                        var recipeIndo = recipeRepository.GetPotSizeAndTransportFlag(item.RecipeCode, item.Version);
+                        var recipeInfo = recipeRepository.GetPotSizeAndTransportFlag(item.RecipeCode, item.Version);
 
                         // The first character is the pot size, and a second character "Y" turns
                         // transport on. "LY" gives pot L with transport. Anything shorter than two
                         // characters gives pot "S" without transport.
-                        bool transportFlag = (recipeIndo.Length >= 2) && (recipeIndo.Substring(1, 1).Equals("Y"));
-                        string potSize = (recipeIndo.Length >= 2 ? recipeIndo.Substring(0, 1) : "S");
+                        bool transportFlag = (recipeInfo.Length >= 2) && (recipeInfo.Substring(1, 1).Equals("Y"));
+                        string potSize = (recipeInfo.Length >= 2 ? recipeInfo.Substring(0, 1) : "S");
 
                         var recipeName = recipeRepository.GetRecipeName(item.RecipeCode, item.Version);
 
@@ -1649,10 +1648,10 @@ namespace AlroNor.ViewModel
                 }
                 RecipeRepository recipeRepository = new RecipeRepository(user);
 
-                var recipeIndo = recipeRepository.GetPotSizeAndTransportFlag(recipe.RecipeCode, recipe.Version);
+                var recipeInfo = recipeRepository.GetPotSizeAndTransportFlag(recipe.RecipeCode, recipe.Version);
 
-                bool transportFlag = (recipeIndo.Length >= 2) && (recipeIndo.Substring(1, 1).Equals("Y"));
-                string potSize = (recipeIndo.Length >= 2 ? recipeIndo.Substring(0, 1) : "S");
+                bool transportFlag = (recipeInfo.Length >= 2) && (recipeInfo.Substring(1, 1).Equals("Y"));
+                string potSize = (recipeInfo.Length >= 2 ? recipeInfo.Substring(0, 1) : "S");
 
                 var recipeName = recipeRepository.GetRecipeName(recipe.RecipeCode, recipe.Version);
 
