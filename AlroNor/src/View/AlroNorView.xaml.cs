@@ -23,7 +23,7 @@ namespace AlroNor.View
 
             steps = new Dictionary<int, Action>
             {
-                { AlroNorViewModel.WM_USER + 1, viewModel.StartDispsense },
+                { AlroNorViewModel.WM_USER + 1, viewModel.StartDispense },
                 { AlroNorViewModel.WM_USER + 2, viewModel.Forward },
                 { AlroNorViewModel.WM_USER + 3, viewModel.DTForward },
                 { AlroNorViewModel.WM_USER + 4, viewModel.CF3Forward },
@@ -34,7 +34,7 @@ namespace AlroNor.View
                 { AlroNorViewModel.WM_USER + 9, viewModel.QueueAppend },
                 { AlroNorViewModel.WM_USER + 10, viewModel.SensorSetOn },
                 { AlroNorViewModel.WM_USER + 11, viewModel.DisplayTakeOutCupTip },
-                { AlroNorViewModel.WM_USER + 12, viewModel.PostionACanTake },
+                { AlroNorViewModel.WM_USER + 12, viewModel.PositionACanTake },
                 { AlroNorViewModel.WM_USER + 13, viewModel.ClearTakeOutCup },
                 { AlroNorViewModel.WM_USER + 14, viewModel.CurrentPotFinish },
             };

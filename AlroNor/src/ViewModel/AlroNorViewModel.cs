@@ -44,7 +44,7 @@ namespace AlroNor.ViewModel
         private int cupCount = 0;
 
         /// <summary>
-        /// Index of the next queue entry for turntable slot 0. Only StartDispsense sets it back to
+        /// Index of the next queue entry for turntable slot 0. Only StartDispense sets it back to
         /// 0. Each step adds one, even past the end of the queue, and Forward uses how far it is
         /// past the end to drain the turntable.
         /// </summary>
@@ -286,7 +286,7 @@ namespace AlroNor.ViewModel
 
                         // Only the newest non-zero answer is acted on. The DELETE below then
                         // removes every non-zero row, so older answers still in the table are
-                        // dropped unread. Rows with TakeFlg 0, as written by PostionACanTake, are
+                        // dropped unread. Rows with TakeFlg 0, as written by PositionACanTake, are
                         // not matched and stay in the table.
                         string queryString = "SELECT TOP 1 RecipeCode, RecipeVer, RecipeName, PotSize, TakeFlg, RecordTime, TakeTime, LastUpdate FROM Take_t WHERE TakeFlg <> 0 ORDER BY RecordTime DESC";
 
@@ -303,7 +303,7 @@ namespace AlroNor.ViewModel
                                 var res = conn.Query<NotifyRecipe>(queryString);
                                 if (res.Any())
                                 {
-                                    // Conveyor index 13 (Position 14), the same slot PostionACanTake
+                                    // Conveyor index 13 (Position 14), the same slot PositionACanTake
                                     // reports.
                                     int index = 13;
                                     switch (res.First().TakeFlg)
@@ -1158,7 +1158,7 @@ namespace AlroNor.ViewModel
         }
 
         /// <summary>
-        /// Places the first cup of a run on turntable slot 0. It does nothing before StartDispsense
+        /// Places the first cup of a run on turntable slot 0. It does nothing before StartDispense
         /// has created the queue, once the first cup is placed, or while the queue is empty.
         /// Callers can therefore invoke it on every step until a queue is loaded.
         /// </summary>
@@ -1172,7 +1172,7 @@ namespace AlroNor.ViewModel
             }
 
             // Reads queue[queueIndex], so queueIndex must be below queue.Count; right after
-            // StartDispsense it is 0.
+            // StartDispense it is 0.
             if (!cupFallingFirstFlag && queue.Any())
             {
                 DyeTableViewModels[0].QueueId = queue[queueIndex].Code;
@@ -1246,7 +1246,7 @@ namespace AlroNor.ViewModel
 
             overQueueId.Add(code);
 
-            // Needs the queue created by StartDispsense. A code not in the queue only skips this
+            // Needs the queue created by StartDispense. A code not in the queue only skips this
             // flag.
             var recipe = queue.Where(q => q.Code == code).FirstOrDefault();
             if (recipe != null)
@@ -1415,7 +1415,7 @@ namespace AlroNor.ViewModel
         /// Starts a run. Clears counters, messages, marks and every slot, and reloads the queue
         /// from the database. With a robot, it then empties Take_t.
         /// </summary>
-        public void StartDispsense()
+        public void StartDispense()
         {
             WinMsg = "開始滴液";
 
@@ -1681,7 +1681,7 @@ namespace AlroNor.ViewModel
         /// current time. Only transport-flagged cups are reported, and only with a robot. The
         /// polling task acts on the row once its TakeFlg is non-zero.
         /// </summary>
-        public void PostionACanTake()
+        public void PositionACanTake()
         {
             int index = 13;
             if (!String.IsNullOrEmpty(CupHolderList[index].RecipeCode))
