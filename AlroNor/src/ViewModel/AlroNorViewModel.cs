@@ -72,7 +72,7 @@ namespace AlroNor.ViewModel
         private string _information5;
         private string _takeCupMessage;
 
-        private ICommand someCommand;
+        private ICommand configCommand;
 
         public ObservableCollection<CupHolder> DyeTableViewModels {
             get { return _dyeTableViewModels; }
@@ -188,7 +188,7 @@ namespace AlroNor.ViewModel
         /// <summary>
         /// Opens the configuration dialog; ShowDialog blocks until it is closed.
         /// </summary>
-        public ICommand SomeCommand => someCommand ?? (someCommand = new ActionCommand(() =>
+        public ICommand ConfigCommand => configCommand ?? (configCommand = new ActionCommand(() =>
         {
             var configViewModel = new ConfigViewModel();
             ConfigView configView = new ConfigView(configViewModel);
