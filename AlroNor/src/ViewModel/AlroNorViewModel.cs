@@ -24,7 +24,7 @@ using System.Windows.Controls;
 namespace AlroNor.ViewModel
 {
     /// <summary>
-    /// View model for the monitor board. DyeTableViewModels and DispTrunTableList both hold the
+    /// View model for the monitor board. DyeTableViewModels and DispTurnTableList both hold the
     /// eight turntable holders, and CupHolderList and ConveyerDashBoardList both hold the 29
     /// conveyor slots. Each pair is indexed alike, and every move or mark updates both lists of a
     /// pair, so a change to one must be made to the other too.
@@ -62,7 +62,7 @@ namespace AlroNor.ViewModel
         private ObservableCollection<WaitDispRecipe> queue;
         private ObservableCollection<CupHolder> _cupHolderList;
         private ObservableCollection<ConveyerDashBoard> _conveyerDashBoardList;
-        private ObservableCollection<DispTrunTable> _dispTrunTableList;
+        private ObservableCollection<DispTurnTable> _dispTurnTableList;
 
         private string _winMsg;
         private string _information1;
@@ -103,13 +103,13 @@ namespace AlroNor.ViewModel
             }
         }
 
-        public ObservableCollection<DispTrunTable> DispTrunTableList
+        public ObservableCollection<DispTurnTable> DispTurnTableList
         {
-            get { return _dispTrunTableList; }
+            get { return _dispTurnTableList; }
             set
             {
-                _dispTrunTableList = value;
-                this.RaisePropertyChanged("DispTrunTableList");
+                _dispTurnTableList = value;
+                this.RaisePropertyChanged("DispTurnTableList");
             }
         }
 
@@ -242,7 +242,7 @@ namespace AlroNor.ViewModel
             InitDyeTableStruct();
             InitCupHolderStruct();
             InitConveyerDashBoardStruct();
-            InitDispTrunTableStruct();
+            InitDispTurnTableStruct();
 
             // The SQL settings file is found next to the executable. MSSQLSet.pwd and AlroNor.ini
             // are relative paths, so they resolve against the current directory.
@@ -493,13 +493,13 @@ namespace AlroNor.ViewModel
             }
         }
 
-        private void InitDispTrunTableStruct()
+        private void InitDispTurnTableStruct()
         {
-            DispTrunTableList = new ObservableCollection<DispTrunTable>();
+            DispTurnTableList = new ObservableCollection<DispTurnTable>();
 
             for (int i = 0; i < 8; i++)
             {
-                DispTrunTable dispTrunTableModel = new DispTrunTable()
+                DispTurnTable dispTurnTableModel = new DispTurnTable()
                 {
                     Position = i + 1,
                     QueueId = 0,
@@ -513,7 +513,7 @@ namespace AlroNor.ViewModel
                     PotSize = ""
                 };
 
-                DispTrunTableList.Add(dispTrunTableModel);
+                DispTurnTableList.Add(dispTurnTableModel);
             }
         }
 
@@ -576,14 +576,14 @@ namespace AlroNor.ViewModel
                 }
                 for (int i = 7; i >= 1; i--)
                 {
-                    DispTrunTableList[i].QueueId = DispTrunTableList[i - 1].QueueId;
-                    DispTrunTableList[i].RecipeCode = DispTrunTableList[i - 1].RecipeCode;
-                    DispTrunTableList[i].RecipeVersion = DispTrunTableList[i - 1].RecipeVersion;
-                    DispTrunTableList[i].RecipeName = DispTrunTableList[i - 1].RecipeName;
-                    DispTrunTableList[i].RecipeState = DispTrunTableList[i - 1].RecipeState;
-                    DispTrunTableList[i].PatternMemoColor = DispTrunTableList[i - 1].PatternMemoColor;
-                    DispTrunTableList[i].TransportFlag = DispTrunTableList[i - 1].TransportFlag;
-                    DispTrunTableList[i].PotSize = DispTrunTableList[i - 1].PotSize;
+                    DispTurnTableList[i].QueueId = DispTurnTableList[i - 1].QueueId;
+                    DispTurnTableList[i].RecipeCode = DispTurnTableList[i - 1].RecipeCode;
+                    DispTurnTableList[i].RecipeVersion = DispTurnTableList[i - 1].RecipeVersion;
+                    DispTurnTableList[i].RecipeName = DispTurnTableList[i - 1].RecipeName;
+                    DispTurnTableList[i].RecipeState = DispTurnTableList[i - 1].RecipeState;
+                    DispTurnTableList[i].PatternMemoColor = DispTurnTableList[i - 1].PatternMemoColor;
+                    DispTurnTableList[i].TransportFlag = DispTurnTableList[i - 1].TransportFlag;
+                    DispTurnTableList[i].PotSize = DispTurnTableList[i - 1].PotSize;
                 }
 
                 if (queueIndex < queue.Count())
@@ -646,17 +646,17 @@ namespace AlroNor.ViewModel
                     }
 
                     // 已對杯試管
-                    DispTrunTableList[0].QueueId = queue[queueIndex].Code;
-                    DispTrunTableList[0].RecipeCode = queue[queueIndex].RecipeCode;
-                    DispTrunTableList[0].RecipeVersion = queue[queueIndex].Version;
-                    DispTrunTableList[0].RecipeName = queue[queueIndex].RecipeName;
-                    DispTrunTableList[0].TransportFlag = queue[queueIndex].TransportFlag;
-                    DispTrunTableList[0].PotSize = queue[queueIndex].PotSize;
+                    DispTurnTableList[0].QueueId = queue[queueIndex].Code;
+                    DispTurnTableList[0].RecipeCode = queue[queueIndex].RecipeCode;
+                    DispTurnTableList[0].RecipeVersion = queue[queueIndex].Version;
+                    DispTurnTableList[0].RecipeName = queue[queueIndex].RecipeName;
+                    DispTurnTableList[0].TransportFlag = queue[queueIndex].TransportFlag;
+                    DispTurnTableList[0].PotSize = queue[queueIndex].PotSize;
                     if (queue[queueIndex].RecipeCode == "EmptyCup")
-                        DispTrunTableList[0].RecipeState = -1;
+                        DispTurnTableList[0].RecipeState = -1;
                     else
-                        DispTrunTableList[0].RecipeState = 1;
-                    DispTrunTableList[0].PatternMemoColor = queue[queueIndex].PatternMemoColor;
+                        DispTurnTableList[0].RecipeState = 1;
+                    DispTurnTableList[0].PatternMemoColor = queue[queueIndex].PatternMemoColor;
                 }
                 else
                 {
@@ -753,14 +753,14 @@ namespace AlroNor.ViewModel
                         ConveyerDashBoardList[0].PatternMemoColor = Colors.Transparent;
                     }
 
-                    DispTrunTableList[0].QueueId = 0;
-                    DispTrunTableList[0].RecipeCode = null;
-                    DispTrunTableList[0].RecipeVersion = 0;
-                    DispTrunTableList[0].RecipeName = null;
-                    DispTrunTableList[0].RecipeState = 0;
-                    DispTrunTableList[0].PatternMemoColor = Colors.Transparent;
-                    DispTrunTableList[0].TransportFlag = false;
-                    DispTrunTableList[0].PotSize = "";
+                    DispTurnTableList[0].QueueId = 0;
+                    DispTurnTableList[0].RecipeCode = null;
+                    DispTurnTableList[0].RecipeVersion = 0;
+                    DispTurnTableList[0].RecipeName = null;
+                    DispTurnTableList[0].RecipeState = 0;
+                    DispTurnTableList[0].PatternMemoColor = Colors.Transparent;
+                    DispTurnTableList[0].TransportFlag = false;
+                    DispTurnTableList[0].PotSize = "";
                 }
 
                 // "EmptyCup" is a non-empty RecipeCode, so such cups are reported at index 21 too,
@@ -863,14 +863,14 @@ namespace AlroNor.ViewModel
 
                 for (int i = 7; i >= 1; i--)
                 {
-                    DispTrunTableList[i].QueueId = DispTrunTableList[i - 1].QueueId;
-                    DispTrunTableList[i].RecipeCode = DispTrunTableList[i - 1].RecipeCode;
-                    DispTrunTableList[i].RecipeVersion = DispTrunTableList[i - 1].RecipeVersion;
-                    DispTrunTableList[i].RecipeName = DispTrunTableList[i - 1].RecipeName;
-                    DispTrunTableList[i].RecipeState = DispTrunTableList[i - 1].RecipeState;
-                    DispTrunTableList[i].PatternMemoColor = DispTrunTableList[i - 1].PatternMemoColor;
-                    DispTrunTableList[i].TransportFlag = DispTrunTableList[i - 1].TransportFlag;
-                    DispTrunTableList[i].PotSize = DispTrunTableList[i - 1].PotSize;
+                    DispTurnTableList[i].QueueId = DispTurnTableList[i - 1].QueueId;
+                    DispTurnTableList[i].RecipeCode = DispTurnTableList[i - 1].RecipeCode;
+                    DispTurnTableList[i].RecipeVersion = DispTurnTableList[i - 1].RecipeVersion;
+                    DispTurnTableList[i].RecipeName = DispTurnTableList[i - 1].RecipeName;
+                    DispTurnTableList[i].RecipeState = DispTurnTableList[i - 1].RecipeState;
+                    DispTurnTableList[i].PatternMemoColor = DispTurnTableList[i - 1].PatternMemoColor;
+                    DispTurnTableList[i].TransportFlag = DispTurnTableList[i - 1].TransportFlag;
+                    DispTurnTableList[i].PotSize = DispTurnTableList[i - 1].PotSize;
                 }
 
                 DyeTableViewModels[0].QueueId = swapDyeTableViewModel.QueueId;
@@ -882,14 +882,14 @@ namespace AlroNor.ViewModel
                 DyeTableViewModels[0].TransportFlag = swapDyeTableViewModel.TransportFlag;
                 DyeTableViewModels[0].PotSize = swapDyeTableViewModel.PotSize;
 
-                DispTrunTableList[0].QueueId = swapDyeTableViewModel.QueueId;
-                DispTrunTableList[0].RecipeCode = swapDyeTableViewModel.RecipeCode;
-                DispTrunTableList[0].RecipeVersion = swapDyeTableViewModel.RecipeVersion;
-                DispTrunTableList[0].RecipeName = swapDyeTableViewModel.RecipeName;
-                DispTrunTableList[0].RecipeState = swapDyeTableViewModel.RecipeState;
-                DispTrunTableList[0].PatternMemoColor = swapDyeTableViewModel.PatternMemoColor;
-                DispTrunTableList[0].TransportFlag = swapDyeTableViewModel.TransportFlag;
-                DispTrunTableList[0].PotSize = swapDyeTableViewModel.PotSize;
+                DispTurnTableList[0].QueueId = swapDyeTableViewModel.QueueId;
+                DispTurnTableList[0].RecipeCode = swapDyeTableViewModel.RecipeCode;
+                DispTurnTableList[0].RecipeVersion = swapDyeTableViewModel.RecipeVersion;
+                DispTurnTableList[0].RecipeName = swapDyeTableViewModel.RecipeName;
+                DispTurnTableList[0].RecipeState = swapDyeTableViewModel.RecipeState;
+                DispTurnTableList[0].PatternMemoColor = swapDyeTableViewModel.PatternMemoColor;
+                DispTurnTableList[0].TransportFlag = swapDyeTableViewModel.TransportFlag;
+                DispTurnTableList[0].PotSize = swapDyeTableViewModel.PotSize;
             }
         }
 
@@ -921,17 +921,17 @@ namespace AlroNor.ViewModel
                         DyeTableViewModels[0].RecipeState = 1;
                     DyeTableViewModels[0].PatternMemoColor = queue[queueIndex].PatternMemoColor;
 
-                    DispTrunTableList[0].QueueId = queue[queueIndex].Code;
-                    DispTrunTableList[0].RecipeCode = queue[queueIndex].RecipeCode;
-                    DispTrunTableList[0].RecipeVersion = queue[queueIndex].Version;
-                    DispTrunTableList[0].RecipeName = queue[queueIndex].RecipeName;
-                    DispTrunTableList[0].PotSize = queue[queueIndex].PotSize;
-                    DispTrunTableList[0].TransportFlag = queue[queueIndex].TransportFlag;
+                    DispTurnTableList[0].QueueId = queue[queueIndex].Code;
+                    DispTurnTableList[0].RecipeCode = queue[queueIndex].RecipeCode;
+                    DispTurnTableList[0].RecipeVersion = queue[queueIndex].Version;
+                    DispTurnTableList[0].RecipeName = queue[queueIndex].RecipeName;
+                    DispTurnTableList[0].PotSize = queue[queueIndex].PotSize;
+                    DispTurnTableList[0].TransportFlag = queue[queueIndex].TransportFlag;
                     if (queue[queueIndex].RecipeCode == "EmptyCup")
-                        DispTrunTableList[0].RecipeState = -1;
+                        DispTurnTableList[0].RecipeState = -1;
                     else
-                        DispTrunTableList[0].RecipeState = 1;
-                    DispTrunTableList[0].PatternMemoColor = queue[queueIndex].PatternMemoColor;
+                        DispTurnTableList[0].RecipeState = 1;
+                    DispTurnTableList[0].PatternMemoColor = queue[queueIndex].PatternMemoColor;
                 }
                 else
                 {
@@ -946,14 +946,14 @@ namespace AlroNor.ViewModel
                     DyeTableViewModels[0].TransportFlag = false;
                     DyeTableViewModels[0].PotSize = "";
 
-                    DispTrunTableList[0].QueueId = 0;
-                    DispTrunTableList[0].RecipeCode = null;
-                    DispTrunTableList[0].RecipeVersion = 0;
-                    DispTrunTableList[0].RecipeName = null;
-                    DispTrunTableList[0].RecipeState = 0;
-                    DispTrunTableList[0].PatternMemoColor = Colors.Transparent;
-                    DispTrunTableList[0].TransportFlag = false;
-                    DispTrunTableList[0].PotSize = "";
+                    DispTurnTableList[0].QueueId = 0;
+                    DispTurnTableList[0].RecipeCode = null;
+                    DispTurnTableList[0].RecipeVersion = 0;
+                    DispTurnTableList[0].RecipeName = null;
+                    DispTurnTableList[0].RecipeState = 0;
+                    DispTurnTableList[0].PatternMemoColor = Colors.Transparent;
+                    DispTurnTableList[0].TransportFlag = false;
+                    DispTurnTableList[0].PotSize = "";
                 }
 
                 queueIndex++;
@@ -1188,17 +1188,17 @@ namespace AlroNor.ViewModel
                 DyeTableViewModels[0].PatternMemoColor = queue[queueIndex].PatternMemoColor;
 
 
-                DispTrunTableList[0].QueueId = queue[queueIndex].Code;
-                DispTrunTableList[0].RecipeCode = queue[queueIndex].RecipeCode;
-                DispTrunTableList[0].RecipeVersion = queue[queueIndex].Version;
-                DispTrunTableList[0].RecipeName = queue[queueIndex].RecipeName;
-                DispTrunTableList[0].PotSize = queue[queueIndex].PotSize;
-                DispTrunTableList[0].TransportFlag = queue[queueIndex].TransportFlag;
+                DispTurnTableList[0].QueueId = queue[queueIndex].Code;
+                DispTurnTableList[0].RecipeCode = queue[queueIndex].RecipeCode;
+                DispTurnTableList[0].RecipeVersion = queue[queueIndex].Version;
+                DispTurnTableList[0].RecipeName = queue[queueIndex].RecipeName;
+                DispTurnTableList[0].PotSize = queue[queueIndex].PotSize;
+                DispTurnTableList[0].TransportFlag = queue[queueIndex].TransportFlag;
                 if (queue[queueIndex].RecipeCode == "EmptyCup")
-                    DispTrunTableList[0].RecipeState = -1;
+                    DispTurnTableList[0].RecipeState = -1;
                 else
-                    DispTrunTableList[0].RecipeState = 1;
-                DispTrunTableList[0].PatternMemoColor = queue[queueIndex].PatternMemoColor;
+                    DispTurnTableList[0].RecipeState = 1;
+                DispTurnTableList[0].PatternMemoColor = queue[queueIndex].PatternMemoColor;
 
 
                 cupFallingFirstFlag = true;
@@ -1301,7 +1301,7 @@ namespace AlroNor.ViewModel
                 }
             }
 
-            foreach (var item in DispTrunTableList)
+            foreach (var item in DispTurnTableList)
             {
                 var status = item.RecipeState;
                 item.RecipeState = 0;
@@ -1396,7 +1396,7 @@ namespace AlroNor.ViewModel
                 }
             }
 
-            foreach (var item in DispTrunTableList)
+            foreach (var item in DispTurnTableList)
             {
                 var status = item.RecipeState;
                 item.RecipeState = 0;
@@ -1484,7 +1484,7 @@ namespace AlroNor.ViewModel
                 item.PotSize = "";
             }
 
-            foreach (var item in DispTrunTableList)
+            foreach (var item in DispTurnTableList)
             {
                 item.QueueId = 0;
                 item.RecipeCode = null;

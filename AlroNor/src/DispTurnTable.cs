@@ -7,7 +7,7 @@ namespace AlroNor
     /// Display model of the turntable; it carries the same job fields as ConveyerDashBoard but,
     /// unlike it, is not marked Serializable.
     /// </summary>
-    public class DispTrunTable:INotifyPropertyChanged
+    public class DispTurnTable:INotifyPropertyChanged
     {
         private int _position;
         private int _locationX;
