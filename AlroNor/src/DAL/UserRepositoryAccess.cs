@@ -19,7 +19,7 @@ namespace AlroNor.DAL
             string sql = @"SELECT TOP 1 [nMachineNo], [nWksNo], [strDataDrive], [strPassWord] FROM [User]";
 
             // Stays null when the table is empty, and callers receive that null.
-            var user = (User)null;
+            User user = null;
 
             using (var connection = new OleDbConnection(_connectionString))
             {

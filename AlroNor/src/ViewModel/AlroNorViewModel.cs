@@ -416,7 +416,7 @@ namespace AlroNor.ViewModel
                 dyeModel.LocationX = 110 + 100 * Math.Cos(Math.PI * (deltaX * (8 - i) + 270) / 180);
                 dyeModel.LocationY = 110 - 100 * Math.Sin(Math.PI * (deltaX * (8 - i) + 270) / 180);
                 // Rotation runs 360, 315, 270 … 45 degrees, 45 less per holder.
-                dyeModel.Angle = 360d - deltaX * (double)i;
+                dyeModel.Angle = 360d - deltaX * i;
 
                 dyeModel.TransportFlag = false;
                 dyeModel.PotSize = "";

@@ -22,7 +22,7 @@ namespace AlroNor.ViewModel
             // executable's folder.
             var strOffline = WinApi.IniReadValue("ROBOT", "OFFLINE", @".\AlroNor.ini");
             // Only the exact string "1" means offline; any other value leaves it online.
-            Offline = (strOffline.Equals("1") ? true : false);
+            Offline = strOffline.Equals("1");
         }
 
         public Action CloseAction { get; set; }
