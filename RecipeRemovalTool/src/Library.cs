@@ -10,9 +10,7 @@ namespace RecipeRemovalTool
         {
             // Yields distinct day numbers in ascending order. Only the year and month of the
             // argument are used; its day is ignored.
-            var days = Enumerable.Range(1, 31).Select(x => new DateTime(dateTime.Year, dateTime.Month, 1).AddDays(x)).GroupBy(x => x.Day).Select(x => x.Key).OrderBy(x => x);
-
-            return days;
+            return Enumerable.Range(1, 31).Select(x => new DateTime(dateTime.Year, dateTime.Month, 1).AddDays(x)).GroupBy(x => x.Day).Select(x => x.Key).OrderBy(x => x);
         }
     }
 }
