@@ -154,8 +154,8 @@ namespace RecipeRemovalTool.ViewModels
             FromMonths = new BindableCollection<int>();
             FromDays = new BindableCollection<int>();
 
-            FromYears.AddRange(Enumerable.Range(2000, 100).Select(x => x));
-            FromMonths.AddRange(Enumerable.Range(1, 12).Select(x => x));
+            FromYears.AddRange(Enumerable.Range(2000, 100));
+            FromMonths.AddRange(Enumerable.Range(1, 12));
 
             // UpdateFromDays skips the first call, because the month is still 0 then. The days are
             // filled only once the month is set on the next line.
@@ -170,8 +170,8 @@ namespace RecipeRemovalTool.ViewModels
             ToMonths = new BindableCollection<int>();
             ToDays = new BindableCollection<int>();
 
-            ToYears.AddRange(Enumerable.Range(2000, 100).Select(x => x));
-            ToMonths.AddRange(Enumerable.Range(1, 12).Select(x => x));
+            ToYears.AddRange(Enumerable.Range(2000, 100));
+            ToMonths.AddRange(Enumerable.Range(1, 12));
 
             DateTime dateTime = DateTime.Now;
 
