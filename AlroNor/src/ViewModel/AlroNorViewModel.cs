@@ -24,7 +24,7 @@ using System.Windows.Controls;
 namespace AlroNor.ViewModel
 {
     /// <summary>
-    /// View model for the monitor board. DyeTableViewModels and DispTrunTableList both hold the
+    /// View model for the monitor board. DyeTableViewModels and DispTurnTableList both hold the
     /// eight turntable holders, and CupHolderList and ConveyerDashBoardList both hold the 29
     /// conveyor slots. Each pair is indexed alike, and every move or mark updates both lists of a
     /// pair, so a change to one must be made to the other too.
@@ -44,7 +44,7 @@ namespace AlroNor.ViewModel
         private int cupCount = 0;
 
         /// <summary>
-        /// Index of the next queue entry for turntable slot 0. Only StartDispsense sets it back to
+        /// Index of the next queue entry for turntable slot 0. Only StartDispense sets it back to
         /// 0. Each step adds one, even past the end of the queue, and Forward uses how far it is
         /// past the end to drain the turntable.
         /// </summary>
@@ -62,7 +62,7 @@ namespace AlroNor.ViewModel
         private ObservableCollection<WaitDispRecipe> queue;
         private ObservableCollection<CupHolder> _cupHolderList;
         private ObservableCollection<ConveyerDashBoard> _conveyerDashBoardList;
-        private ObservableCollection<DispTrunTable> _dispTrunTableList;
+        private ObservableCollection<DispTurnTable> _dispTurnTableList;
 
         private string _winMsg;
         private string _information1;
@@ -72,7 +72,7 @@ namespace AlroNor.ViewModel
         private string _information5;
         private string _takeCupMessage;
 
-        private ICommand someCommand;
+        private ICommand configCommand;
 
         public ObservableCollection<CupHolder> DyeTableViewModels {
             get { return _dyeTableViewModels; }
@@ -103,13 +103,13 @@ namespace AlroNor.ViewModel
             }
         }
 
-        public ObservableCollection<DispTrunTable> DispTrunTableList
+        public ObservableCollection<DispTurnTable> DispTurnTableList
         {
-            get { return _dispTrunTableList; }
+            get { return _dispTurnTableList; }
             set
             {
-                _dispTrunTableList = value;
-                this.RaisePropertyChanged("DispTrunTableList");
+                _dispTurnTableList = value;
+                this.RaisePropertyChanged("DispTurnTableList");
             }
         }
 
@@ -188,11 +188,11 @@ namespace AlroNor.ViewModel
         /// <summary>
         /// Opens the configuration dialog; ShowDialog blocks until it is closed.
         /// </summary>
-        public ICommand SomeCommand => someCommand ?? (someCommand = new ActionCommand(() =>
+        public ICommand ConfigCommand => configCommand ?? (configCommand = new ActionCommand(() =>
         {
-            var view = new ConfigViewModel();
-            ConfigView conifgView = new ConfigView(view);
-            conifgView.ShowDialog();
+            var configViewModel = new ConfigViewModel();
+            ConfigView configView = new ConfigView(configViewModel);
+            configView.ShowDialog();
         }));
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -209,7 +209,7 @@ namespace AlroNor.ViewModel
         /// Queue codes of recent over, error and cleared cups. Each set is emptied once it holds
         /// 100 entries, so it keeps recent codes rather than a whole run.
         /// </summary>
-        private HashSet<int> overQueuId = new HashSet<int>();
+        private HashSet<int> overQueueId = new HashSet<int>();
         private HashSet<int> errorQueueId = new HashSet<int>();
 
         private HashSet<int> clearCupQueueId = new HashSet<int>();
@@ -242,7 +242,7 @@ namespace AlroNor.ViewModel
             InitDyeTableStruct();
             InitCupHolderStruct();
             InitConveyerDashBoardStruct();
-            InitDispTrunTableStruct();
+            InitDispTurnTableStruct();
 
             // The SQL settings file is found next to the executable. MSSQLSet.pwd and AlroNor.ini
             // are relative paths, so they resolve against the current directory.
@@ -271,12 +271,11 @@ namespace AlroNor.ViewModel
                     SpinWait.SpinUntil(() => { return false; }, 1000);
 
                     // Re-read on every pass, so the window is found even if the dispenser starts
-                    // after this program. The title is held in strIniDispOverFile and the class
-                    // name in strIniDispErrorFile; FindWindow takes the class name first.
-                    string strIniDispOverFile = WinApi.IniReadValue("MELRORIA_CADS", "TITLE", "C:\\MelroRia\\Profile\\cyverio.ini");
-                    string strIniDispErrorFile = WinApi.IniReadValue("MELRORIA_CADS", "CLASS_NAME", "C:\\MelroRia\\Profile\\cyverio.ini");
+                    // after this program. FindWindow takes the class name first.
+                    string windowTitle = WinApi.IniReadValue("MELRORIA_CADS", "TITLE", "C:\\MelroRia\\Profile\\cyverio.ini");
+                    string windowClassName = WinApi.IniReadValue("MELRORIA_CADS", "CLASS_NAME", "C:\\MelroRia\\Profile\\cyverio.ini");
 
-                    var handle = WinApi.FindWindow(strIniDispErrorFile, strIniDispOverFile);
+                    var handle = WinApi.FindWindow(windowClassName, windowTitle);
 
                     if (hasRobot)
                     {
@@ -287,7 +286,7 @@ namespace AlroNor.ViewModel
 
                         // Only the newest non-zero answer is acted on. The DELETE below then
                         // removes every non-zero row, so older answers still in the table are
-                        // dropped unread. Rows with TakeFlg 0, as written by PostionACanTake, are
+                        // dropped unread. Rows with TakeFlg 0, as written by PositionACanTake, are
                         // not matched and stay in the table.
                         string queryString = "SELECT TOP 1 RecipeCode, RecipeVer, RecipeName, PotSize, TakeFlg, RecordTime, TakeTime, LastUpdate FROM Take_t WHERE TakeFlg <> 0 ORDER BY RecordTime DESC";
 
@@ -304,7 +303,7 @@ namespace AlroNor.ViewModel
                                 var res = conn.Query<NotifyRecipe>(queryString);
                                 if (res.Any())
                                 {
-                                    // Conveyor index 13 (Position 14), the same slot PostionACanTake
+                                    // Conveyor index 13 (Position 14), the same slot PositionACanTake
                                     // reports.
                                     int index = 13;
                                     switch (res.First().TakeFlg)
@@ -417,7 +416,7 @@ namespace AlroNor.ViewModel
                 dyeModel.LocationX = 110 + 100 * Math.Cos(Math.PI * (deltaX * (8 - i) + 270) / 180);
                 dyeModel.LocationY = 110 - 100 * Math.Sin(Math.PI * (deltaX * (8 - i) + 270) / 180);
                 // Rotation runs 360, 315, 270 … 45 degrees, 45 less per holder.
-                dyeModel.Angle = 360d - deltaX * (double)i;
+                dyeModel.Angle = 360d - deltaX * i;
 
                 dyeModel.TransportFlag = false;
                 dyeModel.PotSize = "";
@@ -494,13 +493,13 @@ namespace AlroNor.ViewModel
             }
         }
 
-        private void InitDispTrunTableStruct()
+        private void InitDispTurnTableStruct()
         {
-            DispTrunTableList = new ObservableCollection<DispTrunTable>();
+            DispTurnTableList = new ObservableCollection<DispTurnTable>();
 
             for (int i = 0; i < 8; i++)
             {
-                DispTrunTable dispTrunTableModel = new DispTrunTable()
+                DispTurnTable dispTurnTableModel = new DispTurnTable()
                 {
                     Position = i + 1,
                     QueueId = 0,
@@ -514,7 +513,7 @@ namespace AlroNor.ViewModel
                     PotSize = ""
                 };
 
-                DispTrunTableList.Add(dispTrunTableModel);
+                DispTurnTableList.Add(dispTurnTableModel);
             }
         }
 
@@ -577,14 +576,14 @@ namespace AlroNor.ViewModel
                 }
                 for (int i = 7; i >= 1; i--)
                 {
-                    DispTrunTableList[i].QueueId = DispTrunTableList[i - 1].QueueId;
-                    DispTrunTableList[i].RecipeCode = DispTrunTableList[i - 1].RecipeCode;
-                    DispTrunTableList[i].RecipeVersion = DispTrunTableList[i - 1].RecipeVersion;
-                    DispTrunTableList[i].RecipeName = DispTrunTableList[i - 1].RecipeName;
-                    DispTrunTableList[i].RecipeState = DispTrunTableList[i - 1].RecipeState;
-                    DispTrunTableList[i].PatternMemoColor = DispTrunTableList[i - 1].PatternMemoColor;
-                    DispTrunTableList[i].TransportFlag = DispTrunTableList[i - 1].TransportFlag;
-                    DispTrunTableList[i].PotSize = DispTrunTableList[i - 1].PotSize;
+                    DispTurnTableList[i].QueueId = DispTurnTableList[i - 1].QueueId;
+                    DispTurnTableList[i].RecipeCode = DispTurnTableList[i - 1].RecipeCode;
+                    DispTurnTableList[i].RecipeVersion = DispTurnTableList[i - 1].RecipeVersion;
+                    DispTurnTableList[i].RecipeName = DispTurnTableList[i - 1].RecipeName;
+                    DispTurnTableList[i].RecipeState = DispTurnTableList[i - 1].RecipeState;
+                    DispTurnTableList[i].PatternMemoColor = DispTurnTableList[i - 1].PatternMemoColor;
+                    DispTurnTableList[i].TransportFlag = DispTurnTableList[i - 1].TransportFlag;
+                    DispTurnTableList[i].PotSize = DispTurnTableList[i - 1].PotSize;
                 }
 
                 if (queueIndex < queue.Count())
@@ -647,17 +646,17 @@ namespace AlroNor.ViewModel
                     }
 
                     // 已對杯試管
-                    DispTrunTableList[0].QueueId = queue[queueIndex].Code;
-                    DispTrunTableList[0].RecipeCode = queue[queueIndex].RecipeCode;
-                    DispTrunTableList[0].RecipeVersion = queue[queueIndex].Version;
-                    DispTrunTableList[0].RecipeName = queue[queueIndex].RecipeName;
-                    DispTrunTableList[0].TransportFlag = queue[queueIndex].TransportFlag;
-                    DispTrunTableList[0].PotSize = queue[queueIndex].PotSize;
+                    DispTurnTableList[0].QueueId = queue[queueIndex].Code;
+                    DispTurnTableList[0].RecipeCode = queue[queueIndex].RecipeCode;
+                    DispTurnTableList[0].RecipeVersion = queue[queueIndex].Version;
+                    DispTurnTableList[0].RecipeName = queue[queueIndex].RecipeName;
+                    DispTurnTableList[0].TransportFlag = queue[queueIndex].TransportFlag;
+                    DispTurnTableList[0].PotSize = queue[queueIndex].PotSize;
                     if (queue[queueIndex].RecipeCode == "EmptyCup")
-                        DispTrunTableList[0].RecipeState = -1;
+                        DispTurnTableList[0].RecipeState = -1;
                     else
-                        DispTrunTableList[0].RecipeState = 1;
-                    DispTrunTableList[0].PatternMemoColor = queue[queueIndex].PatternMemoColor;
+                        DispTurnTableList[0].RecipeState = 1;
+                    DispTurnTableList[0].PatternMemoColor = queue[queueIndex].PatternMemoColor;
                 }
                 else
                 {
@@ -754,14 +753,14 @@ namespace AlroNor.ViewModel
                         ConveyerDashBoardList[0].PatternMemoColor = Colors.Transparent;
                     }
 
-                    DispTrunTableList[0].QueueId = 0;
-                    DispTrunTableList[0].RecipeCode = null;
-                    DispTrunTableList[0].RecipeVersion = 0;
-                    DispTrunTableList[0].RecipeName = null;
-                    DispTrunTableList[0].RecipeState = 0;
-                    DispTrunTableList[0].PatternMemoColor = Colors.Transparent;
-                    DispTrunTableList[0].TransportFlag = false;
-                    DispTrunTableList[0].PotSize = "";
+                    DispTurnTableList[0].QueueId = 0;
+                    DispTurnTableList[0].RecipeCode = null;
+                    DispTurnTableList[0].RecipeVersion = 0;
+                    DispTurnTableList[0].RecipeName = null;
+                    DispTurnTableList[0].RecipeState = 0;
+                    DispTurnTableList[0].PatternMemoColor = Colors.Transparent;
+                    DispTurnTableList[0].TransportFlag = false;
+                    DispTurnTableList[0].PotSize = "";
                 }
 
                 // "EmptyCup" is a non-empty RecipeCode, so such cups are reported at index 21 too,
@@ -864,14 +863,14 @@ namespace AlroNor.ViewModel
 
                 for (int i = 7; i >= 1; i--)
                 {
-                    DispTrunTableList[i].QueueId = DispTrunTableList[i - 1].QueueId;
-                    DispTrunTableList[i].RecipeCode = DispTrunTableList[i - 1].RecipeCode;
-                    DispTrunTableList[i].RecipeVersion = DispTrunTableList[i - 1].RecipeVersion;
-                    DispTrunTableList[i].RecipeName = DispTrunTableList[i - 1].RecipeName;
-                    DispTrunTableList[i].RecipeState = DispTrunTableList[i - 1].RecipeState;
-                    DispTrunTableList[i].PatternMemoColor = DispTrunTableList[i - 1].PatternMemoColor;
-                    DispTrunTableList[i].TransportFlag = DispTrunTableList[i - 1].TransportFlag;
-                    DispTrunTableList[i].PotSize = DispTrunTableList[i - 1].PotSize;
+                    DispTurnTableList[i].QueueId = DispTurnTableList[i - 1].QueueId;
+                    DispTurnTableList[i].RecipeCode = DispTurnTableList[i - 1].RecipeCode;
+                    DispTurnTableList[i].RecipeVersion = DispTurnTableList[i - 1].RecipeVersion;
+                    DispTurnTableList[i].RecipeName = DispTurnTableList[i - 1].RecipeName;
+                    DispTurnTableList[i].RecipeState = DispTurnTableList[i - 1].RecipeState;
+                    DispTurnTableList[i].PatternMemoColor = DispTurnTableList[i - 1].PatternMemoColor;
+                    DispTurnTableList[i].TransportFlag = DispTurnTableList[i - 1].TransportFlag;
+                    DispTurnTableList[i].PotSize = DispTurnTableList[i - 1].PotSize;
                 }
 
                 DyeTableViewModels[0].QueueId = swapDyeTableViewModel.QueueId;
@@ -883,14 +882,14 @@ namespace AlroNor.ViewModel
                 DyeTableViewModels[0].TransportFlag = swapDyeTableViewModel.TransportFlag;
                 DyeTableViewModels[0].PotSize = swapDyeTableViewModel.PotSize;
 
-                DispTrunTableList[0].QueueId = swapDyeTableViewModel.QueueId;
-                DispTrunTableList[0].RecipeCode = swapDyeTableViewModel.RecipeCode;
-                DispTrunTableList[0].RecipeVersion = swapDyeTableViewModel.RecipeVersion;
-                DispTrunTableList[0].RecipeName = swapDyeTableViewModel.RecipeName;
-                DispTrunTableList[0].RecipeState = swapDyeTableViewModel.RecipeState;
-                DispTrunTableList[0].PatternMemoColor = swapDyeTableViewModel.PatternMemoColor;
-                DispTrunTableList[0].TransportFlag = swapDyeTableViewModel.TransportFlag;
-                DispTrunTableList[0].PotSize = swapDyeTableViewModel.PotSize;
+                DispTurnTableList[0].QueueId = swapDyeTableViewModel.QueueId;
+                DispTurnTableList[0].RecipeCode = swapDyeTableViewModel.RecipeCode;
+                DispTurnTableList[0].RecipeVersion = swapDyeTableViewModel.RecipeVersion;
+                DispTurnTableList[0].RecipeName = swapDyeTableViewModel.RecipeName;
+                DispTurnTableList[0].RecipeState = swapDyeTableViewModel.RecipeState;
+                DispTurnTableList[0].PatternMemoColor = swapDyeTableViewModel.PatternMemoColor;
+                DispTurnTableList[0].TransportFlag = swapDyeTableViewModel.TransportFlag;
+                DispTurnTableList[0].PotSize = swapDyeTableViewModel.PotSize;
             }
         }
 
@@ -922,17 +921,17 @@ namespace AlroNor.ViewModel
                         DyeTableViewModels[0].RecipeState = 1;
                     DyeTableViewModels[0].PatternMemoColor = queue[queueIndex].PatternMemoColor;
 
-                    DispTrunTableList[0].QueueId = queue[queueIndex].Code;
-                    DispTrunTableList[0].RecipeCode = queue[queueIndex].RecipeCode;
-                    DispTrunTableList[0].RecipeVersion = queue[queueIndex].Version;
-                    DispTrunTableList[0].RecipeName = queue[queueIndex].RecipeName;
-                    DispTrunTableList[0].PotSize = queue[queueIndex].PotSize;
-                    DispTrunTableList[0].TransportFlag = queue[queueIndex].TransportFlag;
+                    DispTurnTableList[0].QueueId = queue[queueIndex].Code;
+                    DispTurnTableList[0].RecipeCode = queue[queueIndex].RecipeCode;
+                    DispTurnTableList[0].RecipeVersion = queue[queueIndex].Version;
+                    DispTurnTableList[0].RecipeName = queue[queueIndex].RecipeName;
+                    DispTurnTableList[0].PotSize = queue[queueIndex].PotSize;
+                    DispTurnTableList[0].TransportFlag = queue[queueIndex].TransportFlag;
                     if (queue[queueIndex].RecipeCode == "EmptyCup")
-                        DispTrunTableList[0].RecipeState = -1;
+                        DispTurnTableList[0].RecipeState = -1;
                     else
-                        DispTrunTableList[0].RecipeState = 1;
-                    DispTrunTableList[0].PatternMemoColor = queue[queueIndex].PatternMemoColor;
+                        DispTurnTableList[0].RecipeState = 1;
+                    DispTurnTableList[0].PatternMemoColor = queue[queueIndex].PatternMemoColor;
                 }
                 else
                 {
@@ -947,14 +946,14 @@ namespace AlroNor.ViewModel
                     DyeTableViewModels[0].TransportFlag = false;
                     DyeTableViewModels[0].PotSize = "";
 
-                    DispTrunTableList[0].QueueId = 0;
-                    DispTrunTableList[0].RecipeCode = null;
-                    DispTrunTableList[0].RecipeVersion = 0;
-                    DispTrunTableList[0].RecipeName = null;
-                    DispTrunTableList[0].RecipeState = 0;
-                    DispTrunTableList[0].PatternMemoColor = Colors.Transparent;
-                    DispTrunTableList[0].TransportFlag = false;
-                    DispTrunTableList[0].PotSize = "";
+                    DispTurnTableList[0].QueueId = 0;
+                    DispTurnTableList[0].RecipeCode = null;
+                    DispTurnTableList[0].RecipeVersion = 0;
+                    DispTurnTableList[0].RecipeName = null;
+                    DispTurnTableList[0].RecipeState = 0;
+                    DispTurnTableList[0].PatternMemoColor = Colors.Transparent;
+                    DispTurnTableList[0].TransportFlag = false;
+                    DispTurnTableList[0].PotSize = "";
                 }
 
                 queueIndex++;
@@ -1159,7 +1158,7 @@ namespace AlroNor.ViewModel
         }
 
         /// <summary>
-        /// Places the first cup of a run on turntable slot 0. It does nothing before StartDispsense
+        /// Places the first cup of a run on turntable slot 0. It does nothing before StartDispense
         /// has created the queue, once the first cup is placed, or while the queue is empty.
         /// Callers can therefore invoke it on every step until a queue is loaded.
         /// </summary>
@@ -1173,7 +1172,7 @@ namespace AlroNor.ViewModel
             }
 
             // Reads queue[queueIndex], so queueIndex must be below queue.Count; right after
-            // StartDispsense it is 0.
+            // StartDispense it is 0.
             if (!cupFallingFirstFlag && queue.Any())
             {
                 DyeTableViewModels[0].QueueId = queue[queueIndex].Code;
@@ -1189,17 +1188,17 @@ namespace AlroNor.ViewModel
                 DyeTableViewModels[0].PatternMemoColor = queue[queueIndex].PatternMemoColor;
 
 
-                DispTrunTableList[0].QueueId = queue[queueIndex].Code;
-                DispTrunTableList[0].RecipeCode = queue[queueIndex].RecipeCode;
-                DispTrunTableList[0].RecipeVersion = queue[queueIndex].Version;
-                DispTrunTableList[0].RecipeName = queue[queueIndex].RecipeName;
-                DispTrunTableList[0].PotSize = queue[queueIndex].PotSize;
-                DispTrunTableList[0].TransportFlag = queue[queueIndex].TransportFlag;
+                DispTurnTableList[0].QueueId = queue[queueIndex].Code;
+                DispTurnTableList[0].RecipeCode = queue[queueIndex].RecipeCode;
+                DispTurnTableList[0].RecipeVersion = queue[queueIndex].Version;
+                DispTurnTableList[0].RecipeName = queue[queueIndex].RecipeName;
+                DispTurnTableList[0].PotSize = queue[queueIndex].PotSize;
+                DispTurnTableList[0].TransportFlag = queue[queueIndex].TransportFlag;
                 if (queue[queueIndex].RecipeCode == "EmptyCup")
-                    DispTrunTableList[0].RecipeState = -1;
+                    DispTurnTableList[0].RecipeState = -1;
                 else
-                    DispTrunTableList[0].RecipeState = 1;
-                DispTrunTableList[0].PatternMemoColor = queue[queueIndex].PatternMemoColor;
+                    DispTurnTableList[0].RecipeState = 1;
+                DispTurnTableList[0].PatternMemoColor = queue[queueIndex].PatternMemoColor;
 
 
                 cupFallingFirstFlag = true;
@@ -1240,14 +1239,14 @@ namespace AlroNor.ViewModel
             Information1 = $@"Code:{recipeCode} Ver:{recipeVer} - Over";
 
             // Cleared before adding, so the set never holds more than 100 codes.
-            if (overQueuId.Count >= 100)
+            if (overQueueId.Count >= 100)
             {
-                overQueuId.Clear();
+                overQueueId.Clear();
             }
 
-            overQueuId.Add(code);
+            overQueueId.Add(code);
 
-            // Needs the queue created by StartDispsense. A code not in the queue only skips this
+            // Needs the queue created by StartDispense. A code not in the queue only skips this
             // flag.
             var recipe = queue.Where(q => q.Code == code).FirstOrDefault();
             if (recipe != null)
@@ -1302,7 +1301,7 @@ namespace AlroNor.ViewModel
                 }
             }
 
-            foreach (var item in DispTrunTableList)
+            foreach (var item in DispTurnTableList)
             {
                 var status = item.RecipeState;
                 item.RecipeState = 0;
@@ -1397,7 +1396,7 @@ namespace AlroNor.ViewModel
                 }
             }
 
-            foreach (var item in DispTrunTableList)
+            foreach (var item in DispTurnTableList)
             {
                 var status = item.RecipeState;
                 item.RecipeState = 0;
@@ -1416,7 +1415,7 @@ namespace AlroNor.ViewModel
         /// Starts a run. Clears counters, messages, marks and every slot, and reloads the queue
         /// from the database. With a robot, it then empties Take_t.
         /// </summary>
-        public void StartDispsense()
+        public void StartDispense()
         {
             WinMsg = "開始滴液";
 
@@ -1427,7 +1426,7 @@ namespace AlroNor.ViewModel
             Information2 = "";
             Information3 = "";
             Information4 = "";
-            overQueuId.Clear();
+            overQueueId.Clear();
             errorQueueId.Clear();
             clearCupQueueId.Clear();
 
@@ -1485,7 +1484,7 @@ namespace AlroNor.ViewModel
                 item.PotSize = "";
             }
 
-            foreach (var item in DispTrunTableList)
+            foreach (var item in DispTurnTableList)
             {
                 item.QueueId = 0;
                 item.RecipeCode = null;
@@ -1537,15 +1536,15 @@ namespace AlroNor.ViewModel
                     else
                     {
 
-                        var recipeIndo = recipeRepository.GetPotSizeAndTransportFlag(item.RecipeCode, item.Version);
+                        var recipeInfo = recipeRepository.GetPotSizeAndTransportFlag(item.RecipeCode, item.Version);
 
                         // The first character is the pot size, and a second character "Y" turns
                         // transport on. "LY" gives pot L with transport. Anything shorter than two
                         // characters gives pot "S" without transport.
-                        bool transportFlag = (recipeIndo.Length >= 2) && (recipeIndo.Substring(1, 1).Equals("Y"));
-                        string potSize = (recipeIndo.Length >= 2 ? recipeIndo.Substring(0, 1) : "S");
+                        bool transportFlag = (recipeInfo.Length >= 2) && (recipeInfo.Substring(1, 1).Equals("Y"));
+                        string potSize = (recipeInfo.Length >= 2 ? recipeInfo.Substring(0, 1) : "S");
 
-                        var recipeName = recipeRepository.GetReipeName(item.RecipeCode, item.Version);
+                        var recipeName = recipeRepository.GetRecipeName(item.RecipeCode, item.Version);
 
                         item.TransportFlag = transportFlag;
                         item.RecipeName = recipeName;
@@ -1649,12 +1648,12 @@ namespace AlroNor.ViewModel
                 }
                 RecipeRepository recipeRepository = new RecipeRepository(user);
 
-                var recipeIndo = recipeRepository.GetPotSizeAndTransportFlag(recipe.RecipeCode, recipe.Version);
+                var recipeInfo = recipeRepository.GetPotSizeAndTransportFlag(recipe.RecipeCode, recipe.Version);
 
-                bool transportFlag = (recipeIndo.Length >= 2) && (recipeIndo.Substring(1, 1).Equals("Y"));
-                string potSize = (recipeIndo.Length >= 2 ? recipeIndo.Substring(0, 1) : "S");
+                bool transportFlag = (recipeInfo.Length >= 2) && (recipeInfo.Substring(1, 1).Equals("Y"));
+                string potSize = (recipeInfo.Length >= 2 ? recipeInfo.Substring(0, 1) : "S");
 
-                var recipeName = recipeRepository.GetReipeName(recipe.RecipeCode, recipe.Version);
+                var recipeName = recipeRepository.GetRecipeName(recipe.RecipeCode, recipe.Version);
 
                 recipe.TransportFlag = transportFlag;
                 recipe.RecipeName = recipeName;
@@ -1682,7 +1681,7 @@ namespace AlroNor.ViewModel
         /// current time. Only transport-flagged cups are reported, and only with a robot. The
         /// polling task acts on the row once its TakeFlg is non-zero.
         /// </summary>
-        public void PostionACanTake()
+        public void PositionACanTake()
         {
             int index = 13;
             if (!String.IsNullOrEmpty(CupHolderList[index].RecipeCode))
