@@ -59,10 +59,10 @@ namespace CydeRen
 
         #region Query
         /// <summary>
-        /// FindMachineTypeParameters
+        /// Reads the machine type parameters of every workstation
         /// </summary>
         /// <returns></returns>
-        public List<MachineTypeParameter> GeMachineTypeParameters()
+        public List<MachineTypeParameter> GetMachineTypeParameters()
         {
             // Returned empty, not null, when CPTSD96PARA has no rows.
             List<MachineTypeParameter> machineTypeParameters = new List<MachineTypeParameter>();

@@ -40,7 +40,7 @@ namespace Enterprise.Tests
             using (var work = new WorkFolder())
             {
                 work.Sql(work.NewMdb("CPTSDUTL", @"D:\MelroRia\Data\M2\CPTSDUTL.mdb"), "INSERT INTO CPTSD96PARA VALUES (1, 3, 2, 0), (2, 1, 1, 0)");
-                var items = new MachineTypeParameterRepository(Parameter).GeMachineTypeParameters();
+                var items = new MachineTypeParameterRepository(Parameter).GetMachineTypeParameters();
                 Assert.Equal(new[] { "1:3:2", "2:1:1" }, items.Select(p => p.nWksNo + ":" + p.nModel + ":" + p.nByScaleNo));
             }
         }
