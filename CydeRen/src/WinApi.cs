@@ -33,7 +33,7 @@ namespace CydeRen
         {
             StringBuilder temp = new StringBuilder(255);
             // The size of 255 must stay equal to the capacity of temp.
-            int iRet = GetPrivateProfileString(Section, Key, "", temp, 255, iniFileName);
+            GetPrivateProfileString(Section, Key, "", temp, 255, iniFileName);
             return temp.ToString();
         }
 
