@@ -713,14 +713,14 @@ namespace RepairMelroRiaDB
 
         private void btnSelectPath_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog MyResaultPath = new FolderBrowserDialog();
+            FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
             /* 取消"建立新資料夾"按鈕 */
-            MyResaultPath.ShowNewFolderButton = false;
+            folderBrowserDialog.ShowNewFolderButton = false;
 
-            if (MyResaultPath.ShowDialog() == DialogResult.OK)
+            if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
             {
                 /* 原始訊息 */
-                strSelectPath = MyResaultPath.SelectedPath;
+                strSelectPath = folderBrowserDialog.SelectedPath;
 
                 /* 是否是根目錄 */
                 if (strSelectPath.Substring(strSelectPath.Length - 1, 1) != @"\")

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace RepairMelroRiaDB
 {
     /// <summary>
-    /// table structure strategy for databse ShadeLib.mdb
+    /// table structure strategy for database ShadeLib.mdb
     /// </summary>
     public class ShadeLib : IDbStrategy
     {
