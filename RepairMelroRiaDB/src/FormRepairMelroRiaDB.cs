@@ -531,7 +531,7 @@ namespace RepairMelroRiaDB
                                         }
                                         try
                                         {
-                                            int cntrs = sqlcmd.ExecuteNonQuery();
+                                            sqlcmd.ExecuteNonQuery();
                                         }
                                         catch
                                         {
@@ -569,7 +569,7 @@ namespace RepairMelroRiaDB
                                     }
                                     try
                                     {
-                                        int cntrs = sqlcmd.ExecuteNonQuery();
+                                        sqlcmd.ExecuteNonQuery();
                                     }
                                     catch
                                     {
