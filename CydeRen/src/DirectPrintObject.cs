@@ -22,7 +22,7 @@ namespace CydeRen
         private PaperSize _paperSize;
 
         /// <summary>
-        /// Set PrintOut Name with
+        /// Takes the printer to print on and the paper size of its pages.
         /// </summary>
         /// <param name="printName">The Name of the printer</param>
         public DirectPrintObject(string printName, PaperSize paperSize)
