@@ -675,7 +675,6 @@ namespace RepairMelroRiaDB
             OpenDBFile = cmbSelectDB.SelectedItem.ToString();
         }
 
-        /* Handles the FormClosing event of the FormRepairMelroRiaDB control. */
         /// <summary>
         /// Handles the <see cref="E:FormClosing" /> event.
         /// </summary>
