@@ -45,7 +45,7 @@ namespace RepairMelroRiaDB
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(ex.Message.ToString());
+                    MessageBox.Show(ex.Message);
                     sqlcon.Close();
                     sqlcon.Dispose();
                     return false;
@@ -145,7 +145,7 @@ namespace RepairMelroRiaDB
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(ex.Message.ToString());
+                    MessageBox.Show(ex.Message);
                     sqlcon.Close();
                     sqlcon.Dispose();
                     return;
@@ -206,7 +206,7 @@ namespace RepairMelroRiaDB
                         }
                         catch (Exception ex)
                         {
-                            MessageBox.Show(ex.Message.ToString());
+                            MessageBox.Show(ex.Message);
                             sqlcon.Close();
                             sqlcon.Dispose();
                             return;
@@ -234,7 +234,7 @@ namespace RepairMelroRiaDB
                         }
                         catch (Exception ex)
                         {
-                            MessageBox.Show(ex.Message.ToString());
+                            MessageBox.Show(ex.Message);
                             sqlcon.Close();
                             sqlcon.Dispose();
                             return;
@@ -618,7 +618,7 @@ namespace RepairMelroRiaDB
                                 }
                                 catch (Exception ex)
                                 {
-                                    MessageBox.Show(ex.Message.ToString());
+                                    MessageBox.Show(ex.Message);
                                 }
                             }
                         }
