@@ -60,9 +60,9 @@ namespace NormeNia
                             thisSolution.UnitId = reader.IsDBNull(reader.GetOrdinal("ConcUnitBase")) ? 0 : reader.GetInt32(reader.GetOrdinal("ConcUnitBase"));
                             thisSolution.CurrentStockWeight = Convert.ToDecimal(reader.IsDBNull(reader.GetOrdinal("CurrStockWt")) ? 0 : reader.GetDouble(reader.GetOrdinal("CurrStockWt")));
                             // Null dates stay null rather than defaulting. LastDispDateTime is
-                            // stored in ListDispDate.
+                            // stored in LastDispDate.
                             thisSolution.MakeDate = reader.IsDBNull(reader.GetOrdinal("MakeDate")) ? (DateTime?)null : reader.GetDateTime(reader.GetOrdinal("MakeDate"));
-                            thisSolution.ListDispDate = reader.IsDBNull(reader.GetOrdinal("LastDispDateTime")) ? (DateTime?)null : reader.GetDateTime(reader.GetOrdinal("LastDispDateTime"));
+                            thisSolution.LastDispDate = reader.IsDBNull(reader.GetOrdinal("LastDispDateTime")) ? (DateTime?)null : reader.GetDateTime(reader.GetOrdinal("LastDispDateTime"));
                             thisSolution.MaxMakeWt = Convert.ToDecimal(reader.IsDBNull(reader.GetOrdinal("MaxMakeWt")) ? 0 : reader.GetDouble(reader.GetOrdinal("MaxMakeWt")));
                             thisSolution.MakeProcess = reader.IsDBNull(reader.GetOrdinal("MakeProcess")) ? "" : reader.GetString(reader.GetOrdinal("MakeProcess"));
                             thisSolution.DiluteProcess = reader.IsDBNull(reader.GetOrdinal("DiluteProcess")) ? "" : reader.GetString(reader.GetOrdinal("DiluteProcess"));

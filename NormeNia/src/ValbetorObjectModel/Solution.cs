@@ -18,7 +18,7 @@ namespace ValbetorObjectModel
         public string ConcUnitDisplay { get; set; }
         public decimal CurrentStockWeight { get; set; }
         public DateTime? MakeDate { get; set; }
-        public DateTime? ListDispDate { get; set; }
+        public DateTime? LastDispDate { get; set; }
         public decimal MaxMakeWt { get; set; }
         public string MakeProcess { get; set; }
         public string DiluteProcess { get; set; }
