@@ -15,7 +15,7 @@ namespace NormeNia
                 SoluMaxMakeGram = 100D,
                 SoluMinMakeGram = 80D,
                 SoluMakingAccuracy = 0.1D,
-                SoluMinWaterTemp = 00D,
+                SoluMinWaterTemp = 0D,
                 SoluMaxWaterTemp = 100D,
                 SoluAcceptMixToleranceGram = 2D,
             };

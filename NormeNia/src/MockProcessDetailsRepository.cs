@@ -8,7 +8,7 @@ namespace NormeNia
         /// <summary>
         /// Process lookup by code is not supported by this test repository and throws if called.
         /// </summary>
-        public IEnumerable<MakeProcessDetail> GetDetail(string prcoessCode)
+        public IEnumerable<MakeProcessDetail> GetDetail(string processCode)
         {
             throw new System.NotImplementedException();
         }
@@ -23,23 +23,16 @@ namespace NormeNia
             {
                 // The two C steps split the work 30 and 70, as in the three-step variant, with an
                 // M step placed between them.
-                var itemToCreate1 = new MakeProcessDetail { ProcessId = 2, Step = 1, OldType = "C", PercentOrMin = 30, Temperature = 45 };
-                yield return itemToCreate1;
-                var itemToCreate2 = new MakeProcessDetail { ProcessId = 2, Step = 2, OldType = "D", PercentOrMin = 0, Temperature = 0 };
-                yield return itemToCreate2;
-                var itemToCreate3 = new MakeProcessDetail { ProcessId = 2, Step = 3, OldType = "M", PercentOrMin = 1, Temperature = 35 };
-                yield return itemToCreate3;
-                var itemToCreate4 = new MakeProcessDetail { ProcessId = 2, Step = 4, OldType = "C", PercentOrMin = 70, Temperature = 5 };
-                yield return itemToCreate4;
+                yield return new MakeProcessDetail { ProcessId = 2, Step = 1, OldType = "C", PercentOrMin = 30, Temperature = 45 };
+                yield return new MakeProcessDetail { ProcessId = 2, Step = 2, OldType = "D", PercentOrMin = 0, Temperature = 0 };
+                yield return new MakeProcessDetail { ProcessId = 2, Step = 3, OldType = "M", PercentOrMin = 1, Temperature = 35 };
+                yield return new MakeProcessDetail { ProcessId = 2, Step = 4, OldType = "C", PercentOrMin = 70, Temperature = 5 };
             }
             else
             {
-                var itemToCreate1 = new MakeProcessDetail { ProcessId = 1, Step = 1, OldType = "C", PercentOrMin = 30, Temperature = 45 };
-                yield return itemToCreate1;
-                var itemToCreate2 = new MakeProcessDetail { ProcessId = 1, Step = 2, OldType = "D", PercentOrMin = 0, Temperature = 0 };
-                yield return itemToCreate2;
-                var itemToCreate3 = new MakeProcessDetail { ProcessId = 1, Step = 3, OldType = "C", PercentOrMin = 70, Temperature = 35 };
-                yield return itemToCreate3;
+                yield return new MakeProcessDetail { ProcessId = 1, Step = 1, OldType = "C", PercentOrMin = 30, Temperature = 45 };
+                yield return new MakeProcessDetail { ProcessId = 1, Step = 2, OldType = "D", PercentOrMin = 0, Temperature = 0 };
+                yield return new MakeProcessDetail { ProcessId = 1, Step = 3, OldType = "C", PercentOrMin = 70, Temperature = 35 };
             }
         }
     }
