@@ -51,7 +51,7 @@ namespace NormeNia
                             // Null Id, ProcessId, Step or Temperature become -1, a null OldType
                             // becomes empty and a null PercentOrMin becomes 0. Consumers must
                             // treat -1 as missing, not as a real step or temperature.
-                            var item = new MakeProcessDetail
+                            yield return new MakeProcessDetail
                             {
                                 Id = reader.IsDBNull(reader.GetOrdinal("Id")) ? -1 : reader.GetInt32(reader.GetOrdinal("Id")),
 
@@ -65,8 +65,6 @@ namespace NormeNia
                                 
                                 Temperature = reader.IsDBNull(reader.GetOrdinal("Temperature")) ? -1 : reader.GetInt32(reader.GetOrdinal("Temperature")),
                             };
-
-                            yield return item;
                         }
                     }
                 }

@@ -19,7 +19,7 @@ namespace NormeNia
             // empty table returns null.
             const string selectStatement = @"SELECT TOP 1 [nMachineNo], [nWksNo], [strDataDrive], [strPassWord] FROM [User]";
             
-            User myData = null;
+            User user = null;
 
             using (var oleConnection = new OleDbConnection(_connectionString))
             {
@@ -36,15 +36,13 @@ namespace NormeNia
                             {
                                 // The nMachineNo and nWksNo columns must be Access Integer
                                 // (16-bit) or GetInt16 throws. Null values default to 1, not 0.
-                                var item = new User
+                                user = new User
                                 {
                                     MachineNo = reader.IsDBNull(reader.GetOrdinal("nMachineNo")) ? 1 : reader.GetInt16(reader.GetOrdinal("nMachineNo")),
                                     WksNo = reader.IsDBNull(reader.GetOrdinal("nWksNo")) ? 1 : reader.GetInt16(reader.GetOrdinal("nWksNo")),
                                     DataDrive = reader.IsDBNull(reader.GetOrdinal("strDataDrive")) ? "" : reader.GetString(reader.GetOrdinal("strDataDrive")),
                                     Password = reader.IsDBNull(reader.GetOrdinal("strPassWord")) ? "" : reader.GetString(reader.GetOrdinal("strPassWord"))
                                 };
-
-                                myData = item;
                             }
                         }
                     }
@@ -55,7 +53,7 @@ namespace NormeNia
                 }
             }
 
-            return myData;
+            return user;
         }
 
     }
