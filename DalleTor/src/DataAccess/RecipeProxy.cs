@@ -32,7 +32,7 @@ namespace DalleTor.DataAccess
             {
                 if (!HaveLoadedRecipeDetails())
                 {
-                    RetrieveSolutions();
+                    RetrieveRecipeDetails();
                     _haveLoadedRecipeDetails = true;
                 }
                 return _recipeDetails;
@@ -44,7 +44,7 @@ namespace DalleTor.DataAccess
             }
         }
 
-        private void RetrieveSolutions()
+        private void RetrieveRecipeDetails()
         {
             _recipeDetails = RecipeDetRepository.FindByPrimaryKey(this.Code, this.Version);
         }

@@ -19,7 +19,7 @@ namespace DalleTor.DataAccess
             _connectionString = $@"Provider=Microsoft.Jet.OLEDB.4.0;Data Source={user.DataDrive}:\MelroRia\Data\M{user.MachineNo}\apprchtm.mdb;Persist Security Info=true;User ID=Admin;";
         }
 
-        private readonly string _FIndByAll = @"SELECT [ValveNo], [Tolerance], [Accuracy] FROM [TolernAccur]";
+        private readonly string _FindByAll = @"SELECT [ValveNo], [Tolerance], [Accuracy] FROM [TolernAccur]";
 
         /// <summary>
         /// Rows are yielded lazily. The connection opens on the first MoveNext and stays open until
@@ -34,7 +34,7 @@ namespace DalleTor.DataAccess
                 {
                     connection.Open();
                 }
-                using (var command = new OleDbCommand(_FIndByAll, connection))
+                using (var command = new OleDbCommand(_FindByAll, connection))
                 {
                     using (var reader = command.ExecuteReader())
                     {
@@ -55,7 +55,7 @@ namespace DalleTor.DataAccess
             }
         }
 
-        private readonly string _FIndByValveNo = @"SELECT [ValveNo], [Tolerance], [Accuracy] FROM [TolernAccur] WHERE [ValveNo] = @ValveNo";
+        private readonly string _FindByValveNo = @"SELECT [ValveNo], [Tolerance], [Accuracy] FROM [TolernAccur] WHERE [ValveNo] = @ValveNo";
 
         /// <summary>
         /// This returns a sequence rather than a single row, because the query has no uniqueness
@@ -69,7 +69,7 @@ namespace DalleTor.DataAccess
                 {
                     connection.Open();
                 }
-                using (var command = new OleDbCommand(_FIndByValveNo, connection))
+                using (var command = new OleDbCommand(_FindByValveNo, connection))
                 {
                     // Jet OLE DB binds parameters by position, not by name. This single parameter
                     // matches the one placeholder in the query.
