@@ -97,9 +97,9 @@ namespace DalleTor.DataAccess
 
                 // The count of non-blank characters in columns 39 to 53 sets how many ingredients
                 // are read, up to 15.
-                int aa = dataString.Substring(39, 15).Trim().Length;
+                int ingredientCount = dataString.Substring(39, 15).Trim().Length;
                 var recipeDetList = new List<RecipeDet>();
-                for (int a = 0; a < aa; a++)
+                for (int a = 0; a < ingredientCount; a++)
                 {
                     // Ingredient a has a 3-character product code at 54 + 3a and an 8-character
                     // rate at 99 + 8a; for example the third one reads codes at 60 and rate at

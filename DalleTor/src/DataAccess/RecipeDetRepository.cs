@@ -148,7 +148,7 @@ namespace DalleTor.DataAccess
                 command.Parameters.Add("@lDetSeq", OleDbType.Integer).Value = recipeDet.Seq;
                 command.Parameters.Add("@bManualSel", OleDbType.Boolean).Value = recipeDet.ManualSel;
                 command.Parameters.Add("@lBottNo", OleDbType.Integer).Value = recipeDet.BottNo;
-                command.Parameters.Add("@strPotCode", OleDbType.VarChar).Value = recipeDet.ProdCode;
+                command.Parameters.Add("@strProdCode", OleDbType.VarChar).Value = recipeDet.ProdCode;
                 command.Parameters.Add("@dwRate", OleDbType.Double).Value = recipeDet.Rate;
                 command.Parameters.Add("@strUnit", OleDbType.VarChar).Value = recipeDet.Unit;
                 command.Parameters.Add("@dwCalWt", OleDbType.Double).Value = recipeDet.CalWt;
