@@ -69,7 +69,7 @@ namespace DalleTor.DataAccess
                     {
                         while (reader.Read())
                         {
-                            var dispQueue = new DispQueue()
+                            yield return new DispQueue()
                             {
                                 Code = reader.IsDBNull(reader.GetOrdinal("lCode")) ? 0 : reader.GetInt32(reader.GetOrdinal("lCode")),
                                 RecipeCode = reader.IsDBNull(reader.GetOrdinal("strRecpCode")) ? "" : reader.GetString(reader.GetOrdinal("strRecpCode")),
@@ -86,7 +86,6 @@ namespace DalleTor.DataAccess
                                 Type = reader.IsDBNull(reader.GetOrdinal("iType")) ? 0 : reader.GetInt32(reader.GetOrdinal("iType")),
                                 SideSpec = reader.IsDBNull(reader.GetOrdinal("cSideSpec")) ? "" : reader.GetString(reader.GetOrdinal("cSideSpec")),
                             };
-                            yield return dispQueue;
                         }
                     }
                 }
@@ -183,10 +182,9 @@ namespace DalleTor.DataAccess
                 {
                     connection.Open();
                 }
-                OleDbTransaction tran = null; 
                 // Every command on this connection has to join the transaction, or Jet rejects it
                 // while the transaction is open.
-                tran = connection.BeginTransaction();
+                OleDbTransaction tran = connection.BeginTransaction();
                 foreach (var dispQueue in dispQueueList)
                 {
                     using (var command = new OleDbCommand(_InsertSQL, connection))

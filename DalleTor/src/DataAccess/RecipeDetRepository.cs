@@ -65,7 +65,7 @@ namespace DalleTor.DataAccess
                     {
                         while (reader.Read())
                         {
-                            var recipeDet = new RecipeDet()
+                            yield return new RecipeDet()
                             {
                                 Code = reader.IsDBNull(reader.GetOrdinal("strCode")) ? "" : reader.GetString(reader.GetOrdinal("strCode")),
                                 Version = reader.IsDBNull(reader.GetOrdinal("lVersion")) ? 0 : reader.GetInt32(reader.GetOrdinal("lVersion")),
@@ -81,7 +81,6 @@ namespace DalleTor.DataAccess
                                 DispWt = reader.IsDBNull(reader.GetOrdinal("dwDispWt")) ? 0 : reader.GetDouble(reader.GetOrdinal("dwDispWt")),
                                 ActConc = reader.IsDBNull(reader.GetOrdinal("dwActConc")) ? 0 : reader.GetDouble(reader.GetOrdinal("dwActConc")),
                             };
-                            yield return recipeDet;
                         }
                     }
                 }

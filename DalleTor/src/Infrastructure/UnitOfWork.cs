@@ -69,9 +69,7 @@ namespace DalleTor.Infrastructure
             {
                 connection.Open();
 
-                OleDbTransaction transaction = null;
-
-                transaction = connection.BeginTransaction();
+                OleDbTransaction transaction = connection.BeginTransaction();
 
                 foreach (IAggregateRoot entity in deletedEntities.Keys)
                 {
