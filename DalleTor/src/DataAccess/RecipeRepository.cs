@@ -86,7 +86,7 @@ namespace DalleTor.DataAccess
         /// <summary>
         /// Finds the by primary key.
         /// </summary>
-        /// <param name="code">The product code.</param>
+        /// <param name="code">The recipe code.</param>
         /// <param name="version">The recipe version.</param>
         /// <returns>Recipe object.</returns>
         public IEnumerable<Recipe> FindByPrimaryKey(string code, int version)

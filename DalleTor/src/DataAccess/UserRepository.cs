@@ -39,7 +39,7 @@ namespace DalleTor.DataAccess
                             {
                                 // NULL machine and workstation numbers default to 1, and NULL
                                 // strings default to empty. An empty DataDrive produces an invalid
-                                // path in TolernAccurRepository.
+                                // path in every repository built from this user.
                                 user = new User
                                 {
                                     MachineNo = !reader.IsDBNull(reader.GetOrdinal("nMachineNo")) ? reader.GetInt16(reader.GetOrdinal("nMachineNo")) : 1,
