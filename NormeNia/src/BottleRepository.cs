@@ -2,7 +2,7 @@ using ValbetorObjectModel;
 
 namespace NormeNia
 {
-    public partial class BottleRepository : IBottleRepository
+    public class BottleRepository : IBottleRepository
     {
         /// <summary>
         /// No database holds the empty-bottle weights; like ParameterRepository, this throws on any

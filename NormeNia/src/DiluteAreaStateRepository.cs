@@ -6,7 +6,7 @@ using ValbetorObjectModel;
 
 namespace NormeNia
 {
-    public partial class DiluteAreaStateRepository : IDiluteAreaStateRepository, IUnitOfWorkRepository
+    public class DiluteAreaStateRepository : IDiluteAreaStateRepository, IUnitOfWorkRepository
     {
         #region Fields
 

@@ -7,7 +7,7 @@ using System.Text;
 
 namespace NormeNia
 {
-    public partial class MDBProcessDetailsRepository : IProcessDetailsRepository
+    public class MDBProcessDetailsRepository : IProcessDetailsRepository
     {
         private readonly string _connectionString;
 
