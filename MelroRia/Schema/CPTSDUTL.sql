@@ -1,4 +1,4 @@
--- CPTSDUTL.mdb (007 opens it as CptSDUtl.mdb): used by 007, 010
+-- CPTSDUTL.mdb (JalbeZo opens it as CptSDUtl.mdb): used by JalbeZo, CydeRen
 CREATE TABLE CPTSD96PARA (
     nWksNo SMALLINT,
     nModel SMALLINT,

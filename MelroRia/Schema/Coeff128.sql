@@ -1,4 +1,4 @@
--- Coeff128.mdb: used by 008
+-- Coeff128.mdb: used by BralaTia
 CREATE TABLE COEFFCALTIME (
     nValveNo SMALLINT,
     CalTime1 INT,

@@ -1,4 +1,4 @@
--- Logs.mdb: used by 010
+-- Logs.mdb: used by CydeRen
 CREATE TABLE WorkingLog (
     lCode INT,
     lVersion INT,

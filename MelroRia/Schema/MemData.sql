@@ -1,4 +1,4 @@
--- MemData.mdb: used by 010
+-- MemData.mdb: used by CydeRen
 CREATE TABLE MemData (
     strMemKey TEXT,
     strMemData TEXT

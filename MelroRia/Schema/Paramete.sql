@@ -1,4 +1,4 @@
--- Paramete.mdb: used by 005
+-- Paramete.mdb: used by DalleTor
 CREATE TABLE Parameter (
     dwRecpMinDispWt DOUBLE
 );

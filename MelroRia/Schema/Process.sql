@@ -1,4 +1,4 @@
--- Process.mdb: used by 004
+-- Process.mdb: used by NormeNia
 CREATE TABLE Process (
     strCode TEXT,
     nStep SMALLINT,

@@ -1,4 +1,4 @@
--- Product.mdb: used by 004, 005, 010, 015
+-- Product.mdb: used by NormeNia, DalleTor, CydeRen, RepairMelroRiaDB
 CREATE TABLE Product (
     strCode TEXT NOT NULL,
     strName TEXT,

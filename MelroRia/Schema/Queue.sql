@@ -1,4 +1,4 @@
--- Queue{n}.mdb: used by 003, 005
+-- Queue{n}.mdb: used by AlroNor, DalleTor
 CREATE TABLE Queue (
     lCode INTEGER PRIMARY KEY AUTOINCREMENT,
     strRecpCode TEXT,

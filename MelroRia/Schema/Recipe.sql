@@ -1,4 +1,4 @@
--- Recipe.mdb: used by 003, 005, 010, 014, 015
+-- Recipe.mdb: used by AlroNor, DalleTor, CydeRen, RecipeRemovalTool, RepairMelroRiaDB
 CREATE TABLE RecipeHead (
     strCode TEXT NOT NULL,
     lVersion INT NOT NULL,

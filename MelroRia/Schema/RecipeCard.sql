@@ -1,4 +1,4 @@
--- RecipeCard.mdb: used by 015
+-- RecipeCard.mdb: used by RepairMelroRiaDB
 CREATE TABLE CardHeadTemp (
     CardNo TEXT NOT NULL,
     PoNo TEXT,

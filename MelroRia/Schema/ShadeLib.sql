@@ -1,4 +1,4 @@
--- ShadeLib.mdb: used by 015
+-- ShadeLib.mdb: used by RepairMelroRiaDB
 CREATE TABLE RecipeHead (
     strCode TEXT NOT NULL,
     strSerial TEXT NOT NULL,

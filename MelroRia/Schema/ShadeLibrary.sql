@@ -1,4 +1,4 @@
--- ShadeLibrary.mdb: used by 015
+-- ShadeLibrary.mdb: used by RepairMelroRiaDB
 CREATE TABLE RecipeHead (
     strShadeLibraryKey TEXT NOT NULL,
     strCode TEXT,

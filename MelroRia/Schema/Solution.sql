@@ -1,4 +1,4 @@
--- Solution.mdb: used by 004, 005, 009, 010, 015
+-- Solution.mdb: used by NormeNia, DalleTor, AlreRex, CydeRen, RepairMelroRiaDB
 CREATE TABLE Solution (
     lBottNo INT NOT NULL,
     lPosition INT,

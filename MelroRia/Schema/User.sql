@@ -1,4 +1,4 @@
--- User.mdb: used by 003, 004, 005, 007, 009, 010, 016
+-- User.mdb: used by AlroNor, NormeNia, DalleTor, JalbeZo, AlreRex, CydeRen, UpdateStdDispWt
 CREATE TABLE User (
     nMachineNo SMALLINT,
     nWksNo SMALLINT,

@@ -1,4 +1,4 @@
--- apprchtm.mdb: used by 005, 010
+-- apprchtm.mdb: used by DalleTor, CydeRen
 CREATE TABLE TolernAccur (
     ValveNo SMALLINT,
     Tolerance REAL,

@@ -1,4 +1,4 @@
--- cyverio (SQL Server, through stubs/SqlServer): used by 003 (written by 013's settings); the robot sets Take_t.TakeFlg
+-- cyverio (SQL Server, through stubs/SqlServer): used by AlroNor (written by MSSQLSet's settings); the robot sets Take_t.TakeFlg
 CREATE TABLE Take_t (
     RecipeCode TEXT,
     RecipeVer INT,

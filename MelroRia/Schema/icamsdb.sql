@@ -1,4 +1,4 @@
--- icamsdb (SQL Server, through stubs/SqlServer): used by 004
+-- icamsdb (SQL Server, through stubs/SqlServer): used by NormeNia
 CREATE TABLE DiluteAreaState (
     MachineNo INT NOT NULL,
     BottleNo INT NOT NULL,

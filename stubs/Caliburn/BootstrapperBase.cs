@@ -1,5 +1,5 @@
 // Stands in for Caliburn.Micro's WPF BootstrapperBase (package "Caliburn.Micro", not served; Core is used as is):
-// only the members that 014's Bootstrapper calls or overrides.
+// only the members that RecipeRemovalTool's Bootstrapper calls or overrides.
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

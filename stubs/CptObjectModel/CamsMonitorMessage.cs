@@ -1,4 +1,4 @@
-// Stands in for the maker's object model (CptObjectModel), missing here: the one member 002 sets.
+// Stands in for the maker's object model (CptObjectModel), missing here: the one member CamsCtrlPLC sets.
 namespace CptObjectModel
 {
     public static class CamsMonitorMessage

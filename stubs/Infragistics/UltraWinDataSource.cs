@@ -1,4 +1,4 @@
-// Stands in for Infragistics' UltraDataSource as 008 and 009 call it: each band keeps its rows in a
+// Stands in for Infragistics' UltraDataSource as BralaTia and AlreRex call it: each band keeps its rows in a
 // DataTable (columns hold text, as the callers read every cell back through Convert); a child band's
 // rows carry their parent row in a hidden column.
 using System;

@@ -1,4 +1,4 @@
-// Stands in for Infragistics' UltraGrid as 008 and 009 call it: a DataGridView shows the first band of
+// Stands in for Infragistics' UltraGrid as BralaTia and AlreRex call it: a DataGridView shows the first band of
 // the bound UltraDataSource; rows and cells read and write the data source's DataTables, so a hidden
 // grid or a child band works without the view. Print() prints every band's rows through a PrintDocument,
 // a band wider than the margins shrunk to them.

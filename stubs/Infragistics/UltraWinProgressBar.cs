@@ -1,4 +1,4 @@
-// Stands in for Infragistics' UltraProgressBar as 008 and 009 call it: a WinForms ProgressBar
+// Stands in for Infragistics' UltraProgressBar as BralaTia and AlreRex call it: a WinForms ProgressBar
 // (Value, Minimum, Maximum, Text) with ResetAppearance.
 using System.Windows.Forms;
 

@@ -1,4 +1,4 @@
-// Stands in for the Infragistics.Win appearance members that 008 and 009 call: a cell's or column's
+// Stands in for the Infragistics.Win appearance members that BralaTia and AlreRex call: a cell's or column's
 // BackColor, ForeColor and text alignment, applied to the DataGridView cells of the grid stand-in.
 using System;
 using System.Drawing;

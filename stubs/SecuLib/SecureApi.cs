@@ -1,4 +1,4 @@
-// Stands in for the maker's security library SecureApi (ValbetorSecuLib in 003, CptSecuLib in 013), which cannot be had:
+// Stands in for the maker's security library SecureApi (ValbetorSecuLib in AlroNor, CptSecuLib in MSSQLSet), which cannot be had:
 // a text is AES-encrypted into a file and read back. The file holds a random IV followed by the AES-256-CBC cipher text;
 // the key is derived here, so files written by the maker's own library are not readable.
 using System.IO;

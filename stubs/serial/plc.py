@@ -7,7 +7,7 @@ It answers every slave address from 1 to 255 (0, broadcast, is ignored), each wi
 all 0 at start: functions 1 (read coils), 3 (read holding registers), 5 (write coil), 6 (write register),
 15 (write coils), 16 (write registers); others get exception 1. Frames with a bad CRC/LRC get no answer.
 Each request is logged as "slave function address value..." before the answer goes out.
-The scale re-zero, as 002 drives it: writing 7 to D230 (4326) sets the busy bit 0 of D225 (4321) and puts
+The scale re-zero, as CamsCtrlPLC drives it: writing 7 to D230 (4326) sets the busy bit 0 of D225 (4321) and puts
 7 in D226 (4322); a push on M89 (coil 2137) while D226 holds 7 makes it 0x8007 (done); writing 0 to D230
 clears both. D222 (4318) holds the accuracy in its low two bits.
 """

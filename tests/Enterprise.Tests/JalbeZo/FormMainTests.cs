@@ -24,7 +24,7 @@ namespace Enterprise.Tests
 
         readonly System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
 
-        /// <summary>A working folder with 007's data: machine 1 on drive D, dispenser on COM(n+1), iCAMS1000 on COMcams.</summary>
+        /// <summary>A working folder with JalbeZo's data: machine 1 on drive D, dispenser on COM(n+1), iCAMS1000 on COMcams.</summary>
         static WorkFolder Machine(int dyeComPortNo, int cams)
         {
             var work = new WorkFolder();
