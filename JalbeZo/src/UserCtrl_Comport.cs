@@ -43,7 +43,7 @@ namespace JalbeZo
                     struUserCtrl.strErrorMsg = "";
                     struUserCtrl.struRFID.strComport = value;
                     // 19200 baud matches the rate set on the port in InitializeComponent.
-                    Cls_SerialPort.Set_Comport(serialPort_RFID, value, 19200, 0, 8, 0);
+                    Cls_SerialPort.Set_Comport(serialPort_RFID, value, 19200, COMPORT_PARITY.iNone, 8, COMPORT_STOPBITS.i1Bits);
                 }
                 catch
                 {
