@@ -316,7 +316,6 @@ namespace AlroNor.ViewModel
                                             {
                                                 if (handle != IntPtr.Zero)
                                                 {
-                                                    var str = $@"TAKE 2530 - {DateTime.Now}{Environment.NewLine}";
                                                     // PostMessage queues the message and returns without
                                                     // waiting for the window to handle it.
                                                     WinApi.PostMessage(handle, WM_COMMAND, MOVE_COMMAND, 0);
@@ -344,7 +343,6 @@ namespace AlroNor.ViewModel
                                             {
                                                 if (handle != IntPtr.Zero)
                                                 {
-                                                    var str = $@"SKIP 2531 - {DateTime.Now}{Environment.NewLine}";
                                                     WinApi.PostMessage(handle, WM_COMMAND, SKIP_MOVE_COMMAND, 0);
                                                 }
 
@@ -385,7 +383,6 @@ namespace AlroNor.ViewModel
                         {
                             if (handle != IntPtr.Zero)
                             {
-                                var str = $@"--SKIP 2531 - {DateTime.Now}{Environment.NewLine}";
                                 WinApi.PostMessage(handle, WM_COMMAND, SKIP_MOVE_COMMAND, 0);
                             }
                         }
@@ -823,7 +820,6 @@ namespace AlroNor.ViewModel
             }
             else
             {
-                string str = $@"INTO DT - {DateTime.Now}{Environment.NewLine}";
                 CupFallingFirst();
             }
         }
