@@ -59,7 +59,7 @@ namespace AlroNor.DAL
                         {
                             // NULL columns map to 0, false or an empty string, so a stored NULL
                             // reads the same as a real zero or empty value.
-                            WaitDispRecipe queue = new WaitDispRecipe
+                            yield return new WaitDispRecipe
                             {
                                 Code = reader.IsDBNull(reader.GetOrdinal("lCode")) ? 0 : reader.GetInt32(reader.GetOrdinal("lCode")),
                                 RecipeCode = reader.IsDBNull(reader.GetOrdinal("strRecpCode")) ? "" : reader.GetString(reader.GetOrdinal("strRecpCode")),
@@ -76,7 +76,6 @@ namespace AlroNor.DAL
                                 Type = reader.IsDBNull(reader.GetOrdinal("iType")) ? 0 : reader.GetInt32(reader.GetOrdinal("iType")),
                                 SideSpec = reader.IsDBNull(reader.GetOrdinal("cSideSpec")) ? "" : reader.GetString(reader.GetOrdinal("cSideSpec")),
                             };
-                            yield return queue;
                         }
                     }
                     // Reached only when the caller enumerates to the end; an enumeration stopped
@@ -104,7 +103,7 @@ namespace AlroNor.DAL
                     {
                         while (reader.Read())
                         {
-                            WaitDispRecipe queue = new WaitDispRecipe
+                            yield return new WaitDispRecipe
                             {
                                 Code = reader.IsDBNull(reader.GetOrdinal("lCode")) ? 0 : reader.GetInt32(reader.GetOrdinal("lCode")),
                                 RecipeCode = reader.IsDBNull(reader.GetOrdinal("strRecpCode")) ? "" : reader.GetString(reader.GetOrdinal("strRecpCode")),
@@ -121,7 +120,6 @@ namespace AlroNor.DAL
                                 Type = reader.IsDBNull(reader.GetOrdinal("iType")) ? 0 : reader.GetInt32(reader.GetOrdinal("iType")),
                                 SideSpec = reader.IsDBNull(reader.GetOrdinal("cSideSpec")) ? "" : reader.GetString(reader.GetOrdinal("cSideSpec")),
                             };
-                            yield return queue;
                         }
                     }
                 }
