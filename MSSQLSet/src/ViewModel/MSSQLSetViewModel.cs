@@ -38,8 +38,7 @@ namespace MSSQLSet.ViewModel
 			// parameter. Any other parameter leaves Parameter.Password unchanged.
 			if (parameter is PasswordBox passwordBox)
 			{
-				var secureStr = passwordBox.SecurePassword;
-				Parameter.Password = ConvertToUnsecureString(secureStr);
+				Parameter.Password = ConvertToUnsecureString(passwordBox.SecurePassword);
 			}
 
 			try
