@@ -325,9 +325,9 @@ namespace RepairMelroRiaDB
                             /* 取得資料 */
                             sqlstr = string.Format("SELECT TOP 1 #Fields FROM [{0}] WHERE #Condition", myname);
                             sqlFields = "";
-                            foreach (string index in Fields)
+                            foreach (string field in Fields)
                             {
-                                sqlFields += string.Format("[{0}], ", index);
+                                sqlFields += string.Format("[{0}], ", field);
                             }
                             sqlFields = sqlFields.Remove(sqlFields.Length - 2);
                             sqlConditions = "";
@@ -471,10 +471,10 @@ namespace RepairMelroRiaDB
                             sqlstr = string.Format("INSERT INTO [{0}](#Fields) VALUES (#Values)", myname);
                             sqlFields = "";
                             string sqlValues = "";
-                            foreach (string index in Fields)
+                            foreach (string field in Fields)
                             {
-                                sqlFields += string.Format("[{0}], ", index);
-                                sqlValues += string.Format("@{0}, ", index);
+                                sqlFields += string.Format("[{0}], ", field);
+                                sqlValues += string.Format("@{0}, ", field);
                             }
                             sqlFields = sqlFields.Remove(sqlFields.Length - 2);
                             sqlValues = sqlValues.Remove(sqlValues.Length - 2);
@@ -522,12 +522,12 @@ namespace RepairMelroRiaDB
                                         DataRow dr = MyNewTables[dtcountlist].Rows[insertIndex];
                                         tsslProcessMsg.Text = string.Format("{0} - [{1}/{2}]", myname, (insertIndex + 1), MyNewTables[dtcountlist].Rows.Count.ToString());
                                         string values = "";
-                                        foreach (string index in Fields)
+                                        foreach (string field in Fields)
                                         {
                                             // Values are added in Fields order to match the
                                             // placeholder order in the INSERT.
-                                            sqlcmd.Parameters.AddWithValue("@" + index, dr[index]);
-                                            values += string.Format("{0}:{1}, ", index, dr[index].ToString());
+                                            sqlcmd.Parameters.AddWithValue("@" + field, dr[field]);
+                                            values += string.Format("{0}:{1}, ", field, dr[field].ToString());
                                         }
                                         try
                                         {
@@ -562,10 +562,10 @@ namespace RepairMelroRiaDB
                                     DataRow dr = MyNewTables[dtcountlist].Rows[insertIndex];
                                     tsslProcessMsg.Text = string.Format("{0} - [{1}/{2}]", myname, (insertIndex + 1), MyNewTables[dtcountlist].Rows.Count.ToString());
                                     string values = "";
-                                    foreach (string index in Fields)
+                                    foreach (string field in Fields)
                                     {
-                                        sqlcmd.Parameters.AddWithValue("@" + index, dr[index]);
-                                        values += string.Format("{0}:{1}, ", index, dr[index].ToString());
+                                        sqlcmd.Parameters.AddWithValue("@" + field, dr[field]);
+                                        values += string.Format("{0}:{1}, ", field, dr[field].ToString());
                                     }
                                     try
                                     {
