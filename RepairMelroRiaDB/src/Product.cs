@@ -54,10 +54,8 @@ namespace RepairMelroRiaDB
 
         public List<string> GetOtherSQL()
         {
-            List<string> result = new List<string>();
-
             // No extra SQL is defined for this schema, so the result is always empty.
-            return result;
+            return new List<string>();
         }
     }
 }
