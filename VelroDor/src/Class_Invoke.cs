@@ -156,17 +156,17 @@ namespace VelroDor
         //==========================
         //設定 chkbox Check
         //==========================
-        delegate void ChkBox_InvokCheckCallback(Form f, CheckBox tbObject, bool bEnabled);
-        public void ChkBox_InvokeCheck(Form f, CheckBox tbObject, bool bEnabled)
+        delegate void ChkBox_InvokCheckCallback(Form f, CheckBox tbObject, bool bChecked);
+        public void ChkBox_InvokeCheck(Form f, CheckBox tbObject, bool bChecked)
         {
             if (tbObject.InvokeRequired)
             {
                 ChkBox_InvokCheckCallback d = new ChkBox_InvokCheckCallback(ChkBox_InvokeCheck);
-                f.Invoke(d, new object[] { f, tbObject, bEnabled });
+                f.Invoke(d, new object[] { f, tbObject, bChecked });
             }
             else
             {
-                tbObject.Checked = bEnabled;
+                tbObject.Checked = bChecked;
             }
         }
 
