@@ -138,7 +138,6 @@ namespace VelroDor
         public int Get16Hex_Bit(string str16Data, int iBit)
         {
             int iData = System.Convert.ToInt32(str16Data, 16);
-            int iResult;
             // iBit counts from 1 at the least significant bit. For "0005" and iBit 3, the binary
             // is "101", so the result is 1.
             string strBit = System.Convert.ToString(iData, 2);   // 2진수 변환
@@ -147,9 +146,7 @@ namespace VelroDor
             // iBit of 0 or less throws.
             strBit = strBit.PadLeft(iBit, '0');
             strBit = strBit.Substring(strBit.Length - iBit, 1);
-            iResult = System.Convert.ToInt32(strBit);
-
-            return iResult;
+            return System.Convert.ToInt32(strBit);
         }
         //---------------------------------------------
         /// <summary>
@@ -159,13 +156,9 @@ namespace VelroDor
         /// 4자자로 변환한다.
         public string Address_Hex(int iPosition)
         {
-            string strPos = "";
-
             // Always at least four uppercase hex digits. For example, 100 gives "0064". A negative
             // value gives eight digits.
-            strPos = string.Format("{0:X4}", iPosition);
-
-            return strPos;
+            return string.Format("{0:X4}", iPosition);
         }
 
         #endregion
