@@ -41,7 +41,7 @@ namespace BralaTia
                 this.struMain.struTypeRange[1].nFrom = 0;
                 this.struMain.struTypeRange[1].nTo = 0;
                 this.struMain.struTypeRange[1].bEnable = false;
-                this.struMain.struTypeRange[1].nType = 0;
+                this.struMain.struTypeRange[1].nType = ValveType.None;
             }
 
             // Only slots 1, 3 and 4 get ranges, and each slot's index equals its nType: dye 1..51,
@@ -383,7 +383,7 @@ namespace BralaTia
                     return this.struMain.struTypeRange[i].nType;
                 }
             }
-            return 0;
+            return ValveType.None;
         }
 
         private void SetSaveCalibrationCell()
