@@ -691,7 +691,7 @@ namespace JalbeZo
         /// The value written is the COM number, with 0 meaning unassigned. In the MULTI_ITEM
         /// section it is a 1 or 0 flag instead.
         /// </summary>
-        private void Save_RFID(string strSection, int iType, int iCommport)
+        private void Save_RFID(string strSection, int iType, int iComport)
         {
             Class_Ini cls_Ini = new Class_Ini();
             string strKey = "";
@@ -714,7 +714,7 @@ namespace JalbeZo
                     strKey = "MULTI_ITEM";
                     break;
             }
-            cls_Ini.WriteInt("C:\\MelroRia\\Profile\\iCAMS.ini", strSection, strKey, iCommport);
+            cls_Ini.WriteInt("C:\\MelroRia\\Profile\\iCAMS.ini", strSection, strKey, iComport);
         }
         private void saveToolStripMenuItem_Click(object sender, EventArgs e)
         {
