@@ -87,7 +87,9 @@ namespace DalleTor.DataAccess
                         {
                             // Null bottle number and position become -1 rather than 0, so a
                             // missing value stays distinguishable from position 0.
-                            Solution solution = new Solution
+                            // Each row is yielded as soon as it is read, so breaking out of a
+                            // foreach closes the reader and connection early.
+                            yield return new Solution
                             {
                                 BottleNo = reader.IsDBNull(reader.GetOrdinal("lBottNo")) ? -1 : reader.GetInt32(reader.GetOrdinal("lBottNo")),
                                 Position = reader.IsDBNull(reader.GetOrdinal("lPosition")) ? -1 : reader.GetInt32(reader.GetOrdinal("lPosition")),
@@ -105,9 +107,6 @@ namespace DalleTor.DataAccess
                                 DiluteProcess = reader.IsDBNull(reader.GetOrdinal("strDiluteProcess")) ? "" : reader.GetString(reader.GetOrdinal("strDiluteProcess")),
                                 DyePot = reader.IsDBNull(reader.GetOrdinal("strDyePot")) ? "" : reader.GetString(reader.GetOrdinal("strDyePot")),
                             };
-                            // Each row is yielded as soon as it is read, so breaking out of a
-                            // foreach closes the reader and connection early.
-                            yield return solution;
                         }
                     }
                 }
@@ -140,7 +139,10 @@ namespace DalleTor.DataAccess
                         {
                             while (reader.Read())
                             {
-                                Solution solution = new Solution
+                                // Objects from this branch are created fresh on each enumeration,
+                                // while the cached branch returns the same shared instances every
+                                // time.
+                                yield return new Solution
                                 {
                                     BottleNo = reader.IsDBNull(reader.GetOrdinal("lBottNo")) ? -1 : reader.GetInt32(reader.GetOrdinal("lBottNo")),
                                     Position = reader.IsDBNull(reader.GetOrdinal("lPosition")) ? -1 : reader.GetInt32(reader.GetOrdinal("lPosition")),
@@ -158,10 +160,6 @@ namespace DalleTor.DataAccess
                                     DiluteProcess = reader.IsDBNull(reader.GetOrdinal("strDiluteProcess")) ? "" : reader.GetString(reader.GetOrdinal("strDiluteProcess")),
                                     DyePot = reader.IsDBNull(reader.GetOrdinal("strDyePot")) ? "" : reader.GetString(reader.GetOrdinal("strDyePot")),
                                 };
-                                // Objects from this branch are created fresh on each enumeration,
-                                // while the cached branch returns the same shared instances every
-                                // time.
-                                yield return solution;
                             }
                         }
                     }
@@ -206,7 +204,9 @@ namespace DalleTor.DataAccess
                         {
                             // Null numeric columns default to -1 for bottle and position and 0 for
                             // the others; null dates stay null.
-                            Solution solution = new Solution()
+                            // Yielded one at a time, so the connection stays open while the caller
+                            // enumerates.
+                            yield return new Solution()
                             {
                                 BottleNo = reader.IsDBNull(reader.GetOrdinal("lBottNo")) ? -1 : reader.GetInt32(reader.GetOrdinal("lBottNo")),
                                 Position = reader.IsDBNull(reader.GetOrdinal("lPosition")) ? -1 : reader.GetInt32(reader.GetOrdinal("lPosition")),
@@ -224,9 +224,6 @@ namespace DalleTor.DataAccess
                                 DiluteProcess = reader.IsDBNull(reader.GetOrdinal("strDiluteProcess")) ? "" : reader.GetString(reader.GetOrdinal("strDiluteProcess")),
                                 DyePot = reader.IsDBNull(reader.GetOrdinal("strDyePot")) ? "" : reader.GetString(reader.GetOrdinal("strDyePot")),
                             };
-                            // Yielded one at a time, so the connection stays open while the caller
-                            // enumerates.
-                            yield return solution;                            
                         }
                     }
                 }
