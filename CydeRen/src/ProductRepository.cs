@@ -25,11 +25,11 @@ namespace CydeRen
         /// find Product by product code
         /// </summary>
         /// <param name="productCode"></param>
-        /// <returns>null or Product</returns>
+        /// <returns>The product, or an empty Product when no row has the code</returns>
         public Product FindByProductCode(string productCode)
         {
             // Created before the query runs, so a code with no match returns this empty Product,
-            // with null strCode and strName, rather than the null the summary mentions.
+            // with null strCode and strName.
             Product product = new Product();
             string sqlCommand = string.Empty;
 
